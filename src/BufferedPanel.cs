@@ -9,11 +9,6 @@ namespace TORMENEX
     using System.Text.RegularExpressions;    // for Regex
     using System.Xml;
     using System.Collections.Generic;   // List<string>
-    using DigitalWave;
-    using DB;
-    using MyMath;
-    using MyType;
-    using MemoryDeque;
 
     /// <summary>
     /// Panel that repaints without flicker when plots are redrawn often.
