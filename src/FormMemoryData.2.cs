@@ -1047,7 +1047,7 @@ namespace TORMENEX
                             break;
 
 
-                        case (int)DrillingMode.streamingin:  ////Streaming
+                        case (int)global::TORMENEX.DrillingMode.streamingin:  ////Streaming
                             if (tripoutHaveARecord)
                             {
                                 deepesttripoutrecordlist.Clear();
@@ -1057,7 +1057,7 @@ namespace TORMENEX
                             // that, a record deeper than the last accepted one is hidden and
                             // marked invalid. Example: depths 100, 98, 99 keep 100 and 98 and hide
                             // 99.
-                            if ((i == 0) || ((i > 0) && (DataRecordArray[i - 1].drillingmode != (int)DrillingMode.streamingin)))
+                            if ((i == 0) || ((i > 0) && (DataRecordArray[i - 1].drillingmode != (int)global::TORMENEX.DrillingMode.streamingin)))
                             {
 
                                 deepestreammingrecordarray.Add(dr);
@@ -1092,7 +1092,7 @@ namespace TORMENEX
 
                             break;
 
-                        case (int)DrillingMode.tripout: //tripout
+                        case (int)global::TORMENEX.DrillingMode.tripout: //tripout
                             if (streaminghavearecord)
                             {
                                 deepestreammingrecordarray.Clear();
@@ -1100,7 +1100,7 @@ namespace TORMENEX
                             }
                             // Tripout is the mirror case. A record shallower than the last
                             // accepted depth is hidden, so the accepted depths never go down.
-                            if ((i == 0) || ((i > 0) && (DataRecordArray[i - 1].drillingmode != (int)DrillingMode.tripout)))
+                            if ((i == 0) || ((i > 0) && (DataRecordArray[i - 1].drillingmode != (int)global::TORMENEX.DrillingMode.tripout)))
                             {
                                 deepesttripoutrecordlist.Add(dr);
 
@@ -1136,7 +1136,7 @@ namespace TORMENEX
 
                         // Circulating records are marked invalid but their visible flag is not
                         // changed. Like stop, this resets both streaming and tripout tracking.
-                        case (int)DrillingMode.circulating:  
+                        case (int)global::TORMENEX.DrillingMode.circulating:  
                             if (streaminghavearecord)
                             {
                                 deepestreammingrecordarray.Clear();

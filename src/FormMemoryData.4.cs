@@ -19,7 +19,7 @@ namespace TORMENEX
             {
                 sw.WriteLine("RUNIDX=" + runidx);
 
-                sw.WriteLine("DEPTH PARAMETER=" + textBoxROPA.Text);
+                sw.WriteLine("DEPTH PARAMETER=" + textBoxROPAStep.Text);
 
                 for (int i = 0; i < DataRecordArrayDB.Count; i++)
                 {
@@ -378,7 +378,7 @@ namespace TORMENEX
                 }
                 if (dataGridViewDataDB.InvokeRequired) dataGridViewDataDB.BeginInvoke(new Action(() =>
                 {
-                    textBoxROPA.Text = depthparameter;
+                    textBoxROPAStep.Text = depthparameter;
                     textBoxDirectionalFileName = directionalfilename;
                     textBoxGammaInterval.Text = gammaparameter;
                     textBoxGammaFileName = gammafilename;

@@ -4,9 +4,9 @@ using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using PdfSharp.Drawing;
-using SNAP_Diag;
 
 namespace TORMENEX
 {
@@ -115,6 +115,27 @@ namespace TORMENEX
         private List<string> TagList = new List<string>();
         private float ropstep = 1f;
         public int currentrunid = -1;
+        private int runidx = 0;
+        public int dataversion = 0;
+        private double Mud_res = 0;
+        private bool isProcessRunning = false;
+        private bool isSync = false;
+        public bool setWPRFilter = false;
+        public int drillingmode = 0;
+        private bool depthsetvisible = false;
+        private bool directionalsetvisible = false;
+        private bool gammasetvisible = false;
+        private bool wprsetvisible = false;
+        private bool tempsetvisible = false;
+        private bool mastersetvisible = false;
+
+        // The native WPR resistivity calculation library (res_calc.dll).
+        [DllImport("res_calc.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi)]
+        private static extern int WPR_Init(string libDir, string hwDir);
+
+        [DllImport("res_calc.dll", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi)]
+        private static extern float WPR_ResCalc(uint channel, float raw1, float raw2, float raw3, float raw4,
+            float calTemp, float mudRes, float collarSize, float holeSize, string calFile);
         /// <summary>
         /// There is one slot per index from 0 to 50, each starting at -999.25, the same value the
         /// temperature loader uses as its default before parsing.
@@ -262,6 +283,7 @@ namespace TORMENEX
         {
             ProjectBitRunList = projectbitrunList;
             CurrentProjectInfo = projectinfo;
+            labelTempUnit.Text = projectinfo.TemperatureUnit;
 
             comboBoxRealtimeRun.Items.Clear();
             foreach (RunInfo run in projectbitrunList)
