@@ -517,8 +517,7 @@ namespace TORMENEX
                 firstdepth = SurveyDataRecordArray[0].depth;
                 pretvd = SurveyDataRecordArray[0].tvdepth;
             }
-            // These start values are never updated in the loop, so every interval uses the tie-in
-            // inclination and azimuth as its upper station, while depth and TVD do advance.
+            // The upper station starts at the tie-in and moves to each survey that gets a TVD.
             valueAZ = valueAZPre;
             valueINC = valueINCPre;
             perdepth = firstdepth;
@@ -558,13 +557,11 @@ namespace TORMENEX
                     L = 1 - Math.Cos(L);
 
                     // Dogleg angle: cos(beta) = cos(I2-I1) - sin I1 sin I2 (1 - cos(A2-A1)).
-                    double beita = Math.Acos(v - p * q * L);
+                    double beita = Math.Acos(Math.Min(1.0, v - p * q * L));
 
-                    // Ratio factor 2/beta * tan(beta/2), which tends to 1 as beta tends to 0. With
-                    // zero dogleg, for example a straight vertical hole, beta is 0 and this gives
-                    // NaN rather than an exception, so the catch does not run and the NaN carries
-                    // into the TVD.
-                    double ratio = 2.0 / beita * Math.Tan(beita / 2.0);
+                    // Ratio factor 2/beta * tan(beta/2), which tends to 1 as beta tends to 0, so a
+                    // straight interval (zero dogleg) takes 1.
+                    double ratio = beita < 1e-9 ? 1.0 : 2.0 / beita * Math.Tan(beita / 2.0);
 
                     double DH1 = SdrTemp.depth - perdepth;
 
@@ -581,6 +578,8 @@ namespace TORMENEX
 
                     pretvd = SdrTemp.tvdepth;
                     perdepth = SdrTemp.depth;
+                    valueINC = SdrTemp.valueINC;
+                    valueAZ = SdrTemp.valueAZ;
                 }
                 catch(Exception)
                 {

@@ -547,6 +547,9 @@ namespace TORMENEX
                 tmpDateTime = tmpDateTime.AddDays(day - 1);
                 startTime = new DateTime(year, month, tmpDateTime.Day, hour, minute, second);
                 dateTimePickerStartTime.Value = startTime;
+                // Setting the picker reloads the file through its ValueChanged handler; this load
+                // replaces those records.
+                DataRecordShortArrayTemp.Clear();
             }
             for (int i = 6; i < lines.Length; i++)
             {
