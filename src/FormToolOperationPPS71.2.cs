@@ -10,7 +10,7 @@ using NationalInstruments.UI.WindowsForms;
 using NationalInstruments;
 namespace TORMENEX
 {
-    public partial class FormToolOperationPPS71 : Form
+    public partial class FormToolOperationVELLABEX71 : Form
     {
         #region All Event Handles
         #region Data Display and Operation Related Handles

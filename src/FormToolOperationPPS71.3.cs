@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace TORMENEX
 {
-    public partial class FormToolOperationPPS71 : Form
+    public partial class FormToolOperationVELLABEX71 : Form
     {
         /// <summary>
         /// Reads the selection file and loads the files it names, on a worker thread, while the
@@ -724,15 +724,6 @@ namespace TORMENEX
         private void userControlLoadToolData_Load(object sender, EventArgs e)
         {
 
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
     }

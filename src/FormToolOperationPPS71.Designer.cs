@@ -1,6 +1,6 @@
 namespace TORMENEX
 {
-    partial class FormToolOperationPPS71
+    partial class FormToolOperationVELLABEX71
     {
         /// <summary>
         /// Required designer variable.

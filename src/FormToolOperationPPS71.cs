@@ -10,7 +10,7 @@ using NationalInstruments.UI.WindowsForms;
 
 namespace TORMENEX
 {
-    public partial class FormToolOperationPPS71 : Form
+    public partial class FormToolOperationVELLABEX71 : Form
     {
         private FormTormeNex callingform;
         private double[][] channelData;  // first index is channel (0,1,2) and second index is time
@@ -66,7 +66,7 @@ namespace TORMENEX
 
         private int repeatoption;
         private DateTime starttime = DateTime.Now;
-        private List<CycleConfiguration> cyclelist = new List<CycleConfiguration>();
+        private List<FormToolOperation.CycleConfiguration> cyclelist = new List<FormToolOperation.CycleConfiguration>();
 
         private int CurrentToolMode;
         private int TemperatureCalibrated;
@@ -107,7 +107,7 @@ namespace TORMENEX
         private double selectionstartdepth = -1;
         private double selectionenddepth = -1;
 
-        public FormToolOperationPPS71(FormTormeNex form)
+        public FormToolOperationVELLABEX71(FormTormeNex form)
         {
             InitializeComponent();
             this.callingform = form;

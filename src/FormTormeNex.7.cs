@@ -310,7 +310,7 @@ namespace TORMENEX
             }
             else if (CurrentProjectInfo.ProjectType != "MWD")
             {
-                LoadToolOperationPPS71();
+                LoadToolOperationVELLABEX71();
             }
             EnablePanels(1);
         }

@@ -6,16 +6,7 @@ using System.Collections.Generic;
 using System.Drawing.Printing;
 using System.Drawing;
 
-using ConfigFileUtilities;
-using DataFileUtilities;
-using DBManager;
 using TestShared;
-using ShapeControlUtilities;
-using VELLABEXUtilities;
-using PlotUserControls;
-using SpinnerIndexData;
-using VELLABEXGaugeIndexData;
-using VELLABEX71IndexData;
 using NationalInstruments;
 //PDF library
 using PdfSharp.Pdf;

@@ -1,9 +1,4 @@
 using NationalInstruments.UI.WindowsForms;
-using TORMENEX.DataFileFormat;
-using TORMENEX.DataFileFormat.FileFormatService;
-using TORMENEX.DataFilterHelper;
-using TORMENEX.DataProcessing;
-using TormeNex;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -3,11 +3,9 @@ using System.ComponentModel;
 using System.Net.Sockets;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Berkeley.Dbm;
 using FTD2XX_NET;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using Settings;
 using iTextSharp;
 using PdfSharp.Pdf;
 using PdfSharp.Drawing;
@@ -115,7 +113,7 @@ namespace TORMENEX
         /// </summary>
         public string[] depthunitsfromfile = new string [] { "", "", "" };
         /// <summary>
-        /// This holds six unit strings, while offsetfromfilePPS71 holds seven values. Code that
+        /// This holds six unit strings, while offsetfromfileVELLABEX71 holds seven values. Code that
         /// walks both arrays with one index has to respect the smaller length.
         /// </summary>
         public string[] unitsfromfilePPS71 = new string[] { "", "", "", "", "", "" };
@@ -127,7 +125,7 @@ namespace TORMENEX
         /// <summary>
         /// All seven entries start at 0, which means no offset until values are read from a file.
         /// </summary>
-        public float[] offsetfromfilePPS71 = new float[7];
+        public float[] offsetfromfileVELLABEX71 = new float[7];
 
         /// <summary>
         /// Points that mark run boundaries. They are kept separate from datarunlist, which also
@@ -444,43 +442,4 @@ namespace TORMENEX
 
     }
 
-    #region ################################################## CLASSES ##################################################
-    /// <summary>
-    /// A single reading. Most values are kept twice, once as display text and once as a double.
-    /// Changing one form does not update the other, so both have to be set together. The firing
-    /// pressure, rotary velocity, thrust and ropa values exist only as text.
-    /// </summary>
-    public class DataRecord
-    {
-
-        public int read;
-        /// <summary>
-        /// The day, hour, minute and second parts are stored next to the combined time value. If
-        /// any of them is changed, time has to be updated to match.
-        /// </summary>
-        public int id, dd, hh, mm, ss;
-        public double time;
-
-        /// <summary>
-        /// Text forms of the time fields, used for display.
-        /// </summary>
-        public string timestring, timefullstring, ddstring, hhstring, mmstring, ssstring;
-
-        public string voltage, torque, avetorque, pvel, temperature, speedrpm, depth, rop;
-        public string firingpressure, rotaryvelocity, thrust;
-        public string ropa;
-
-        public double voltageval, torqueval, pvelval, temperatureval, speedrpmval, depthval, ropval, avetorqueval;
-
-    }
-    /// <summary>
-    /// Links a data point to the run it belongs to. The same DataRecord instance can appear in
-    /// several entries.
-    /// </summary>
-    public class DataRunRecord
-    {
-        public DataRecord dataPoint;
-        public int runNumber;
-    }
-    #endregion
 }
