@@ -13,6 +13,117 @@ namespace TORMENEX
 {
     public partial class FormDatabase : System.Windows.Forms.Form
     {
+        // Read by FormTormeNex.LoadDatabaseData after OK: the chosen run (a position in the run
+        // list), the version of the data handed over, and the records themselves.
+        public int currentrunid = -1;
+        public int dataversion = 0;
+        public List<DataRecordShort> DataRecordArrayDBFinal = new List<DataRecordShort>();
+        public List<SurveyDataRecord> SurveyDataRecordArray = new List<SurveyDataRecord>();
+
+        private List<short> TagList = new List<short>();
+        private List<CurveTag> ProjectTags = new List<CurveTag>();
+        private List<RunInfo> ProjectBitRunList = new List<RunInfo>();
+        private ProjectInfo CurrentProjectInfo = new ProjectInfo();
+        private RunInfo CurrentRunInfo = new RunInfo();
+        private string CurrentProjectName = "";
+        private string CurrentBitRun = "";
+        private string ProjectFolder = "";
+        private string FileName = "";
+        private bool isProcessRunning = false;
+        private bool depthsetvisible = false;
+        private bool bROPinMmin = false;
+        private int depth1idxjob = -1;
+        private int depth2idxjob = -1;
+        private string[] DrillingMode = { "All", "Drilling", "Ream Out", "Ream In", "Trip I/O" };
+
+        private List<DataRecordShort> RealtimeDataRecordArray = new List<DataRecordShort>();
+        private List<DataRecordShort> RealtimeDataRecordDepthArray = new List<DataRecordShort>();
+        private List<DataRecordShort> RealtimeDataRecordExtraArray = new List<DataRecordShort>();
+        private List<DataRecordShort> DataRecordArrayDB = new List<DataRecordShort>();
+        private List<DataRecord> DataRecordArrayLAS = new List<DataRecord>();
+        private List<SurveyDataRecord> SurveyDataRecordExtraArray = new List<SurveyDataRecord>();
+        private List<SurveyDataRecord> SurveyDataRecordArrayDB = new List<SurveyDataRecord>();
+        // The last reading kept per tag, one slot per DataTag.
+        private DataRecordShort[] RealtimeDataRecordSnapshot = new DataRecordShort[Enum.GetValues(typeof(DataTag)).Length];
+
+        public FormDatabase()
+        {
+            InitializeComponent();
+            for (short j = 0; j < RealtimeDataRecordSnapshot.Length; j++)
+            {
+                RealtimeDataRecordSnapshot[j] = new DataRecordShort(j, -999.25f);
+            }
+        }
+
+        /// <summary>
+        /// Takes the project, its runs and its tags, lists the runs and builds the tag tree. The
+        /// run chosen last time stays chosen.
+        /// </summary>
+        public void Setup(ProjectInfo projectinfo, List<RunInfo> runlist, List<CurveTag> tags)
+        {
+            CurrentProjectInfo = projectinfo;
+            CurrentProjectName = projectinfo.ProjectName;
+            ProjectBitRunList = runlist;
+            ProjectTags = tags;
+            ProjectFolder = FormTormeNex.ProjectFolder;
+
+            comboBoxRun.Items.Clear();
+            foreach (RunInfo run in ProjectBitRunList)
+            {
+                comboBoxRun.Items.Add(run.runname);
+            }
+            if (currentrunid < 0 || currentrunid >= ProjectBitRunList.Count)
+            {
+                currentrunid = ProjectBitRunList.Count - 1;
+            }
+            if (currentrunid >= 0)
+            {
+                comboBoxRun.SelectedIndex = currentrunid;
+                CurrentRunInfo = ProjectBitRunList[currentrunid];
+            }
+            InitializeMasterDataTree();
+        }
+
+        /// <summary>
+        /// Root "All Data", one node per group of tags, the project's tag names as leaves. Gamma
+        /// starts checked.
+        /// </summary>
+        private void InitializeMasterDataTree()
+        {
+            treeViewMasterData.Nodes.Clear();
+            TreeNode rootNode = treeViewMasterData.Nodes.Add("All Data");
+            string[] groups = { "Directional", "Gamma", "TVP", "WPR", "Drilling" };
+            foreach (string group in groups)
+            {
+                rootNode.Nodes.Add(group, group);
+            }
+            for (int i = 0; i < ProjectTags.Count; i++)
+            {
+                string group;
+                if (i <= (int)DataTag.GT) group = "Directional";
+                else if (i == (int)DataTag.GAMMA || i == (int)DataTag.GAMMARAW) group = "Gamma";
+                else if (i >= (int)DataTag.ATBHX && i <= (int)DataTag.TRX) group = "WPR";
+                else if (i == (int)DataTag.DEPTH || i >= (int)DataTag.ROP) group = "Drilling";
+                else group = "TVP";
+                TreeNode tagNode = rootNode.Nodes[group].Nodes.Add(ProjectTags[i].DataTag);
+                tagNode.Checked = (group == "Gamma");
+            }
+            rootNode.Nodes["Gamma"].Checked = true;
+            treeViewMasterData.ExpandAll();
+        }
+
+        private short GetTagIdx(string tag)
+        {
+            for (short i = 0; i < ProjectTags.Count; i++)
+            {
+                if (ProjectTags[i].DataTag == tag)
+                {
+                    return i;
+                }
+            }
+            return -1;
+        }
+
         #region load PPSDATA
 
         #region Load project info from file
@@ -55,6 +166,7 @@ namespace TORMENEX
                 if (ProjectBitRunList[i].runname == comboBoxRun.Text)
                 {
                     this.currentrunid = i;
+                    CurrentRunInfo = ProjectBitRunList[i];
                     ProjectBitRunList[i].selected = true;
                 }
                 else

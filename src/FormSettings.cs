@@ -101,7 +101,7 @@ namespace TORMENEX
             ProjectBitRunList[CurrentRunIdx].MudDensityZoneList = userControlRunSettings.runinfo.MudDensityZoneList;
 
             // Applying a run change always rewrites that run's profile file.
-            SaveRunSettings(ProjectBitRunList[CurrentRunIdx]);
+            SaveRunSettings(CurrentProjectInfo, ProjectBitRunList[CurrentRunIdx]);
 
         }
 
@@ -806,7 +806,11 @@ namespace TORMENEX
             return runinfo;
         }
 
-        void SaveRunSettings(RunInfo runinfo)
+        /// <summary>
+        /// Writes the run's RUNPLOTREPORT.profile in the project's folder. Shared with the main
+        /// window's tie-in link.
+        /// </summary>
+        internal static void SaveRunSettings(ProjectInfo CurrentProjectInfo, RunInfo runinfo)
         {
             string strfolder = FormTormeNex.ProjectFolder + CurrentProjectInfo.ProjectName;
             // Any write failure, including a run folder that no longer exists, is reported as a

@@ -929,7 +929,7 @@ namespace TORMENEX
 			if (formruninfo.ShowDialog() == DialogResult.OK)
 			{
 				CurrentRunInfoRealtime = formruninfo.runinfo;
-				SaveRunSettings(CurrentRunInfoRealtime);
+				FormSettings.SaveRunSettings(CurrentProjectInfo, CurrentRunInfoRealtime);
 				labelTieinDepth.Text=CurrentRunInfoRealtime.depthtiein.ToString("F2");
 				labelTieinTVD.Text=CurrentRunInfoRealtime.TVDtiein.ToString("F2");
 				labelTieinINC.Text=CurrentRunInfoRealtime.inctiein.ToString("F2");
