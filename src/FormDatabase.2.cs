@@ -522,8 +522,8 @@ namespace TORMENEX
                             double d1 = Math.Acos(Math.Cos(SurveyDataRecordArray[k].valueINC / 57.2958 - dincpre / 57.2958) - Math.Sin(dincpre / 57.2958) * Math.Sin(SurveyDataRecordArray[k].valueINC / 57.2958) *
                                 (1 - Math.Cos(SurveyDataRecordArray[k].valueAZ / 57.2958 - dazpre / 57.2958)));
                             // Ratio factor that bends the straight average into an arc; for small
-                            // doglegs it is close to 1.
-                            double d2 = 2 / d1 * Math.Tan(d1 / 2);
+                            // doglegs it is close to 1, and a straight interval (d1 == 0) uses 1.
+                            double d2 = d1 > 0 ? 2 / d1 * Math.Tan(d1 / 2) : 1;
 
                             // TVD step is half the measured length times the summed inclination
                             // cosines times the ratio factor. Example: 30 m, both inclinations 0,
@@ -531,6 +531,8 @@ namespace TORMENEX
                             SurveyDataRecordArray[k].tvdepth = (float)((SurveyDataRecordArray[k].depth - ddepthpre) / 2 * (Math.Cos(dincpre / 57.2958) + Math.Cos(SurveyDataRecordArray[k].valueINC / 57.2958)) * d2 + dtvdepthpre);
                             dtvdepthpre = SurveyDataRecordArray[k].tvdepth;
                             ddepthpre = SurveyDataRecordArray[k].depth;
+                            dincpre = SurveyDataRecordArray[k].valueINC;
+                            dazpre = SurveyDataRecordArray[k].valueAZ;
                         }
 
                         catch (Exception)

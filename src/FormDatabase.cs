@@ -279,7 +279,9 @@ namespace TORMENEX
                 }
                 isProcessRunning = false;
             });
-            updateThread.Start();
+            // The worker starts once the dialog is shown, so the dialog's handle exists when the
+            // worker posts its close.
+            form.Shown += (s, e) => updateThread.Start();
             form.StartPosition = FormStartPosition.CenterParent;
             form.ShowDialog();
         }
