@@ -8,7 +8,6 @@ using NationalInstruments.UI.WindowsForms;
 using System.IO;
 using System.Diagnostics.Eventing.Reader;
 using System.Linq;
-using NationalInstruments.Common;
 
 namespace TORMENEX
 {
