@@ -968,7 +968,6 @@ namespace TORMENEX
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(570, 564);
             this.Controls.Add(this.tabControlCreateReportFile);
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "FormSaveReport";
             this.ShowIcon = false;
             this.Text = "Create Report Files";
