@@ -134,16 +134,16 @@ namespace TORMENEX
         }
 
         /// <summary>
-        /// The survey record is packed into a fixed 64-byte buffer. Its marshalled size must fit
-        /// within 64 bytes.
+        /// The survey record is packed into a buffer of its marshalled size.
         /// </summary>
         public byte[] GetBufferFromPPSSURVEYDATA(PPSSURVEYDATA thePPSDATA)
         {
             //convert the Data Block Struct to a byte array
-            IntPtr iptr = Marshal.AllocHGlobal(64);
+            int size = Marshal.SizeOf(typeof(PPSSURVEYDATA));
+            IntPtr iptr = Marshal.AllocHGlobal(size);
             Marshal.StructureToPtr(thePPSDATA, iptr, true);
-            byte[] destArray = new byte[64];
-            Marshal.Copy(iptr, destArray, 0, 64);
+            byte[] destArray = new byte[size];
+            Marshal.Copy(iptr, destArray, 0, size);
             Marshal.FreeHGlobal(iptr);
             return destArray;
         }

@@ -12,7 +12,6 @@ using System.Threading;
 using System.Windows.Forms;
 
 using FTD2XX_NET;
-using libdb_dotnet61;
 using NationalInstruments.UI;
 using PdfSharp.Pdf;
 using PdfSharp.Drawing;

@@ -510,12 +510,13 @@ namespace TORMENEX
         public byte[] GetBufferFromPPSSURVEYDATA(PPSSURVEYDATA thePPSDATA)
         {
             byte[] buffer;
-            // The 64-byte buffer must equal the marshalled size of PPSSURVEYDATA, the record
-            // layout stored in the survey database.
-            IntPtr buf = Marshal.AllocHGlobal(64);
+            // The buffer takes the whole marshalled PPSSURVEYDATA, the record layout stored in
+            // the survey database.
+            int size = Marshal.SizeOf(typeof(PPSSURVEYDATA));
+            IntPtr buf = Marshal.AllocHGlobal(size);
             Marshal.StructureToPtr(thePPSDATA, buf, true);
-            buffer = new byte[64];
-            Marshal.Copy(buf, buffer, 0, 64);
+            buffer = new byte[size];
+            Marshal.Copy(buf, buffer, 0, size);
             Marshal.FreeHGlobal(buf);
             return buffer;
         }

@@ -42,9 +42,8 @@ namespace TORMENEX
         }
         public static byte[] GetBufferFromPPSSURVEYDATA(PPSSURVEYDATA thePPSDATA)
         {
-            // Same 24-byte contract as GetBufferFromPPSDATA; PPSSURVEYDATA must marshal to at most
-            // 24 bytes.
-            int iRawDataSize = 24;
+            // The buffer takes the whole marshalled PPSSURVEYDATA (68 bytes).
+            int iRawDataSize = Marshal.SizeOf(typeof(PPSSURVEYDATA));
             IntPtr buffer = Marshal.AllocHGlobal(iRawDataSize);
             Marshal.StructureToPtr(thePPSDATA, buffer, true);
             byte[] theData = new byte[iRawDataSize];

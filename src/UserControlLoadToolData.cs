@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Net.Sockets;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Berkeley.Dbm;
 using FTD2XX_NET;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
