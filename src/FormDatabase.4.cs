@@ -139,7 +139,7 @@ namespace TORMENEX
         public byte[] GetBufferFromPPSSURVEYDATA(PPSSURVEYDATA thePPSDATA)
         {
             //convert the Data Block Struct to a byte array
-            int size = Marshal.SizeOf(thePPSDATA);
+            int size = Marshal.SizeOf(typeof(PPSSURVEYDATA));
             IntPtr iptr = Marshal.AllocHGlobal(size);
             Marshal.StructureToPtr(thePPSDATA, iptr, true);
             byte[] destArray = new byte[size];
