@@ -530,7 +530,12 @@ namespace TORMENEX {
                 if (datafilenamestring.Length > 3) {
                     try {
                         if (datafilenamestring.Length > 3) {
-                            if (!LoadDataFromDataFileVELLABEX71(datafilenamestring, true, true)) {
+                            // The data file is read with the loader of the project type, as when
+                            // it was opened.
+                            bool loaded = CurrentProjectInfo.ProjectType == "PPSGAUGE" ?
+                                LoadDataFromDataFilePPSGAUGE(datafilenamestring, true, true) :
+                                LoadDataFromDataFileVELLABEX71(datafilenamestring, true, true);
+                            if (!loaded) {
                                 resultmessage = resultmessage + "Failed to read the data file " + datafilenamestring + "\n";
                             }
                         }
@@ -565,9 +570,10 @@ namespace TORMENEX {
                 dialog.UpdateProgress(90);                
                 for (int i = 0; i < datatoolselecctionlist.Count; i++) {
                     DataSelectionRecord record = datatoolselecctionlist[i];
-                    // Only source 6 records are restored, and recordnumber is used as the list
-                    // index. Entries past the end of the list are ignored.
-                    if (record.sourceid == 6 && record.recordnumber < DataRecordArrayToolData.Count) {
+                    // A saved line is restored on the record of the same source, and
+                    // recordnumber is used as the list index. Entries past the end of the list
+                    // are ignored.
+                    if (record.recordnumber < DataRecordArrayToolData.Count && record.sourceid == DataRecordArrayToolData[record.recordnumber].sourceid) {
                         DataRecordArrayToolData[record.recordnumber].valid = record.valid;
                         DataRecordArrayToolData[record.recordnumber].visible = record.visible;
                     }
