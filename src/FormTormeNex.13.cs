@@ -545,21 +545,12 @@ namespace TORMENEX
         private List<CurveTag> projectTags;
 
         private MwdPlot[] mwdPlots; //> plot manager
-        /// <summary>
-        /// Static lists are shared by every instance of this form.
-        /// </summary>
-        public static List<DataRecord> ActiveDataRecordArray = new List<DataRecord>();
         private Range YRange = new Range(0.0d, 1.0d);
         /// <summary>
         /// Holds the lower bound that slider positions are measured from in the realtime scroll
         /// handler.
         /// </summary>
         private Range YRangeRealtimeLast = new Range(0.0d, 1.0d); //used for comparison in realtime plot scroll handle
-        public static string ProjectFolder;//save local db and project location----shows where your project is
-        public static List<DataRecordShort> RealtimeDataRecordArray = new List<DataRecordShort>();
-        public static List<DataRecordShort> RealtimeDataRecordDepthArray = new List<DataRecordShort>();
-        public static List<SurveyDataRecord> SurveyDataRecordArray = new List<SurveyDataRecord>();
-        public static List<DataRecordShort> RealtimeDataRecordArrayForPlot = new List<DataRecordShort>();
         List<int> realtimetracktagindex = new List<int>(); //temp variable for realtime index
         /// <summary>
         /// Minutes of realtime data kept for plotting. The buffer may grow to this plus 30 minutes

@@ -7,7 +7,6 @@ using PdfSharp.Drawing;
 using System.Text;
 using System.Timers;
 using System.Linq;
-using NativeMethods;
 using TestShared;
 using TcpComms;
 using iTextSharp.text.pdf;

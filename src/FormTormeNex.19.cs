@@ -10,7 +10,6 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Berkeley.BerkeleyDb;
 using FTD2XX_NET;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;

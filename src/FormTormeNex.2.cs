@@ -11,8 +11,6 @@ using System.Windows.Forms;
 using PdfSharp;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
-using libdb_dotnet61;
-using TestShared.Gas;
 using System.Timers;
 
 

@@ -6,18 +6,13 @@ namespace TORMENEX
     using System.Resources;
     using System.Xml.Serialization;
     using System.Collections.Generic;
-    using DigitalWave;
     using NationalInstruments.UI;
-    using DB;
-    using MyMath;
-    using MyType;
-    using MemoryDeque;
 
     /// <summary>
     /// Partial view of the main form used as a holder for process-wide stores; every list is
     /// static, so all forms and threads see the same instances.
     /// </summary>
-    public class FormTormeNex : Form
+    public partial class FormTormeNex : Form
     {
         /// <summary>
         /// Plain List&lt;T&gt; is not thread-safe, so writers and plot readers must agree on

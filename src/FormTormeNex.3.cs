@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using NationalInstruments.UI;
 using System.Windows;
 
-using ThumbnailManager;
 using System.Resources;
 using System.IO.Ports;
 using NationalInstruments.UI.WindowsForms;

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using TestShared;
-using BitVision;
 using TcpComms;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
@@ -617,6 +616,92 @@ namespace TORMENEX
             {
                 MessageBox.Show("There is no run information in this project.");
                 return;
+            }
+        }
+
+        /// <summary>
+        /// Reads the project's PROJECTPLOTREPORT.profile, the "KEY=value;" lines written by
+        /// FormSettings.SaveProjectSettings. Keys the file lacks, or a missing file, keep the
+        /// ProjectInfo defaults.
+        /// </summary>
+        public static ProjectInfo ReadProjectSettings(string folderpath)
+        {
+            ProjectInfo projectinfo = new ProjectInfo();
+            if (File.Exists(folderpath + "\\PROJECTPLOTREPORT.profile"))
+            {
+                foreach (string line in File.ReadAllLines(folderpath + "\\PROJECTPLOTREPORT.profile"))
+                {
+                    int start1 = line.IndexOf('=');
+                    int end1 = line.IndexOf(';');
+                    if (start1 < 0 || end1 < start1)
+                    {
+                        continue;
+                    }
+                    string value = line.Substring(start1 + 1, end1 - start1 - 1);
+                    switch (line.Substring(0, start1))
+                    {
+                        case "PROJECT_NAME":
+                            projectinfo.ProjectName = value;
+                            break;
+                        case "PROJECT_TYPE":
+                            projectinfo.ProjectType = value;
+                            break;
+                        case "LOGOIMAGE":
+                            projectinfo.LogoImageFile = value;
+                            break;
+                        case "DEPTH MEASURE UNIT":
+                            projectinfo.DepthUnit = value;
+                            break;
+                        case "TemperatureUnit":
+                            projectinfo.TemperatureUnit = value;
+                            break;
+                        case "PressureUnit":
+                            projectinfo.PressureUnit = value;
+                            break;
+                        case "HookloadUnit":
+                            projectinfo.HookloadUnit = value;
+                            break;
+                        case "MudDensityUnit":
+                            projectinfo.MudDensityUnit = value;
+                            break;
+                        case "ROPUnit":
+                            projectinfo.ROPUnit = value;
+                            break;
+                    }
+                }
+            }
+            return projectinfo;
+        }
+
+        /// <summary>
+        /// Opens a project folder of ProjectFolder: its settings, tags, runs and plot layout, then
+        /// shows it in the tree and the status strip.
+        /// </summary>
+        private void OpenProject(string projectName)
+        {
+            CurrentProjectName = projectName;
+            string folder = ProjectFolder + projectName;
+            CurrentProjectInfo = ReadProjectSettings(folder);
+            CurrentProjectInfo.ProjectName = projectName;
+            LoadTagsByProject(folder, CurrentProjectInfo.ProjectType);
+            LoadBitRuns(projectName);
+            LoadPlotSettingsXML(folder);
+            SetupPlotsFromXML();
+            SetupTreeView();
+            toolStripStatusLabelProject.Text = "Project : " + projectName + " (" + CurrentProjectInfo.ProjectType + ")";
+            toolStripStatusLabelProject.Font = new Font(toolStripStatusLabelProject.Font, FontStyle.Bold);
+        }
+
+        /// <summary>
+        /// At start the project to open is picked from the project list.
+        /// </summary>
+        private void FormTormeNex_Shown(object sender, EventArgs e)
+        {
+            FormProject formProject = new FormProject();
+            formProject.StartPosition = FormStartPosition.CenterParent;
+            if (formProject.ShowDialog() == DialogResult.OK)
+            {
+                OpenProject(formProject.CurrentProjectName);
             }
         }
 

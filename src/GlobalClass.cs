@@ -8,7 +8,7 @@ namespace TORMENEX
     public static class GlobalClass
     {
         public static bool IsChanged = false;
-        public static List<String> PPSTools = new List<string>{"MWD", "LWD", "PPS71-PT", "PPS71-PTC","PPS71-Elite", "PPS71-GC" };
+        public static List<String> VELLABEXTools = new List<string>{"MWD", "LWD", "VELLABEX71-PT", "VELLABEX71-PTC","VELLABEX71-Elite", "VELLABEX71-GC" };
         public static PPSDATA GetPPSDATAFromBuffer(byte[] bff)
         {
             // The buffer must hold at least the marshaled size of PPSDATA, otherwise
