@@ -2139,6 +2139,13 @@ namespace TORMENEX
             {
                 RealtimeDataRecordSnapshot[i] = new DataRecordShort((short)i, -999.25f);
             }
+            // The tool forms of each plot take the main form, so they are made here.
+            for (int i = 0; i < formToolOperation.Length; i++)
+            {
+                formToolOperation[i] = new FormToolOperation(this);
+                formToolOperationVELLABEX71[i] = new FormToolOperationVELLABEX71(this);
+            }
+            ReadToolListXML();
             // The preview boxes start with blank images, which the first drawing disposes.
             pictureBoxPlot.Image = new Bitmap(pictureBoxPlot.Width, pictureBoxPlot.Height);
             pictureBoxPlotPrevious.Image = new Bitmap(pictureBoxPlotPrevious.Width, pictureBoxPlotPrevious.Height);
@@ -2293,6 +2300,7 @@ namespace TORMENEX
             this.checkBoxInDepthTrack = new System.Windows.Forms.CheckBox();
             this.tabControlDataView = new System.Windows.Forms.TabControl();
             this.tabPagePlotPreview = new System.Windows.Forms.TabPage();
+            this.userControlPlotDataDetails = new TORMENEX.UserControlPlotDataDetails();
             this.panelPlotPreview = new System.Windows.Forms.Panel();
             this.pictureBoxPlot = new System.Windows.Forms.PictureBox();
             this.pictureBoxPlotPrevious = new System.Windows.Forms.PictureBox();
@@ -2474,11 +2482,13 @@ namespace TORMENEX
             // 
             this.openDataFilesToolStripMenuItem.Text = "Open Data Files...";
             this.openDataFilesToolStripMenuItem.Name = "openDataFilesToolStripMenuItem";
+            this.openDataFilesToolStripMenuItem.Click += new System.EventHandler(this.openDataFilesToolStripMenuItem_Click);
             // 
             // depthAdjustmentToolStripMenuItem
             // 
             this.depthAdjustmentToolStripMenuItem.Text = "Depth Adjustment...";
             this.depthAdjustmentToolStripMenuItem.Name = "depthAdjustmentToolStripMenuItem";
+            this.depthAdjustmentToolStripMenuItem.Click += new System.EventHandler(this.depthAdjustmentToolStripMenuItem_Click);
             // 
             // reportToolStripMenuItem
             // 
@@ -2495,26 +2505,31 @@ namespace TORMENEX
             // 
             this.createLASFileToolStripMenuItem.Text = "Create LAS/CSV File...";
             this.createLASFileToolStripMenuItem.Name = "createLASFileToolStripMenuItem";
+            this.createLASFileToolStripMenuItem.Click += new System.EventHandler(this.createLASFileToolStripMenuItem_Click);
             // 
             // viewLASFileToolStripMenuItem
             // 
             this.viewLASFileToolStripMenuItem.Text = "View LAS File...";
             this.viewLASFileToolStripMenuItem.Name = "viewLASFileToolStripMenuItem";
+            this.viewLASFileToolStripMenuItem.Click += new System.EventHandler(this.viewLASFileToolStripMenuItem_Click);
             // 
             // combineReportsToolStripMenuItem
             // 
             this.combineReportsToolStripMenuItem.Text = "Combine Reports...";
             this.combineReportsToolStripMenuItem.Name = "combineReportsToolStripMenuItem";
+            this.combineReportsToolStripMenuItem.Click += new System.EventHandler(this.combineReportsToolStripMenuItem_Click);
             // 
             // fieldPrintToolStripMenuItem
             // 
             this.fieldPrintToolStripMenuItem.Text = "Field Print...";
             this.fieldPrintToolStripMenuItem.Name = "fieldPrintToolStripMenuItem";
+            this.fieldPrintToolStripMenuItem.Click += new System.EventHandler(this.fieldPrintToolStripMenuItem_Click);
             // 
             // finalPrintToolStripMenuItem
             // 
             this.finalPrintToolStripMenuItem.Text = "Final Print...";
             this.finalPrintToolStripMenuItem.Name = "finalPrintToolStripMenuItem";
+            this.finalPrintToolStripMenuItem.Click += new System.EventHandler(this.finalPrintToolStripMenuItem_Click);
             // 
             // settingsToolStripMenuItem
             // 
@@ -2527,6 +2542,7 @@ namespace TORMENEX
             // 
             this.systemSettingsToolStripMenuItem.Text = "System Settings...";
             this.systemSettingsToolStripMenuItem.Name = "systemSettingsToolStripMenuItem";
+            this.systemSettingsToolStripMenuItem.Click += new System.EventHandler(this.systemSettingsToolStripMenuItem_Click);
             // 
             // statusStripMain
             // 
@@ -2582,6 +2598,7 @@ namespace TORMENEX
             // 
             this.addPlotToolStripMenuItem.Text = "Add Plot";
             this.addPlotToolStripMenuItem.Name = "addPlotToolStripMenuItem";
+            this.addPlotToolStripMenuItem.Click += new System.EventHandler(this.addPlotToolStripMenuItem_Click);
             // 
             // contextMenuStripRemovePlot
             // 
@@ -2595,11 +2612,13 @@ namespace TORMENEX
             // 
             this.addTrackToolStripMenuItem.Text = "Add Track";
             this.addTrackToolStripMenuItem.Name = "addTrackToolStripMenuItem";
+            this.addTrackToolStripMenuItem.Click += new System.EventHandler(this.addTrackToolStripMenuItem_Click);
             // 
             // removePlotToolStripMenuItem
             // 
             this.removePlotToolStripMenuItem.Text = "Remove Plot";
             this.removePlotToolStripMenuItem.Name = "removePlotToolStripMenuItem";
+            this.removePlotToolStripMenuItem.Click += new System.EventHandler(this.removePlotToolStripMenuItem_Click);
             // 
             // contextMenuStripAddCurve
             // 
@@ -2613,11 +2632,13 @@ namespace TORMENEX
             // 
             this.toolStripMenuItemAddCurve.Text = "Add Curve";
             this.toolStripMenuItemAddCurve.Name = "toolStripMenuItemAddCurve";
+            this.toolStripMenuItemAddCurve.Click += new System.EventHandler(this.toolStripMenuItemAddCurve_Click);
             // 
             // removeTrackToolStripMenuItem
             // 
             this.removeTrackToolStripMenuItem.Text = "Remove Track";
             this.removeTrackToolStripMenuItem.Name = "removeTrackToolStripMenuItem";
+            this.removeTrackToolStripMenuItem.Click += new System.EventHandler(this.removeTrackToolStripMenuItem_Click);
             // 
             // contextMenuStripRemoveCurve
             // 
@@ -2630,6 +2651,7 @@ namespace TORMENEX
             // 
             this.toolStripMenuItemRemoveCurve.Text = "Remove Curve";
             this.toolStripMenuItemRemoveCurve.Name = "toolStripMenuItemRemoveCurve";
+            this.toolStripMenuItemRemoveCurve.Click += new System.EventHandler(this.toolStripMenuItemRemoveCurve_Click);
             // 
             // contextMenuStripPlotPreview
             // 
@@ -2645,21 +2667,25 @@ namespace TORMENEX
             // 
             this.toolStripMenuItemAddAnnotation.Text = "Add Annotation...";
             this.toolStripMenuItemAddAnnotation.Name = "toolStripMenuItemAddAnnotation";
+            this.toolStripMenuItemAddAnnotation.Click += new System.EventHandler(this.toolStripMenuItemAddAnnotation_Click);
             // 
             // editAnnotationToolStripMenuItem
             // 
             this.editAnnotationToolStripMenuItem.Text = "Edit Annotations...";
             this.editAnnotationToolStripMenuItem.Name = "editAnnotationToolStripMenuItem";
+            this.editAnnotationToolStripMenuItem.Click += new System.EventHandler(this.editAnnotationToolStripMenuItem_Click);
             // 
             // addTubingToolStripMenuItem
             // 
             this.addTubingToolStripMenuItem.Text = "Add Tubing...";
             this.addTubingToolStripMenuItem.Name = "addTubingToolStripMenuItem";
+            this.addTubingToolStripMenuItem.Click += new System.EventHandler(this.addTubingToolStripMenuItem_Click);
             // 
             // editTubingToolStripMenuItem
             // 
             this.editTubingToolStripMenuItem.Text = "Edit Tubings...";
             this.editTubingToolStripMenuItem.Name = "editTubingToolStripMenuItem";
+            this.editTubingToolStripMenuItem.Click += new System.EventHandler(this.editTubingToolStripMenuItem_Click);
             // 
             // printDocumentReport
             // 
@@ -2682,10 +2708,12 @@ namespace TORMENEX
             // 
             // comport
             // 
+            this.comport.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(this.port_DataReceived);
             // 
             // timerDDU
             // 
             this.timerDDU.Interval = 1000;
+            this.timerDDU.Tick += new System.EventHandler(this.timerDDU_Tick);
             // 
             // splitContainerMain
             // 
@@ -2723,6 +2751,7 @@ namespace TORMENEX
             this.buttonLoadMemoryData.Text = "Load Data";
             this.buttonLoadMemoryData.UseVisualStyleBackColor = true;
             this.buttonLoadMemoryData.Name = "buttonLoadMemoryData";
+            this.buttonLoadMemoryData.Click += new System.EventHandler(this.buttonLoadMemoryData_Click);
             // 
             // buttonLoadReport
             // 
@@ -2740,6 +2769,7 @@ namespace TORMENEX
             this.buttonToolOperation.Text = "Tool Operation";
             this.buttonToolOperation.UseVisualStyleBackColor = true;
             this.buttonToolOperation.Name = "buttonToolOperation";
+            this.buttonToolOperation.Click += new System.EventHandler(this.buttonToolOperation_Click);
             // 
             // buttonLWDMemory
             // 
@@ -2748,6 +2778,7 @@ namespace TORMENEX
             this.buttonLWDMemory.Text = "LWD Memory";
             this.buttonLWDMemory.UseVisualStyleBackColor = true;
             this.buttonLWDMemory.Name = "buttonLWDMemory";
+            this.buttonLWDMemory.Click += new System.EventHandler(this.buttonLWDMemory_Click);
             // 
             // buttonLWDDatabase
             // 
@@ -2756,6 +2787,7 @@ namespace TORMENEX
             this.buttonLWDDatabase.Text = "LWD Database";
             this.buttonLWDDatabase.UseVisualStyleBackColor = true;
             this.buttonLWDDatabase.Name = "buttonLWDDatabase";
+            this.buttonLWDDatabase.Click += new System.EventHandler(this.buttonLWDDatabase_Click);
             // 
             // panelRealTimeRequest
             // 
@@ -2783,6 +2815,7 @@ namespace TORMENEX
             this.comboBoxRealtimeRun.Location = new System.Drawing.Point(90, 6);
             this.comboBoxRealtimeRun.Size = new System.Drawing.Size(130, 21);
             this.comboBoxRealtimeRun.Name = "comboBoxRealtimeRun";
+            this.comboBoxRealtimeRun.SelectedIndexChanged += new System.EventHandler(this.comboBoxRealtimeRun_SelectedIndexChanged);
             // 
             // buttonDBData
             // 
@@ -2791,6 +2824,7 @@ namespace TORMENEX
             this.buttonDBData.Text = "Load DB Data";
             this.buttonDBData.UseVisualStyleBackColor = true;
             this.buttonDBData.Name = "buttonDBData";
+            this.buttonDBData.Click += new System.EventHandler(this.buttonDBData_Click);
             // 
             // buttonConnect
             // 
@@ -2799,6 +2833,7 @@ namespace TORMENEX
             this.buttonConnect.Text = "Connect";
             this.buttonConnect.UseVisualStyleBackColor = true;
             this.buttonConnect.Name = "buttonConnect";
+            this.buttonConnect.Click += new System.EventHandler(this.buttonConnect_Click);
             // 
             // buttonDisconnect
             // 
@@ -2807,6 +2842,7 @@ namespace TORMENEX
             this.buttonDisconnect.Text = "Disconnect";
             this.buttonDisconnect.UseVisualStyleBackColor = true;
             this.buttonDisconnect.Name = "buttonDisconnect";
+            this.buttonDisconnect.Click += new System.EventHandler(this.buttonDisconnect_Click);
             // 
             // buttonRequestData
             // 
@@ -2815,6 +2851,7 @@ namespace TORMENEX
             this.buttonRequestData.Text = "Request Data";
             this.buttonRequestData.UseVisualStyleBackColor = true;
             this.buttonRequestData.Name = "buttonRequestData";
+            this.buttonRequestData.Click += new System.EventHandler(this.buttonRequestData_Click);
             // 
             // panelReport
             // 
@@ -2834,6 +2871,7 @@ namespace TORMENEX
             this.buttonSaveData.Text = "Save Data";
             this.buttonSaveData.UseVisualStyleBackColor = true;
             this.buttonSaveData.Name = "buttonSaveData";
+            this.buttonSaveData.Click += new System.EventHandler(this.buttonSaveData_Click);
             // 
             // buttonViewReport
             // 
@@ -2842,6 +2880,7 @@ namespace TORMENEX
             this.buttonViewReport.Text = "View Report";
             this.buttonViewReport.UseVisualStyleBackColor = true;
             this.buttonViewReport.Name = "buttonViewReport";
+            this.buttonViewReport.Click += new System.EventHandler(this.buttonViewReport_Click);
             // 
             // buttonSaveAsJPG
             // 
@@ -2850,6 +2889,7 @@ namespace TORMENEX
             this.buttonSaveAsJPG.Text = "Save as JPG";
             this.buttonSaveAsJPG.UseVisualStyleBackColor = true;
             this.buttonSaveAsJPG.Name = "buttonSaveAsJPG";
+            this.buttonSaveAsJPG.Click += new System.EventHandler(this.buttonSaveAsJPG_Click);
             // 
             // buttonFieldPrint
             // 
@@ -2858,6 +2898,7 @@ namespace TORMENEX
             this.buttonFieldPrint.Text = "Field Print";
             this.buttonFieldPrint.UseVisualStyleBackColor = true;
             this.buttonFieldPrint.Name = "buttonFieldPrint";
+            this.buttonFieldPrint.Click += new System.EventHandler(this.buttonFieldPrint_Click);
             // 
             // buttonSavePDF
             // 
@@ -2866,6 +2907,7 @@ namespace TORMENEX
             this.buttonSavePDF.Text = "Final Print";
             this.buttonSavePDF.UseVisualStyleBackColor = true;
             this.buttonSavePDF.Name = "buttonSavePDF";
+            this.buttonSavePDF.Click += new System.EventHandler(this.buttonSavePDF_Click);
             // 
             // splitContainerSettings
             // 
@@ -3056,6 +3098,7 @@ namespace TORMENEX
             this.buttonTieIn.Text = "Tie In";
             this.buttonTieIn.UseVisualStyleBackColor = true;
             this.buttonTieIn.Name = "buttonTieIn";
+            this.buttonTieIn.Click += new System.EventHandler(this.buttonTieIn_Click);
             // 
             // tabPagePlotSettings
             // 
@@ -3097,6 +3140,7 @@ namespace TORMENEX
             this.textBoxPlotName.Location = new System.Drawing.Point(100, 8);
             this.textBoxPlotName.Size = new System.Drawing.Size(200, 20);
             this.textBoxPlotName.Name = "textBoxPlotName";
+            this.textBoxPlotName.TextChanged += new System.EventHandler(this.textBoxPlotName_TextChanged);
             // 
             // labelYAxisTypeTitle
             // 
@@ -3116,6 +3160,7 @@ namespace TORMENEX
             this.comboBoxYAxisType.Location = new System.Drawing.Point(100, 35);
             this.comboBoxYAxisType.Size = new System.Drawing.Size(100, 21);
             this.comboBoxYAxisType.Name = "comboBoxYAxisType";
+            this.comboBoxYAxisType.SelectedIndexChanged += new System.EventHandler(this.comboBoxYAxisType_SelectedIndexChanged);
             // 
             // labelDepthUnitTitle
             // 
@@ -3134,6 +3179,7 @@ namespace TORMENEX
             this.comboBoxDepthUnit.Location = new System.Drawing.Point(100, 62);
             this.comboBoxDepthUnit.Size = new System.Drawing.Size(100, 21);
             this.comboBoxDepthUnit.Name = "comboBoxDepthUnit";
+            this.comboBoxDepthUnit.SelectedIndexChanged += new System.EventHandler(this.comboBoxDepthUnit_SelectedIndexChanged);
             // 
             // labelScaleTitle
             // 
@@ -3155,6 +3201,7 @@ namespace TORMENEX
             this.comboBoxScale.Location = new System.Drawing.Point(160, 89);
             this.comboBoxScale.Size = new System.Drawing.Size(90, 21);
             this.comboBoxScale.Name = "comboBoxScale";
+            this.comboBoxScale.SelectedIndexChanged += new System.EventHandler(this.comboBoxScale_SelectedIndexChanged);
             // 
             // labelHours
             // 
@@ -3171,6 +3218,7 @@ namespace TORMENEX
             this.checkBoxGroup.Text = "Tracks in one group";
             this.checkBoxGroup.UseVisualStyleBackColor = true;
             this.checkBoxGroup.Name = "checkBoxGroup";
+            this.checkBoxGroup.CheckedChanged += new System.EventHandler(this.checkBoxGroup_CheckedChanged);
             // 
             // checkBoxTrackVisible1
             // 
@@ -3179,6 +3227,7 @@ namespace TORMENEX
             this.checkBoxTrackVisible1.Text = "Track 1";
             this.checkBoxTrackVisible1.UseVisualStyleBackColor = true;
             this.checkBoxTrackVisible1.Name = "checkBoxTrackVisible1";
+            this.checkBoxTrackVisible1.CheckedChanged += new System.EventHandler(this.checkBoxTrackVisible1_CheckedChanged);
             // 
             // checkBoxTrackVisible2
             // 
@@ -3187,6 +3236,7 @@ namespace TORMENEX
             this.checkBoxTrackVisible2.Text = "Track 2";
             this.checkBoxTrackVisible2.UseVisualStyleBackColor = true;
             this.checkBoxTrackVisible2.Name = "checkBoxTrackVisible2";
+            this.checkBoxTrackVisible2.CheckedChanged += new System.EventHandler(this.checkBoxTrackVisible2_CheckedChanged);
             // 
             // checkBoxTrackVisible3
             // 
@@ -3195,6 +3245,7 @@ namespace TORMENEX
             this.checkBoxTrackVisible3.Text = "Track 3";
             this.checkBoxTrackVisible3.UseVisualStyleBackColor = true;
             this.checkBoxTrackVisible3.Name = "checkBoxTrackVisible3";
+            this.checkBoxTrackVisible3.CheckedChanged += new System.EventHandler(this.checkBoxTrackVisible3_CheckedChanged);
             // 
             // checkBoxTrackVisible4
             // 
@@ -3203,6 +3254,7 @@ namespace TORMENEX
             this.checkBoxTrackVisible4.Text = "Track 4";
             this.checkBoxTrackVisible4.UseVisualStyleBackColor = true;
             this.checkBoxTrackVisible4.Name = "checkBoxTrackVisible4";
+            this.checkBoxTrackVisible4.CheckedChanged += new System.EventHandler(this.checkBoxTrackVisible4_CheckedChanged);
             // 
             // checkBoxTrackVisible5
             // 
@@ -3211,6 +3263,7 @@ namespace TORMENEX
             this.checkBoxTrackVisible5.Text = "Track 5";
             this.checkBoxTrackVisible5.UseVisualStyleBackColor = true;
             this.checkBoxTrackVisible5.Name = "checkBoxTrackVisible5";
+            this.checkBoxTrackVisible5.CheckedChanged += new System.EventHandler(this.checkBoxTrackVisible5_CheckedChanged);
             // 
             // checkBoxTrackVisible6
             // 
@@ -3219,6 +3272,7 @@ namespace TORMENEX
             this.checkBoxTrackVisible6.Text = "Track 6";
             this.checkBoxTrackVisible6.UseVisualStyleBackColor = true;
             this.checkBoxTrackVisible6.Name = "checkBoxTrackVisible6";
+            this.checkBoxTrackVisible6.CheckedChanged += new System.EventHandler(this.checkBoxTrackVisible6_CheckedChanged);
             // 
             // checkBoxTrackVisible7
             // 
@@ -3227,6 +3281,7 @@ namespace TORMENEX
             this.checkBoxTrackVisible7.Text = "Track 7";
             this.checkBoxTrackVisible7.UseVisualStyleBackColor = true;
             this.checkBoxTrackVisible7.Name = "checkBoxTrackVisible7";
+            this.checkBoxTrackVisible7.CheckedChanged += new System.EventHandler(this.checkBoxTrackVisible7_CheckedChanged);
             // 
             // checkBoxTrackVisible8
             // 
@@ -3235,6 +3290,7 @@ namespace TORMENEX
             this.checkBoxTrackVisible8.Text = "Track 8";
             this.checkBoxTrackVisible8.UseVisualStyleBackColor = true;
             this.checkBoxTrackVisible8.Name = "checkBoxTrackVisible8";
+            this.checkBoxTrackVisible8.CheckedChanged += new System.EventHandler(this.checkBoxTrackVisible8_CheckedChanged);
             // 
             // tabPageTrackSettings
             // 
@@ -3278,6 +3334,7 @@ namespace TORMENEX
             this.textBoxTrackSettingsName.Location = new System.Drawing.Point(100, 8);
             this.textBoxTrackSettingsName.Size = new System.Drawing.Size(200, 20);
             this.textBoxTrackSettingsName.Name = "textBoxTrackSettingsName";
+            this.textBoxTrackSettingsName.TextChanged += new System.EventHandler(this.textBoxTrackSettingsName_TextChanged);
             // 
             // labelScaleTypeTitle
             // 
@@ -3296,6 +3353,7 @@ namespace TORMENEX
             this.comboBoxScaleType.Location = new System.Drawing.Point(100, 35);
             this.comboBoxScaleType.Size = new System.Drawing.Size(120, 21);
             this.comboBoxScaleType.Name = "comboBoxScaleType";
+            this.comboBoxScaleType.SelectedIndexChanged += new System.EventHandler(this.comboBoxScaleType_SelectedIndexChanged);
             // 
             // labelCurveColor1
             // 
@@ -3310,6 +3368,7 @@ namespace TORMENEX
             this.colorPicker1.Location = new System.Drawing.Point(100, 65);
             this.colorPicker1.Size = new System.Drawing.Size(140, 21);
             this.colorPicker1.Name = "colorPicker1";
+            this.colorPicker1.SelectedIndexChanged += new System.EventHandler(this.colorPicker1_SelectedIndexChanged);
             // 
             // labelCurveColor2
             // 
@@ -3324,6 +3383,7 @@ namespace TORMENEX
             this.colorPicker2.Location = new System.Drawing.Point(100, 92);
             this.colorPicker2.Size = new System.Drawing.Size(140, 21);
             this.colorPicker2.Name = "colorPicker2";
+            this.colorPicker2.SelectedIndexChanged += new System.EventHandler(this.colorPicker2_SelectedIndexChanged);
             // 
             // labelCurveColor3
             // 
@@ -3338,6 +3398,7 @@ namespace TORMENEX
             this.colorPicker3.Location = new System.Drawing.Point(100, 119);
             this.colorPicker3.Size = new System.Drawing.Size(140, 21);
             this.colorPicker3.Name = "colorPicker3";
+            this.colorPicker3.SelectedIndexChanged += new System.EventHandler(this.colorPicker3_SelectedIndexChanged);
             // 
             // labelCurveColor4
             // 
@@ -3352,6 +3413,7 @@ namespace TORMENEX
             this.colorPicker4.Location = new System.Drawing.Point(100, 146);
             this.colorPicker4.Size = new System.Drawing.Size(140, 21);
             this.colorPicker4.Name = "colorPicker4";
+            this.colorPicker4.SelectedIndexChanged += new System.EventHandler(this.colorPicker4_SelectedIndexChanged);
             // 
             // labelCurveColor5
             // 
@@ -3366,6 +3428,7 @@ namespace TORMENEX
             this.colorPicker5.Location = new System.Drawing.Point(100, 173);
             this.colorPicker5.Size = new System.Drawing.Size(140, 21);
             this.colorPicker5.Name = "colorPicker5";
+            this.colorPicker5.SelectedIndexChanged += new System.EventHandler(this.colorPicker5_SelectedIndexChanged);
             // 
             // labelCurveColor6
             // 
@@ -3380,6 +3443,7 @@ namespace TORMENEX
             this.colorPicker6.Location = new System.Drawing.Point(100, 200);
             this.colorPicker6.Size = new System.Drawing.Size(140, 21);
             this.colorPicker6.Name = "colorPicker6";
+            this.colorPicker6.SelectedIndexChanged += new System.EventHandler(this.colorPicker6_SelectedIndexChanged);
             // 
             // labelCurveColor7
             // 
@@ -3394,6 +3458,7 @@ namespace TORMENEX
             this.colorPicker7.Location = new System.Drawing.Point(100, 227);
             this.colorPicker7.Size = new System.Drawing.Size(140, 21);
             this.colorPicker7.Name = "colorPicker7";
+            this.colorPicker7.SelectedIndexChanged += new System.EventHandler(this.colorPicker7_SelectedIndexChanged);
             // 
             // labelCurveColor8
             // 
@@ -3408,6 +3473,7 @@ namespace TORMENEX
             this.colorPicker8.Location = new System.Drawing.Point(100, 254);
             this.colorPicker8.Size = new System.Drawing.Size(140, 21);
             this.colorPicker8.Name = "colorPicker8";
+            this.colorPicker8.SelectedIndexChanged += new System.EventHandler(this.colorPicker8_SelectedIndexChanged);
             // 
             // buttonAdvancedTrackSettings
             // 
@@ -3416,6 +3482,7 @@ namespace TORMENEX
             this.buttonAdvancedTrackSettings.Text = "Advanced...";
             this.buttonAdvancedTrackSettings.UseVisualStyleBackColor = true;
             this.buttonAdvancedTrackSettings.Name = "buttonAdvancedTrackSettings";
+            this.buttonAdvancedTrackSettings.Click += new System.EventHandler(this.buttonAdvancedTrackSettings_Click);
             // 
             // tabPageSettingsCurve
             // 
@@ -3454,6 +3521,7 @@ namespace TORMENEX
             this.comboBoxTagCurveSettings.Location = new System.Drawing.Point(100, 8);
             this.comboBoxTagCurveSettings.Size = new System.Drawing.Size(150, 21);
             this.comboBoxTagCurveSettings.Name = "comboBoxTagCurveSettings";
+            this.comboBoxTagCurveSettings.SelectedIndexChanged += new System.EventHandler(this.comboBoxTagCurveSettings_SelectedIndexChanged);
             // 
             // labelDescriptionCurveTitle
             // 
@@ -3467,6 +3535,7 @@ namespace TORMENEX
             this.textBoxDescriptionCurveSettings.Location = new System.Drawing.Point(100, 35);
             this.textBoxDescriptionCurveSettings.Size = new System.Drawing.Size(200, 20);
             this.textBoxDescriptionCurveSettings.Name = "textBoxDescriptionCurveSettings";
+            this.textBoxDescriptionCurveSettings.TextChanged += new System.EventHandler(this.textBoxDescriptionCurveSettings_TextChanged);
             // 
             // labelUnitCurveTitle
             // 
@@ -3480,6 +3549,7 @@ namespace TORMENEX
             this.textBoxUnitCurveSettings.Location = new System.Drawing.Point(100, 62);
             this.textBoxUnitCurveSettings.Size = new System.Drawing.Size(100, 20);
             this.textBoxUnitCurveSettings.Name = "textBoxUnitCurveSettings";
+            this.textBoxUnitCurveSettings.TextChanged += new System.EventHandler(this.textBoxUnitCurveSettings_TextChanged);
             // 
             // labelMinCurveTitle
             // 
@@ -3493,6 +3563,7 @@ namespace TORMENEX
             this.textBoxMinCurveSettings.Location = new System.Drawing.Point(100, 89);
             this.textBoxMinCurveSettings.Size = new System.Drawing.Size(100, 20);
             this.textBoxMinCurveSettings.Name = "textBoxMinCurveSettings";
+            this.textBoxMinCurveSettings.TextChanged += new System.EventHandler(this.textBoxMinCurveSettings_TextChanged);
             // 
             // labelMaxCurveTitle
             // 
@@ -3506,6 +3577,7 @@ namespace TORMENEX
             this.textBoxMaxCurveSettings.Location = new System.Drawing.Point(100, 116);
             this.textBoxMaxCurveSettings.Size = new System.Drawing.Size(100, 20);
             this.textBoxMaxCurveSettings.Name = "textBoxMaxCurveSettings";
+            this.textBoxMaxCurveSettings.TextChanged += new System.EventHandler(this.textBoxMaxCurveSettings_TextChanged);
             // 
             // checkBoxSmooth
             // 
@@ -3514,6 +3586,7 @@ namespace TORMENEX
             this.checkBoxSmooth.Text = "Smoothing";
             this.checkBoxSmooth.UseVisualStyleBackColor = true;
             this.checkBoxSmooth.Name = "checkBoxSmooth";
+            this.checkBoxSmooth.CheckedChanged += new System.EventHandler(this.checkBoxSmooth_CheckedChanged);
             // 
             // labelSmoothSpanTitle
             // 
@@ -3527,6 +3600,7 @@ namespace TORMENEX
             this.textBoxSmoothSpan.Location = new System.Drawing.Point(140, 144);
             this.textBoxSmoothSpan.Size = new System.Drawing.Size(60, 20);
             this.textBoxSmoothSpan.Name = "textBoxSmoothSpan";
+            this.textBoxSmoothSpan.TextChanged += new System.EventHandler(this.textBoxSmoothSpan_TextChanged);
             // 
             // checkBoxInDepthTrack
             // 
@@ -3535,6 +3609,7 @@ namespace TORMENEX
             this.checkBoxInDepthTrack.Text = "In depth track";
             this.checkBoxInDepthTrack.UseVisualStyleBackColor = true;
             this.checkBoxInDepthTrack.Name = "checkBoxInDepthTrack";
+            this.checkBoxInDepthTrack.CheckedChanged += new System.EventHandler(this.checkBoxInDepthTrack_CheckedChanged);
             // 
             // tabControlDataView
             // 
@@ -3550,12 +3625,20 @@ namespace TORMENEX
             // 
             // tabPagePlotPreview
             // 
+            this.tabPagePlotPreview.Controls.Add(this.userControlPlotDataDetails);
             this.tabPagePlotPreview.Controls.Add(this.panelPlotPreview);
             this.tabPagePlotPreview.Location = new System.Drawing.Point(4, 22);
             this.tabPagePlotPreview.Size = new System.Drawing.Size(928, 788);
             this.tabPagePlotPreview.Text = "Plot Preview";
             this.tabPagePlotPreview.UseVisualStyleBackColor = true;
             this.tabPagePlotPreview.Name = "tabPagePlotPreview";
+            // 
+            // userControlPlotDataDetails
+            // 
+            this.userControlPlotDataDetails.Location = new System.Drawing.Point(0, 0);
+            this.userControlPlotDataDetails.Size = new System.Drawing.Size(560, 300);
+            this.userControlPlotDataDetails.Visible = false;
+            this.userControlPlotDataDetails.Name = "userControlPlotDataDetails";
             // 
             // panelPlotPreview
             // 
@@ -3574,6 +3657,8 @@ namespace TORMENEX
             this.pictureBoxPlot.Location = new System.Drawing.Point(0, 0);
             this.pictureBoxPlot.Size = new System.Drawing.Size(870, 100);
             this.pictureBoxPlot.Name = "pictureBoxPlot";
+            this.pictureBoxPlot.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBoxPlot_MouseDown);
+            this.pictureBoxPlot.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBoxPlot_MouseUp);
             // 
             // pictureBoxPlotPrevious
             // 
@@ -3609,6 +3694,7 @@ namespace TORMENEX
             this.dataGridViewData.Size = new System.Drawing.Size(928, 753);
             this.dataGridViewData.VirtualMode = true;
             this.dataGridViewData.Name = "dataGridViewData";
+            this.dataGridViewData.CellValueNeeded += new System.Windows.Forms.DataGridViewCellValueEventHandler(this.dataGridViewData_CellValueNeeded);
             // 
             // panelDataControl
             // 
@@ -3625,6 +3711,7 @@ namespace TORMENEX
             this.buttonGoLastData.Text = "Go to Last";
             this.buttonGoLastData.UseVisualStyleBackColor = true;
             this.buttonGoLastData.Name = "buttonGoLastData";
+            this.buttonGoLastData.Click += new System.EventHandler(this.buttonGoLastData_Click);
             // 
             // tabPageHeader
             // 
@@ -3662,6 +3749,7 @@ namespace TORMENEX
             this.panelHeader.Location = new System.Drawing.Point(0, 0);
             this.panelHeader.Size = new System.Drawing.Size(850, 3000);
             this.panelHeader.Name = "panelHeader";
+            this.panelHeader.Paint += new System.Windows.Forms.PaintEventHandler(this.panelHeader_Paint);
             // 
             // propertyGridHeader
             // 
@@ -3669,6 +3757,7 @@ namespace TORMENEX
             this.propertyGridHeader.Location = new System.Drawing.Point(0, 64);
             this.propertyGridHeader.Size = new System.Drawing.Size(324, 724);
             this.propertyGridHeader.Name = "propertyGridHeader";
+            this.propertyGridHeader.PropertyValueChanged += new System.Windows.Forms.PropertyValueChangedEventHandler(this.propertyGridHeader_PropertyValueChanged);
             // 
             // panelHeaderButtons
             // 
@@ -3689,6 +3778,7 @@ namespace TORMENEX
             this.buttonRefreshPreview.Text = "Refresh Preview";
             this.buttonRefreshPreview.UseVisualStyleBackColor = true;
             this.buttonRefreshPreview.Name = "buttonRefreshPreview";
+            this.buttonRefreshPreview.Click += new System.EventHandler(this.buttonRefreshPreview_Click);
             // 
             // buttonToolList
             // 
@@ -3697,6 +3787,7 @@ namespace TORMENEX
             this.buttonToolList.Text = "Tool List...";
             this.buttonToolList.UseVisualStyleBackColor = true;
             this.buttonToolList.Name = "buttonToolList";
+            this.buttonToolList.Click += new System.EventHandler(this.buttonToolList_Click);
             // 
             // buttonCopyHeader
             // 
@@ -3705,6 +3796,7 @@ namespace TORMENEX
             this.buttonCopyHeader.Text = "Copy Header...";
             this.buttonCopyHeader.UseVisualStyleBackColor = true;
             this.buttonCopyHeader.Name = "buttonCopyHeader";
+            this.buttonCopyHeader.Click += new System.EventHandler(this.buttonCopyHeader_Click);
             // 
             // buttonImportHeader
             // 
@@ -3713,6 +3805,7 @@ namespace TORMENEX
             this.buttonImportHeader.Text = "Import...";
             this.buttonImportHeader.UseVisualStyleBackColor = true;
             this.buttonImportHeader.Name = "buttonImportHeader";
+            this.buttonImportHeader.Click += new System.EventHandler(this.buttonImportHeader_Click);
             // 
             // buttonExportHeader
             // 
@@ -3721,6 +3814,7 @@ namespace TORMENEX
             this.buttonExportHeader.Text = "Export...";
             this.buttonExportHeader.UseVisualStyleBackColor = true;
             this.buttonExportHeader.Name = "buttonExportHeader";
+            this.buttonExportHeader.Click += new System.EventHandler(this.buttonExportHeader_Click);
             // 
             // tabPageRealtime
             // 
@@ -3760,6 +3854,7 @@ namespace TORMENEX
             this.panelUserPlotArea.Location = new System.Drawing.Point(0, 0);
             this.panelUserPlotArea.Size = new System.Drawing.Size(870, 600);
             this.panelUserPlotArea.Name = "panelUserPlotArea";
+            this.panelUserPlotArea.Paint += new System.Windows.Forms.PaintEventHandler(this.panelUserPlotArea_Paint);
             // 
             // tableLayoutPanelPlot
             // 
@@ -3836,6 +3931,10 @@ namespace TORMENEX
             this.dataGridViewRealtime.Size = new System.Drawing.Size(458, 346);
             this.dataGridViewRealtime.VirtualMode = true;
             this.dataGridViewRealtime.Name = "dataGridViewRealtime";
+            this.dataGridViewRealtime.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewRealtime_CellContentClick);
+            this.dataGridViewRealtime.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridViewRealtime_CellMouseDoubleClick);
+            this.dataGridViewRealtime.CellValueNeeded += new System.Windows.Forms.DataGridViewCellValueEventHandler(this.dataGridViewRealtime_CellValueNeeded);
+            this.dataGridViewRealtime.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewRealtime_CellValueChanged);
             // 
             // panelRealtimeDataControl
             // 
@@ -3854,6 +3953,7 @@ namespace TORMENEX
             this.buttonGoLast.Text = "Go to Last";
             this.buttonGoLast.UseVisualStyleBackColor = true;
             this.buttonGoLast.Name = "buttonGoLast";
+            this.buttonGoLast.Click += new System.EventHandler(this.buttonGoLast_Click);
             // 
             // buttonEditSelection
             // 
@@ -3862,6 +3962,7 @@ namespace TORMENEX
             this.buttonEditSelection.Text = "Edit Selection...";
             this.buttonEditSelection.UseVisualStyleBackColor = true;
             this.buttonEditSelection.Name = "buttonEditSelection";
+            this.buttonEditSelection.Click += new System.EventHandler(this.buttonEditSelection_Click);
             // 
             // buttonSaveRealtimeChange
             // 
@@ -3870,6 +3971,7 @@ namespace TORMENEX
             this.buttonSaveRealtimeChange.Text = "Redraw Plot";
             this.buttonSaveRealtimeChange.UseVisualStyleBackColor = true;
             this.buttonSaveRealtimeChange.Name = "buttonSaveRealtimeChange";
+            this.buttonSaveRealtimeChange.Click += new System.EventHandler(this.buttonSaveRealtimeChange_Click);
             // 
             // tabControlRealtimeData
             // 
@@ -3914,6 +4016,9 @@ namespace TORMENEX
             this.dataGridViewSurveyData.Size = new System.Drawing.Size(456, 298);
             this.dataGridViewSurveyData.VirtualMode = true;
             this.dataGridViewSurveyData.Name = "dataGridViewSurveyData";
+            this.dataGridViewSurveyData.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewSurveyData_CellContentClick);
+            this.dataGridViewSurveyData.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridViewSurveyData_CellMouseDoubleClick);
+            this.dataGridViewSurveyData.CellValueNeeded += new System.Windows.Forms.DataGridViewCellValueEventHandler(this.dataGridViewSurveyData_CellValueNeeded);
             // 
             // panelTieIn
             // 
@@ -3941,6 +4046,7 @@ namespace TORMENEX
             this.linkLabelTiein.Location = new System.Drawing.Point(3, 6);
             this.linkLabelTiein.Text = "Tie-In:";
             this.linkLabelTiein.Name = "linkLabelTiein";
+            this.linkLabelTiein.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabelTiein_LinkClicked);
             // 
             // labelTieinDepthTitle
             // 
@@ -4067,6 +4173,7 @@ namespace TORMENEX
             this.dataGridViewDepthData.Size = new System.Drawing.Size(450, 304);
             this.dataGridViewDepthData.VirtualMode = true;
             this.dataGridViewDepthData.Name = "dataGridViewDepthData";
+            this.dataGridViewDepthData.CellValueNeeded += new System.Windows.Forms.DataGridViewCellValueEventHandler(this.dataGridViewDepthData_CellValueNeeded);
             // 
             // panelDepthData
             // 
@@ -4095,6 +4202,7 @@ namespace TORMENEX
             this.buttonStartDepth.Text = "Start";
             this.buttonStartDepth.UseVisualStyleBackColor = true;
             this.buttonStartDepth.Name = "buttonStartDepth";
+            this.buttonStartDepth.Click += new System.EventHandler(this.buttonStartDepth_Click);
             // 
             // buttonStopDepth
             // 
@@ -4103,6 +4211,7 @@ namespace TORMENEX
             this.buttonStopDepth.Text = "Stop";
             this.buttonStopDepth.UseVisualStyleBackColor = true;
             this.buttonStopDepth.Name = "buttonStopDepth";
+            this.buttonStopDepth.Click += new System.EventHandler(this.buttonStopDepth_Click);
             // 
             // textBoxDepth
             // 
@@ -4118,6 +4227,7 @@ namespace TORMENEX
             this.buttonLastDepth.Text = "Go to Last";
             this.buttonLastDepth.UseVisualStyleBackColor = true;
             this.buttonLastDepth.Name = "buttonLastDepth";
+            this.buttonLastDepth.Click += new System.EventHandler(this.buttonLastDepth_Click);
             // 
             // tabPageSamples
             // 
@@ -4146,6 +4256,7 @@ namespace TORMENEX
             this.labelEditSamples.Size = new System.Drawing.Size(456, 20);
             this.labelEditSamples.Text = "Edit samples...";
             this.labelEditSamples.Name = "labelEditSamples";
+            this.labelEditSamples.Click += new System.EventHandler(this.labelEditSamples_Click);
             // 
             // ColumnDataIndex
             // 
@@ -4365,6 +4476,7 @@ namespace TORMENEX
             this.MainMenuStrip = this.menuStripMain;
             this.Name = "FormTormeNex";
             this.Text = "TORMENEX";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormTormeNex_FormClosing);
             this.Shown += new System.EventHandler(this.FormTormeNex_Shown);
             this.panelSamples.ResumeLayout(false);
             this.panelSamples.PerformLayout();
@@ -4607,6 +4719,7 @@ namespace TORMENEX
         private System.Windows.Forms.CheckBox checkBoxInDepthTrack;
         private System.Windows.Forms.TabControl tabControlDataView;
         private System.Windows.Forms.TabPage tabPagePlotPreview;
+        private UserControlPlotDataDetails userControlPlotDataDetails;
         private System.Windows.Forms.Panel panelPlotPreview;
         private System.Windows.Forms.PictureBox pictureBoxPlot;
         private System.Windows.Forms.PictureBox pictureBoxPlotPrevious;
@@ -4742,6 +4855,14 @@ namespace TORMENEX
         private int torquelevelairfile;
         private int torquelevelwaterfile;
         private string rxData = "";
+        private FormViewReport formViewReport = new FormViewReport();
+        private FormDatabase[] formDatabase = { new FormDatabase(), new FormDatabase(), new FormDatabase() };
+        private FormMemoryData[] formMemoryData = { new FormMemoryData(), new FormMemoryData(), new FormMemoryData() };
+        private FormLASData[] formLASData = { new FormLASData(), new FormLASData(), new FormLASData() };
+        private FormToolOperation[] formToolOperation = new FormToolOperation[3];
+        private FormToolOperationVELLABEX71[] formToolOperationVELLABEX71 = new FormToolOperationVELLABEX71[3];
+        private FormCombine formCombine = new FormCombine();
+        private List<UserControlSample> userControlSamples = new List<UserControlSample>();
         private float m_dDepth, m_dDepth_old, m_dHoleDepth, m_dBPOS, m_dROP, m_dHKLD, m_dWOB, m_dSlip, m_dPVEL;
         #endregion
 
