@@ -9,8 +9,6 @@ namespace TORMENEX
 {
     public partial class FormToolOperation : Form
     {
-        private bool isLogging = false;
-
         /// <summary>
         /// Writes only columns 1 and 2 of each calibration grid, for example "TEMP:", "a,b",
         /// "TORQUE:", "c,d". Column 0 is rebuilt on import.

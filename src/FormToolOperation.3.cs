@@ -13,15 +13,12 @@ using FTD2XX_NET;
 using System.Threading;
 using NationalInstruments;
 using NationalInstruments.UI;
-using VarPersist;
 
 
 namespace TORMENEX
 {
     public partial class FormToolOperation: Form
     {
-        public static string DeviceDescription ;
-
         #region FTDI Driver Responses
 
         /// <summary>

@@ -23,36 +23,6 @@ namespace TORMENEX
 {
     public partial class FormToolOperation : Form
     {
-        
-
-        /* Cycle Configuration */
-        int totalcycle = 0;
-        int repeatoption = 0;
-        int torquelevelair = 0;
-        int torquelevelwater = 0;
-
-        /* Read / Write RTC */
-        public bool ToolConnectOK;
-        bool ReadWriteRTCOK;
-
-        /* Retrieve Job Data */
-        bool RetrieveJobDataOK;
-        bool RetrieveJobDataCancelled;
-        bool isRetrievingJobData;
-
-        bool isCycleConfigurationReady;
-
-        int CurrentJobCount;
-        int recordinterval = 0;
-        DateTime starttime;
-
-        List<CycleConfiguration> cyclelist;
-
-        DataTranceiver datatranceiver;
-
-        List<String> ReponseRetrieveJobData;
-
-        bool isLowSpeed;
 
         #region Reusable Functions
         bool SendCycleConfiguration(CycleConfiguration cycleConfiguration, int idx)
