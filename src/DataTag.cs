@@ -58,8 +58,6 @@ namespace TORMENEX
         SLIP,
         PVEL,
         ECD,
-        GAMMARAW,
-        TD,
-        GammaEdit
+        GAMMARAW
     }
 }
