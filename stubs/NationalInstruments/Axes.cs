@@ -37,12 +37,17 @@ namespace NationalInstruments.UI
         private AxisMode mode = AxisMode.AutoScaleLoose;
         private bool visible = true;
         private bool inverted;
+        private bool rangeSet;
 
+        /// <summary>
+        /// The axis range. In an auto-scale mode it follows the data of the visible plots on the
+        /// axis until the code sets a range; setting the mode again returns it to the data.
+        /// </summary>
         public Range Range
         {
             get
             {
-                if (mode != AxisMode.Fixed && Graph != null)
+                if (mode != AxisMode.Fixed && !rangeSet && Graph != null)
                 {
                     Range data = Graph.DataRange(this);
                     if (data != null)
@@ -50,10 +55,10 @@ namespace NationalInstruments.UI
                 }
                 return range;
             }
-            set { range = value ?? throw new ArgumentNullException(nameof(value)); Changed(); }
+            set { range = value ?? throw new ArgumentNullException(nameof(value)); rangeSet = true; Changed(); }
         }
 
-        public AxisMode Mode { get => mode; set { mode = value; Changed(); } }
+        public AxisMode Mode { get => mode; set { mode = value; rangeSet = false; Changed(); } }
         public bool Visible { get => visible; set { visible = value; Changed(); } }
         public bool Inverted { get => inverted; set { inverted = value; Changed(); } }
         public ScaleType ScaleType { get; set; }
@@ -66,6 +71,21 @@ namespace NationalInstruments.UI
         public NumericFormatMode EditRangeNumericFormatMode { get; set; }
         public ScaleDivisions MajorDivisions { get; } = new ScaleDivisions();
         public ScaleDivisions MinorDivisions { get; } = new ScaleDivisions();
+
+        /// <summary>What a zoom changes on the axis, so that UndoZoomPan/ResetZoomPan can put it back.</summary>
+        internal Action SaveState()
+        {
+            Range savedRange = range;
+            AxisMode savedMode = mode;
+            bool savedSet = rangeSet;
+            return () =>
+            {
+                range = savedRange;
+                mode = savedMode;
+                rangeSet = savedSet;
+                Changed();
+            };
+        }
 
         /// <summary>Maps a data value to 0..1 along the axis (0 = left/bottom end).</summary>
         internal double ToFraction(double value)
@@ -82,10 +102,10 @@ namespace NationalInstruments.UI
             return inverted ? 1 - f : f;
         }
 
-        /// <summary>Maps 0..1 along the axis back to a data value.</summary>
-        internal double FromFraction(double f)
+        /// <summary>Maps 0..1 along the axis back to a data value; <paramref name="ignoreInverted"/> reads it as if the axis were not inverted.</summary>
+        internal double FromFraction(double f, bool ignoreInverted = false)
         {
-            if (inverted)
+            if (inverted && !ignoreInverted)
                 f = 1 - f;
             Range r = Range;
             if (ScaleType == ScaleType.Logarithmic && r.Minimum > 0 && r.Maximum > 0)

@@ -38,7 +38,7 @@ namespace NationalInstruments.UI.WindowsForms
     {
         private const int AxisWidth = 50;
         private const int AxisHeight = 20;
-        private readonly List<List<Tuple<Axis, Range, AxisMode>>> zoomHistory = new List<List<Tuple<Axis, Range, AxisMode>>>();
+        private readonly List<List<Action>> zoomHistory = new List<List<Action>>();
         private Point? dragStart;
         private Rectangle dragRect;
 
@@ -142,16 +142,17 @@ namespace NationalInstruments.UI.WindowsForms
             zoomHistory.RemoveAt(zoomHistory.Count - 1);
         }
 
-        private static void Restore(List<Tuple<Axis, Range, AxisMode>> state)
+        private static void Restore(List<Action> state)
         {
-            foreach (Tuple<Axis, Range, AxisMode> saved in state)
-            {
-                saved.Item1.Range = saved.Item2;
-                saved.Item1.Mode = saved.Item3;
-            }
+            foreach (Action restore in state)
+                restore();
         }
 
-        /// <summary>Zooms the axes to a rectangle of the plot area, as a mouse drag does, and raises Zoom.</summary>
+        /// <summary>
+        /// Zooms the axes to a rectangle of the plot area, as a mouse drag does, and raises Zoom.
+        /// The new ranges are read as if no axis were inverted: the Zoom handler of MwdPlot mirrors
+        /// them on inverted axes.
+        /// </summary>
         internal void ZoomTo(Rectangle area)
         {
             Rectangle bounds = PlotAreaBounds;
@@ -159,34 +160,31 @@ namespace NationalInstruments.UI.WindowsForms
             bool zoomY = (InteractionMode & GraphInteractionModes.ZoomY) != 0 && InteractionModeDefault != GraphDefaultInteractionMode.ZoomX;
             if (!zoomX && !zoomY)
                 return;
-            var state = new List<Tuple<Axis, Range, AxisMode>>();
+            var state = new List<Action>();
             var zoomed = new List<Tuple<Axis, Range>>();
             foreach (XAxis axis in XAxes)
             {
-                state.Add(Tuple.Create((Axis)axis, axis.Range, axis.Mode));
+                state.Add(axis.SaveState());
                 if (zoomX)
                 {
-                    double a = axis.FromFraction((area.Left - bounds.Left) / (double)bounds.Width);
-                    double b = axis.FromFraction((area.Right - bounds.Left) / (double)bounds.Width);
+                    double a = axis.FromFraction((area.Left - bounds.Left) / (double)bounds.Width, true);
+                    double b = axis.FromFraction((area.Right - bounds.Left) / (double)bounds.Width, true);
                     zoomed.Add(Tuple.Create((Axis)axis, new Range(Math.Min(a, b), Math.Max(a, b))));
                 }
             }
             foreach (YAxis axis in YAxes)
             {
-                state.Add(Tuple.Create((Axis)axis, axis.Range, axis.Mode));
+                state.Add(axis.SaveState());
                 if (zoomY)
                 {
-                    double a = axis.FromFraction((bounds.Bottom - area.Top) / (double)bounds.Height);
-                    double b = axis.FromFraction((bounds.Bottom - area.Bottom) / (double)bounds.Height);
+                    double a = axis.FromFraction((bounds.Bottom - area.Top) / (double)bounds.Height, true);
+                    double b = axis.FromFraction((bounds.Bottom - area.Bottom) / (double)bounds.Height, true);
                     zoomed.Add(Tuple.Create((Axis)axis, new Range(Math.Min(a, b), Math.Max(a, b))));
                 }
             }
             zoomHistory.Add(state);
             foreach (Tuple<Axis, Range> z in zoomed)
-            {
-                z.Item1.Mode = AxisMode.Fixed;
                 z.Item1.Range = z.Item2;
-            }
             Zoom?.Invoke(this, new ActionEventArgs());
         }
 
