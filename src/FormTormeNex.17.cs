@@ -49,7 +49,7 @@ namespace TORMENEX
             data.recordid = 0;
             try
             {
-                MyDb mydbcurr = new MyDb(ProjectFolder + CurrentProjectName, "Project_Data_Local.db");
+                MyDb mydbcurr = new MyDb(ProjectFolder + CurrentProjectName + "\\" + CurrentRunInfoRealtime.runname, "Project_Data_Local.db");
                 mydbcurr.OpenDB();
                 BerkeleyDB.BTreeCursor cur = mydbcurr.MyDB.Cursor();
                 KeyValuePair<BerkeleyDB.DatabaseEntry, BerkeleyDB.DatabaseEntry> kvp;
@@ -139,12 +139,10 @@ namespace TORMENEX
                         if (action == 0)//Mark as invalid
                         {
                             ChangeRecordStatusDB(dataGridViewRealtime.Rows[dataGridViewRealtime.SelectedRows[ii].Index].Cells[0].Value.ToString(), 0, false);//invalide
-                            dataGridViewRealtime.Rows[dataGridViewRealtime.SelectedRows[ii].Index].Cells[3].Value = "Invalid";
                         }
                         else if (action == 1)//Mark as valid
                         {
                             ChangeRecordStatusDB(dataGridViewRealtime.Rows[dataGridViewRealtime.SelectedRows[ii].Index].Cells[0].Value.ToString(), 0, true);//  valide
-                            dataGridViewRealtime.Rows[dataGridViewRealtime.SelectedRows[ii].Index].Cells[3].Value = "Valid";
                         }
                     }
                 }

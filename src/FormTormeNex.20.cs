@@ -171,13 +171,14 @@ namespace TORMENEX
                         }
 
                         // The edit is saved as a new GammaEdit record built field by field from
-                        // the edited raw record. The raw record itself is not overwritten.
+                        // the edited raw record, under the next free record number, so the raw
+                        // record itself is not overwritten.
                         DataRecordShort dt = new DataRecordShort();
                         dt.datetime = fesd.datarecord.datetime;
                         dt.depth = fesd.datarecord.depth;
                         dt.depthoriginal = fesd.datarecord.depthoriginal;
                         dt.drillingmode = fesd.datarecord.drillingmode;
-                        dt.recordnumber = fesd.datarecord.recordnumber;
+                        dt.recordnumber = GetLastDBRecord(CurrentProjectName + "\\" + CurrentRunInfoRealtime.runname).recordid + 1;
                         dt.runid = fesd.datarecord.runid;
                         dt.tagidx = (int)DataTag.GammaEdit;
                         dt.tvdepth = fesd.datarecord.tvdepth;
