@@ -19,7 +19,7 @@ namespace NationalInstruments.UI
 
         protected void Changed()
         {
-            Graph?.Invalidate();
+            Graph?.EntityChanged();
         }
     }
 

@@ -25,26 +25,26 @@ namespace NationalInstruments.UI
         {
             base.InsertItem(index, item);
             item.Graph = owner;
-            owner.Invalidate();
+            owner.EntityChanged();
         }
 
         protected override void SetItem(int index, T item)
         {
             base.SetItem(index, item);
             item.Graph = owner;
-            owner.Invalidate();
+            owner.EntityChanged();
         }
 
         protected override void RemoveItem(int index)
         {
             base.RemoveItem(index);
-            owner.Invalidate();
+            owner.EntityChanged();
         }
 
         protected override void ClearItems()
         {
             base.ClearItems();
-            owner.Invalidate();
+            owner.EntityChanged();
         }
     }
 

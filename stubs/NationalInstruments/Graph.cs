@@ -65,9 +65,18 @@ namespace NationalInstruments.UI.WindowsForms
         public event ActionEventHandler Zoom;
         public event XYPlotDataChangedEventHandler PlotDataChanged;
 
+        private readonly Dictionary<Axis, Range> dataRanges = new Dictionary<Axis, Range>();
+
+        /// <summary>A plot, axis, cursor or annotation changed: forget the data ranges and redraw.</summary>
+        internal void EntityChanged()
+        {
+            dataRanges.Clear();
+            Invalidate();
+        }
+
         internal void OnPlotDataChanged(XYPlot plot)
         {
-            Invalidate();
+            EntityChanged();
             PlotDataChanged?.Invoke(this, new XYPlotDataChangedEventArgs(plot));
         }
 
@@ -104,6 +113,13 @@ namespace NationalInstruments.UI.WindowsForms
 
         /// <summary>Range of the data of the visible plots on an axis, or null when they hold none.</summary>
         internal Range DataRange(Axis axis)
+        {
+            if (!dataRanges.TryGetValue(axis, out Range range))
+                dataRanges[axis] = range = ComputeDataRange(axis);
+            return range;
+        }
+
+        private Range ComputeDataRange(Axis axis)
         {
             double min = double.MaxValue, max = double.MinValue;
             foreach (XYPlot plot in AllPlots)
