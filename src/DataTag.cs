@@ -58,6 +58,8 @@ namespace TORMENEX
         SLIP,
         PVEL,
         ECD,
-        GAMMARAW
+        GAMMARAW,
+        TD,
+        GammaEdit
     }
 }

@@ -150,7 +150,7 @@ namespace TORMENEX
 
                     // The edited record must still carry the GammaRaw tag before a replacement is
                     // written.
-                    if (fesd.datarecord.tagidx == (int)DataTag.GammaRaw)
+                    if (fesd.datarecord.tagidx == (int)DataTag.GAMMARAW)
                     {
                        
                         // These scans stop at the last zone not earlier than the record time, but
@@ -422,9 +422,9 @@ namespace TORMENEX
                                     {
                                         m_dDepth_old = m_dDepth;
 
-                                        RealtimeDataRecordSnapshot[(int)DataTag.BitDepthCMB_1].value = depthvalue;
-                                        RealtimeDataRecordSnapshot[(int)DataTag.BitDepthCMB_1].depth = m_dDepth;
-                                        RealtimeDataRecordSnapshot[(int)DataTag.BitDepthCMB_1].datetime = DateTime.Now;
+                                        RealtimeDataRecordSnapshot[(int)DataTag.DEPTH].value = depthvalue;
+                                        RealtimeDataRecordSnapshot[(int)DataTag.DEPTH].depth = m_dDepth;
+                                        RealtimeDataRecordSnapshot[(int)DataTag.DEPTH].datetime = DateTime.Now;
                                         newdepth = true;
                                     }
                                    
@@ -432,12 +432,12 @@ namespace TORMENEX
                                 else if (line.StartsWith("0110"))
                                 {
                                     m_dHoleDepth = float.Parse(line.Substring(4, line.Length - 4));
-                                    RealtimeDataRecordSnapshot[(int)DataTag.HoleDepth].value = m_dHoleDepth;
+                                    RealtimeDataRecordSnapshot[(int)DataTag.HDEPTH].value = m_dHoleDepth;
                                     // Every non-depth tag is stamped with the current bit depth,
                                     // so a tag that arrives before "0108" in the same frame gets
                                     // the previous depth.
-                                    RealtimeDataRecordSnapshot[(int)DataTag.HoleDepth].depth = m_dDepth;
-                                    RealtimeDataRecordSnapshot[(int)DataTag.HoleDepth].datetime = DateTime.Now;
+                                    RealtimeDataRecordSnapshot[(int)DataTag.HDEPTH].depth = m_dDepth;
+                                    RealtimeDataRecordSnapshot[(int)DataTag.HDEPTH].datetime = DateTime.Now;
                                 }
 
 
@@ -445,9 +445,9 @@ namespace TORMENEX
                                 {
                                     m_dBPOS = float.Parse(line.Substring(4, line.Length - 4));
 
-                                    RealtimeDataRecordSnapshot[(int)DataTag.BlockPosition].value = m_dBPOS;
-                                    RealtimeDataRecordSnapshot[(int)DataTag.BlockPosition].depth = m_dDepth;
-                                    RealtimeDataRecordSnapshot[(int)DataTag.BlockPosition].datetime = DateTime.Now;
+                                    RealtimeDataRecordSnapshot[(int)DataTag.BPOS].value = m_dBPOS;
+                                    RealtimeDataRecordSnapshot[(int)DataTag.BPOS].depth = m_dDepth;
+                                    RealtimeDataRecordSnapshot[(int)DataTag.BPOS].datetime = DateTime.Now;
                                 }
                                 else if (line.StartsWith("0113"))
                                 {
@@ -458,39 +458,39 @@ namespace TORMENEX
                                     // this frame.
                                     adddepthdata = true;
 
-                                    RealtimeDataRecordSnapshot[(int)DataTag.ROP_1_CMB].value = m_dROP;
-                                    RealtimeDataRecordSnapshot[(int)DataTag.ROP_1_CMB].depth = m_dDepth;
-                                    RealtimeDataRecordSnapshot[(int)DataTag.ROP_1_CMB].datetime = DateTime.Now;
+                                    RealtimeDataRecordSnapshot[(int)DataTag.ROP].value = m_dROP;
+                                    RealtimeDataRecordSnapshot[(int)DataTag.ROP].depth = m_dDepth;
+                                    RealtimeDataRecordSnapshot[(int)DataTag.ROP].datetime = DateTime.Now;
                                 }
                                 else if (line.StartsWith("0114"))
                                 {
                                     m_dHKLD = float.Parse(line.Substring(4, line.Length - 4));
-                                    RealtimeDataRecordSnapshot[(int)DataTag.HKLD_1_CMB].value = m_dHKLD;
-                                    RealtimeDataRecordSnapshot[(int)DataTag.HKLD_1_CMB].depth = m_dDepth;
-                                    RealtimeDataRecordSnapshot[(int)DataTag.HKLD_1_CMB].datetime = DateTime.Now;
+                                    RealtimeDataRecordSnapshot[(int)DataTag.HKLD].value = m_dHKLD;
+                                    RealtimeDataRecordSnapshot[(int)DataTag.HKLD].depth = m_dDepth;
+                                    RealtimeDataRecordSnapshot[(int)DataTag.HKLD].datetime = DateTime.Now;
                                 }
                                 else if (line.StartsWith("0117"))
                                 {
                                     m_dWOB = float.Parse(line.Substring(4, line.Length - 4));
-                                    RealtimeDataRecordSnapshot[(int)DataTag.WOB_1_CMB].value = m_dWOB;
-                                    RealtimeDataRecordSnapshot[(int)DataTag.WOB_1_CMB].depth = m_dDepth;
-                                    RealtimeDataRecordSnapshot[(int)DataTag.WOB_1_CMB].datetime = DateTime.Now;
+                                    RealtimeDataRecordSnapshot[(int)DataTag.WOB].value = m_dWOB;
+                                    RealtimeDataRecordSnapshot[(int)DataTag.WOB].depth = m_dDepth;
+                                    RealtimeDataRecordSnapshot[(int)DataTag.WOB].datetime = DateTime.Now;
                                 }
 
                                 else if (line.StartsWith("0141"))
                                 {
                                     m_dSlip = float.Parse(line.Substring(4, line.Length - 4));
-                                    RealtimeDataRecordSnapshot[(int)DataTag.Slip_1_CMB].value = m_dSlip;
-                                    RealtimeDataRecordSnapshot[(int)DataTag.Slip_1_CMB].depth = m_dDepth;
-                                    RealtimeDataRecordSnapshot[(int)DataTag.Slip_1_CMB].datetime = DateTime.Now;
+                                    RealtimeDataRecordSnapshot[(int)DataTag.SLIP].value = m_dSlip;
+                                    RealtimeDataRecordSnapshot[(int)DataTag.SLIP].depth = m_dDepth;
+                                    RealtimeDataRecordSnapshot[(int)DataTag.SLIP].datetime = DateTime.Now;
                                 }
 
                                 else if (line.StartsWith("0142"))
                                 {
                                     m_dPVEL = float.Parse(line.Substring(4, line.Length - 4));
-                                    RealtimeDataRecordSnapshot[(int)DataTag.PVEL_1_CMB].value = m_dPVEL;
-                                    RealtimeDataRecordSnapshot[(int)DataTag.PVEL_1_CMB].depth = m_dDepth;
-                                    RealtimeDataRecordSnapshot[(int)DataTag.PVEL_1_CMB].datetime = DateTime.Now;
+                                    RealtimeDataRecordSnapshot[(int)DataTag.PVEL].value = m_dPVEL;
+                                    RealtimeDataRecordSnapshot[(int)DataTag.PVEL].depth = m_dDepth;
+                                    RealtimeDataRecordSnapshot[(int)DataTag.PVEL].datetime = DateTime.Now;
 
                                     // A PVEL field marks that a PVEL depth record may be written
                                     // for this frame.
@@ -524,7 +524,7 @@ namespace TORMENEX
                         if (adddepthdata)
                         {
                             dt1.recordnumber = rectnumber++;
-                            dt1.tagidx =(int) DataTag.ROP_1_CMB;
+                            dt1.tagidx =(int) DataTag.ROP;
                             dt1.datetime = DateTime.Now ;
                             dt1.depthoriginal = m_dDepth;
                             dt1.valueoriginal = m_dROP;
@@ -536,7 +536,7 @@ namespace TORMENEX
                         {
                             dt1 = new DataRecordShort();
                             dt1.recordnumber = rectnumber++;
-                            dt1.tagidx = (int)DataTag.PVEL_1_CMB;
+                            dt1.tagidx = (int)DataTag.PVEL;
                             dt1.datetime = DateTime.Now;
                             dt1.depthoriginal = m_dDepth;
                             dt1.valueoriginal = m_dPVEL;
