@@ -2557,34 +2557,22 @@ namespace TORMENEX
             // 
             // toolStripStatusLabelProject
             // 
-            this.toolStripStatusLabelProject.Size = new System.Drawing.Size(300, 17);
             this.toolStripStatusLabelProject.Text = "No project selected";
-            this.toolStripStatusLabelProject.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.toolStripStatusLabelProject.AutoSize = false;
             this.toolStripStatusLabelProject.Name = "toolStripStatusLabelProject";
             // 
             // toolStripStatusLabelPlot
             // 
-            this.toolStripStatusLabelPlot.Size = new System.Drawing.Size(200, 17);
             this.toolStripStatusLabelPlot.Text = "";
-            this.toolStripStatusLabelPlot.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.toolStripStatusLabelPlot.AutoSize = false;
             this.toolStripStatusLabelPlot.Name = "toolStripStatusLabelPlot";
             // 
             // toolStripStatusLabelConnection
             // 
-            this.toolStripStatusLabelConnection.Size = new System.Drawing.Size(200, 17);
             this.toolStripStatusLabelConnection.Text = "Disconnected";
-            this.toolStripStatusLabelConnection.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.toolStripStatusLabelConnection.AutoSize = false;
             this.toolStripStatusLabelConnection.Name = "toolStripStatusLabelConnection";
             // 
             // toolStripStatusLabelReceived
             // 
-            this.toolStripStatusLabelReceived.Size = new System.Drawing.Size(200, 17);
             this.toolStripStatusLabelReceived.Text = "";
-            this.toolStripStatusLabelReceived.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.toolStripStatusLabelReceived.AutoSize = false;
             this.toolStripStatusLabelReceived.Name = "toolStripStatusLabelReceived";
             // 
             // contextMenuStripAddPlot
@@ -3190,8 +3178,8 @@ namespace TORMENEX
             // 
             // labelScaleUnit
             // 
+            this.labelScaleUnit.AutoSize = true;
             this.labelScaleUnit.Location = new System.Drawing.Point(100, 92);
-            this.labelScaleUnit.Size = new System.Drawing.Size(55, 13);
             this.labelScaleUnit.Text = "1 :";
             this.labelScaleUnit.Name = "labelScaleUnit";
             // 
