@@ -949,8 +949,7 @@ namespace TORMENEX
                     //Export project settings
                     writer.WriteLine("***PROJECTPLOTREPORT");
 
-                    string strfilepath = System.AppDomain.CurrentDomain.BaseDirectory +
-                    "\\DRILL_PROJECT\\" + CurrentProjectInfo.ProjectName + "\\PROJECTPLOTREPORT.profile";
+                    string strfilepath = FormTormeNex.ProjectFolder + CurrentProjectInfo.ProjectName + "\\PROJECTPLOTREPORT.profile";
                     if (File.Exists(strfilepath))
                     {
                         string[] strlines = File.ReadAllLines(strfilepath);
@@ -965,8 +964,7 @@ namespace TORMENEX
                     // export always contains all five markers in a fixed order.
                     writer.WriteLine("***PLOTSETTINGS");
 
-                    strfilepath = System.AppDomain.CurrentDomain.BaseDirectory +
-                        "\\DRILL_PROJECT\\" + CurrentProjectInfo.ProjectName + "\\PLOT_SETTINGS.xml";
+                    strfilepath = FormTormeNex.ProjectFolder + CurrentProjectInfo.ProjectName + "\\PLOT_SETTINGS.xml";
                     if (File.Exists(strfilepath))
                     {
                         string[] strlines = File.ReadAllLines(strfilepath);
@@ -978,8 +976,7 @@ namespace TORMENEX
 
                     writer.WriteLine("***TAG");
 
-                    strfilepath = System.AppDomain.CurrentDomain.BaseDirectory +
-                       "\\DRILL_PROJECT\\" + CurrentProjectInfo.ProjectName + "\\TAG.dat";
+                    strfilepath = FormTormeNex.ProjectFolder + CurrentProjectInfo.ProjectName + "\\TAG.dat";
                     if (File.Exists(strfilepath))
                     {
                         string[] strlines = File.ReadAllLines(strfilepath);
@@ -991,8 +988,7 @@ namespace TORMENEX
 
                     writer.WriteLine("***SAMPLES");
 
-                    strfilepath = System.AppDomain.CurrentDomain.BaseDirectory +
-                       "\\DRILL_PROJECT\\" + CurrentProjectInfo.ProjectName + "\\SAMPLES.dat";
+                    strfilepath = FormTormeNex.ProjectFolder + CurrentProjectInfo.ProjectName + "\\SAMPLES.dat";
                     if (File.Exists(strfilepath))
                     {
                         string[] strlines = File.ReadAllLines(strfilepath);
@@ -1004,8 +1000,7 @@ namespace TORMENEX
 
                     writer.WriteLine("***RUNS");
 
-                    string path = System.AppDomain.CurrentDomain.BaseDirectory
-                        + "\\DRILL_PROJECT\\" + CurrentProjectInfo.ProjectName;
+                    string path = FormTormeNex.ProjectFolder + CurrentProjectInfo.ProjectName;
                     DirectoryInfo pathdirinfo = new DirectoryInfo(path);
                     // Only subfolders whose names start with "RUN_" are exported. They are sorted
                     // with the default string comparer, so "RUN_10" comes before "RUN_2".
@@ -1015,7 +1010,7 @@ namespace TORMENEX
                         // Each run's profile is preceded by a "---" line with its folder name,
                         // which marks where one run ends and the next begins.
                         writer.WriteLine("---" + subdir.Name);
-                        strfilepath = System.AppDomain.CurrentDomain.BaseDirectory + "\\DRILL_PROJECT\\" + CurrentProjectInfo.ProjectName + "\\" + subdir.Name + "\\" + "RUNPLOTREPORT.profile";
+                        strfilepath = FormTormeNex.ProjectFolder + CurrentProjectInfo.ProjectName + "\\" + subdir.Name + "\\" + "RUNPLOTREPORT.profile";
                         if (File.Exists(strfilepath))
                         {
                             string[] strlines = File.ReadAllLines(strfilepath);
@@ -1078,16 +1073,99 @@ namespace TORMENEX
                         MessageBox.Show("Different project type in the file.");
                         return;
                     }
+                    // Each section is written back to the file ExportSettings read it from, in
+                    // the open project's folder. An empty section (no such file at export) leaves
+                    // the project's file as it is.
+                    string strfolder = FormTormeNex.ProjectFolder + CurrentProjectInfo.ProjectName;
+                    List<string> runnames = new List<string>();
                     for (int i = 0; i < strlines.Length; i++)
                     {
-                        if (strlines[i] == "***PROJECTPLOTREPORT")
+                        string section = strlines[i];
+                        List<string> sectionlines = new List<string>();
+                        while (i + 1 < strlines.Length && !strlines[i + 1].StartsWith("***"))
                         {
-                            while (i + 1 < strlines.Length && !strlines[i + 1].StartsWith("***"))
+                            i++;
+                            sectionlines.Add(strlines[i]);
+                        }
+                        if (sectionlines.Count == 0)
+                        {
+                            continue;
+                        }
+                        if (section == "***PROJECTPLOTREPORT")
+                        {
+                            // The profile names the project it is in, not the one it came from.
+                            for (int j = 0; j < sectionlines.Count; j++)
                             {
-                                i++;
+                                if (sectionlines[j].StartsWith("PROJECT_NAME="))
+                                {
+                                    sectionlines[j] = "PROJECT_NAME=" + CurrentProjectInfo.ProjectName + ";";
+                                }
+                            }
+                            File.WriteAllLines(strfolder + "\\PROJECTPLOTREPORT.profile", sectionlines);
+
+                            // Units and logo come from the imported profile, as when they are
+                            // applied in the project panel.
+                            ProjectInfo projectinfo = FormTormeNex.ReadProjectSettings(strfolder);
+                            CurrentProjectInfo.DepthUnit = projectinfo.DepthUnit;
+                            CurrentProjectInfo.LogoImageFile = projectinfo.LogoImageFile;
+                            CurrentProjectInfo.TemperatureUnit = projectinfo.TemperatureUnit;
+                            CurrentProjectInfo.PressureUnit = projectinfo.PressureUnit;
+                            CurrentProjectInfo.HookloadUnit = projectinfo.HookloadUnit;
+                            CurrentProjectInfo.MudDensityUnit = projectinfo.MudDensityUnit;
+                            CurrentProjectInfo.ROPUnit = projectinfo.ROPUnit;
+                        }
+                        else if (section == "***PLOTSETTINGS")
+                        {
+                            File.WriteAllLines(strfolder + "\\PLOT_SETTINGS.xml", sectionlines);
+                        }
+                        else if (section == "***TAG")
+                        {
+                            File.WriteAllLines(strfolder + "\\TAG.dat", sectionlines);
+                        }
+                        else if (section == "***SAMPLES")
+                        {
+                            File.WriteAllLines(strfolder + "\\SAMPLES.dat", sectionlines);
+                        }
+                        else if (section == "***RUNS")
+                        {
+                            // A "---RUN_x" line starts the profile of run folder RUN_x.
+                            for (int j = 0; j < sectionlines.Count; j++)
+                            {
+                                if (sectionlines[j].StartsWith("---"))
+                                {
+                                    string runname = sectionlines[j].Substring(3);
+                                    List<string> runlines = new List<string>();
+                                    while (j + 1 < sectionlines.Count && !sectionlines[j + 1].StartsWith("---"))
+                                    {
+                                        j++;
+                                        runlines.Add(sectionlines[j]);
+                                    }
+                                    Directory.CreateDirectory(strfolder + "\\" + runname);
+                                    if (runlines.Count > 0)
+                                    {
+                                        File.WriteAllLines(strfolder + "\\" + runname + "\\RUNPLOTREPORT.profile", runlines);
+                                    }
+                                    runnames.Add(runname);
+                                }
                             }
                         }
                     }
+
+                    // The imported runs replace the project's runs of the same name; others stay.
+                    foreach (string runname in runnames)
+                    {
+                        RunInfo runinfo = GetBitRunSettings(runname);
+                        int idx = ProjectBitRunList.FindIndex(p => p.runname == runname);
+                        if (idx >= 0)
+                        {
+                            ProjectBitRunList[idx] = runinfo;
+                        }
+                        else
+                        {
+                            ProjectBitRunList.Add(runinfo);
+                        }
+                    }
+                    TreeViewInitialize();
                 }
             }
             catch (Exception)
