@@ -76,7 +76,6 @@ namespace TORMENEX
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(639, 30);
             this.panel1.TabIndex = 2;
-            this.panel1.Visible = false;
             // 
             // buttonImportSettings
             // 

@@ -570,6 +570,22 @@ namespace TORMENEX
             }
         }
         /// <summary>
+        /// The dialog edits the open project's settings and runs in place; the runs are read again
+        /// from their folders when it closes.
+        /// </summary>
+        private void projectSettingsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (CurrentProjectName == "")
+            {
+                MessageBox.Show("Please select a project first.");
+                return;
+            }
+            FormSettings dlg = new FormSettings(CurrentProjectInfo, ProjectBitRunList);
+            dlg.StartPosition = FormStartPosition.CenterParent;
+            dlg.ShowDialog();
+            LoadBitRuns(CurrentProjectName);
+        }
+        /// <summary>
         /// The file is written as "KEY=value;" lines. LoadSystemSettings reads the text between '='
         /// and the first ';'.
         /// </summary>

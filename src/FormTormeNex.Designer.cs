@@ -2172,6 +2172,7 @@ namespace TORMENEX
             this.finalPrintToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.settingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.systemSettingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.projectSettingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStripMain = new System.Windows.Forms.StatusStrip();
             this.toolStripStatusLabelProject = new System.Windows.Forms.ToolStripStatusLabel();
             this.toolStripStatusLabelPlot = new System.Windows.Forms.ToolStripStatusLabel();
@@ -2534,7 +2535,8 @@ namespace TORMENEX
             // settingsToolStripMenuItem
             // 
             this.settingsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.systemSettingsToolStripMenuItem});
+            this.systemSettingsToolStripMenuItem,
+            this.projectSettingsToolStripMenuItem});
             this.settingsToolStripMenuItem.Text = "&Settings";
             this.settingsToolStripMenuItem.Name = "settingsToolStripMenuItem";
             // 
@@ -2543,6 +2545,12 @@ namespace TORMENEX
             this.systemSettingsToolStripMenuItem.Text = "System Settings...";
             this.systemSettingsToolStripMenuItem.Name = "systemSettingsToolStripMenuItem";
             this.systemSettingsToolStripMenuItem.Click += new System.EventHandler(this.systemSettingsToolStripMenuItem_Click);
+            // 
+            // projectSettingsToolStripMenuItem
+            // 
+            this.projectSettingsToolStripMenuItem.Text = "Project Settings...";
+            this.projectSettingsToolStripMenuItem.Name = "projectSettingsToolStripMenuItem";
+            this.projectSettingsToolStripMenuItem.Click += new System.EventHandler(this.projectSettingsToolStripMenuItem_Click);
             // 
             // statusStripMain
             // 
@@ -4592,6 +4600,7 @@ namespace TORMENEX
         private System.Windows.Forms.ToolStripMenuItem finalPrintToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem settingsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem systemSettingsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem projectSettingsToolStripMenuItem;
         private System.Windows.Forms.StatusStrip statusStripMain;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelPlot;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelConnection;
