@@ -28,7 +28,7 @@ namespace NationalInstruments.UI
         public Color GridColor { get; set; } = Color.Gray;
         public LineStyle GridLineStyle { get; set; } = LineStyle.Solid;
         public bool GridVisible { get; set; }
-        public FormatString LabelFormat { get; set; } = new FormatString(FormatStringMode.Generic, "G");
+        public FormatString LabelFormat { get; set; } = new FormatString(FormatStringMode.Numeric, "G");
     }
 
     public abstract class Axis : ControlEntity
@@ -119,7 +119,6 @@ namespace NationalInstruments.UI
 
     public class XAxis : Axis
     {
-        public XAxisPosition Position { get; set; }
     }
 
     public class YAxis : Axis

@@ -21,7 +21,6 @@ namespace NationalInstruments.UI.WindowsForms
         public string Caption { get => base.Text; set { base.Text = value; Invalidate(); } }
         public Color CaptionBackColor { get; set; } = SystemColors.Control;
         public Font CaptionFont { get; set; }
-        public Color CaptionForeColor { get; set; } = SystemColors.ControlText;
         public Border Border { get; set; } = Border.None;
         public Border PlotAreaBorder { get; set; } = Border.None;
         public Color PlotAreaColor { get; set; } = Color.White;
@@ -55,13 +54,11 @@ namespace NationalInstruments.UI.WindowsForms
         public XYCursorCollection Cursors { get; }
         public XYAnnotationCollection Annotations { get; }
         public GraphInteractionModes InteractionMode { get; set; } = GraphInteractionModes.ZoomX | GraphInteractionModes.ZoomY;
-        public GraphDefaultInteractionMode InteractionModeDefault { get; set; } = GraphDefaultInteractionMode.ZoomXY;
+        public GraphDefaultInteractionMode InteractionModeDefault { get; set; }
         public Color SelectionColor { get; set; } = SystemColors.Highlight;
         public bool UseColorGenerator { get; set; }
 
         public event MouseEventHandler PlotAreaMouseMove;
-        public event MouseEventHandler PlotAreaMouseDown;
-        public event MouseEventHandler PlotAreaMouseUp;
         public event ActionEventHandler Zoom;
         public event XYPlotDataChangedEventHandler PlotDataChanged;
 
@@ -98,10 +95,7 @@ namespace NationalInstruments.UI.WindowsForms
                     }
                 foreach (XAxis axis in XAxes)
                     if (axis.Visible)
-                    {
-                        if (axis.Position == XAxisPosition.Top) top += AxisHeight;
-                        else bottom += AxisHeight;
-                    }
+                        bottom += AxisHeight;
                 return new Rectangle(left, top, Math.Max(1, ClientSize.Width - left - right), Math.Max(1, ClientSize.Height - top - bottom));
             }
         }
@@ -172,8 +166,8 @@ namespace NationalInstruments.UI.WindowsForms
         internal void ZoomTo(Rectangle area)
         {
             Rectangle bounds = PlotAreaBounds;
-            bool zoomX = (InteractionMode & GraphInteractionModes.ZoomX) != 0 && InteractionModeDefault != GraphDefaultInteractionMode.ZoomY;
-            bool zoomY = (InteractionMode & GraphInteractionModes.ZoomY) != 0 && InteractionModeDefault != GraphDefaultInteractionMode.ZoomX;
+            bool zoomX = (InteractionMode & GraphInteractionModes.ZoomX) != 0 && InteractionModeDefault == GraphDefaultInteractionMode.ZoomX;
+            bool zoomY = (InteractionMode & GraphInteractionModes.ZoomY) != 0 && InteractionModeDefault == GraphDefaultInteractionMode.ZoomY;
             if (!zoomX && !zoomY)
                 return;
             var state = new List<Action>();
@@ -209,7 +203,6 @@ namespace NationalInstruments.UI.WindowsForms
             base.OnMouseDown(e);
             if (!PlotAreaBounds.Contains(e.Location))
                 return;
-            PlotAreaMouseDown?.Invoke(this, e);
             if (e.Button == MouseButtons.Left && (InteractionMode & (GraphInteractionModes.ZoomX | GraphInteractionModes.ZoomY)) != 0)
                 dragStart = e.Location;
         }
@@ -239,8 +232,6 @@ namespace NationalInstruments.UI.WindowsForms
                     ZoomTo(area);
                 Invalidate();
             }
-            if (PlotAreaBounds.Contains(e.Location))
-                PlotAreaMouseUp?.Invoke(this, e);
         }
 
         private static DashStyle Dash(LineStyle style)
@@ -267,16 +258,16 @@ namespace NationalInstruments.UI.WindowsForms
                 Font font = CaptionFont ?? Font;
                 using (var back = new SolidBrush(CaptionBackColor))
                     g.FillRectangle(back, 0, 0, ClientSize.Width, font.Height + 4);
-                TextRenderer.DrawText(g, Caption, font, new Rectangle(0, 2, ClientSize.Width, font.Height), CaptionForeColor, TextFormatFlags.HorizontalCenter);
+                TextRenderer.DrawText(g, Caption, font, new Rectangle(0, 2, ClientSize.Width, font.Height), ForeColor, TextFormatFlags.HorizontalCenter);
             }
             using (var back = new SolidBrush(PlotAreaColor))
                 g.FillRectangle(back, area);
 
-            int left = area.Left, right = area.Right, top = area.Top, bottom = area.Bottom;
+            int left = area.Left, right = area.Right, bottom = area.Bottom;
             foreach (YAxis axis in YAxes)
                 DrawAxis(g, axis, area, false, axis.Position == YAxisPosition.Right, ref (axis.Position == YAxisPosition.Right ? ref right : ref left));
             foreach (XAxis axis in XAxes)
-                DrawAxis(g, axis, area, true, axis.Position == XAxisPosition.Top, ref (axis.Position == XAxisPosition.Top ? ref top : ref bottom));
+                DrawAxis(g, axis, area, true, false, ref bottom);
 
             Region clip = g.Clip;
             g.SetClip(area);
@@ -310,11 +301,10 @@ namespace NationalInstruments.UI.WindowsForms
             foreach (XYCursor cursor in Cursors)
             {
                 XAxis axis = cursor.Plot?.XAxis ?? (XAxes.Count > 0 ? XAxes[0] : null);
-                if (!cursor.Visible || axis == null)
+                if (axis == null)
                     continue;
                 float x = (float)(area.Left + axis.ToFraction(cursor.XPosition) * area.Width);
-                using (var pen = new Pen(cursor.Color))
-                    g.DrawLine(pen, x, area.Top, x, area.Bottom);
+                g.DrawLine(Pens.Red, x, area.Top, x, area.Bottom);
             }
             foreach (XYAnnotation annotation in Annotations)
             {
@@ -401,7 +391,6 @@ namespace NationalInstruments.UI.WindowsForms
         public Range Range { get; set; } = new Range(0.0, 10.0);
         public bool InvertedScale { get; set; }
         public bool ScaleVisible { get; set; } = true;
-        public double Value { get; set; }
 
         public void BeginInit() { }
         public void EndInit() { }

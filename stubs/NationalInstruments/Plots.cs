@@ -37,7 +37,6 @@ namespace NationalInstruments.UI
         public bool SmoothUpdates { get; set; }
         public bool AntiAliased { get; set; }
         public FormatString ToolTipYFormat { get; set; }
-        public FormatString ToolTipXFormat { get; set; }
 
         internal int Count => xData.Count;
         internal double X(int i) => xData[i];
@@ -71,14 +70,6 @@ namespace NationalInstruments.UI
             Graph?.OnPlotDataChanged(this);
         }
 
-        public void PlotY(double[] yData)
-        {
-            double[] x = new double[yData.Length];
-            for (int i = 0; i < x.Length; i++)
-                x[i] = i;
-            PlotXY(x, yData);
-        }
-
         public void ClearData()
         {
             xData.Clear();
@@ -99,7 +90,7 @@ namespace NationalInstruments.UI
         }
 
         /// <summary>Data values on this plot's axes to a pixel in <paramref name="bounds"/>.</summary>
-        public PointF MapDataPoint(Rectangle bounds, double x, double y)
+        internal PointF MapDataPoint(Rectangle bounds, double x, double y)
         {
             double fx = XAxis != null ? XAxis.ToFraction(x) : x;
             double fy = YAxis != null ? YAxis.ToFraction(y) : y;
@@ -117,10 +108,7 @@ namespace NationalInstruments.UI
         private double yPosition;
 
         public XYPlot Plot { get; set; }
-        public CursorCrosshairMode HorizontalCrosshairMode { get; set; } = CursorCrosshairMode.Full;
-        public CursorCrosshairMode VerticalCrosshairMode { get; set; } = CursorCrosshairMode.Full;
-        public Color Color { get; set; } = Color.Red;
-        public bool Visible { get; set; } = true;
+        public CursorCrosshairMode HorizontalCrosshairMode { get; set; }
         public double XPosition { get => xPosition; set { xPosition = value; Changed(); } }
         public double YPosition { get => yPosition; set { yPosition = value; Changed(); } }
 

@@ -22,30 +22,24 @@ namespace NationalInstruments.UI
         public double Minimum { get; }
         public double Maximum { get; }
         public double Interval => Maximum - Minimum;
-
-        public override string ToString() => Minimum + ", " + Maximum;
     }
 
-    public enum AxisMode { AutoScaleLoose, AutoScaleExact, Fixed }
+    public enum AxisMode { AutoScaleLoose, Fixed }
     public enum ScaleType { Linear, Logarithmic }
-    public enum YAxisPosition { Left, Right, LeftAndRight }
-    public enum XAxisPosition { Bottom, Top, TopAndBottom }
-    public enum LineStyle { Solid, Dash, Dot, DashDot, DashDotDot, None }
-    public enum ColorPrecedence { UserColor, ColorGenerator }
-    public enum BoundsAlignment { None, TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight }
-    public enum AnnotationZOrder { AboveData, BelowData }
-    public enum CursorCrosshairMode { None, Full }
-    public enum FormatStringMode { Generic, Numeric, DateTime }
+    public enum YAxisPosition { Left, Right }
+    public enum LineStyle { Solid, Dash, Dot, DashDot, DashDotDot }
+    public enum ColorPrecedence { UserColor }
+    public enum BoundsAlignment { None }
+    public enum AnnotationZOrder { BelowData }
+    public enum CursorCrosshairMode { None }
+    public enum FormatStringMode { Numeric, DateTime }
     public enum XYGraphHitTestInfo { None, PlotArea }
-    public enum GraphDefaultInteractionMode { ZoomXY, ZoomX, ZoomY, PanXY, PanX, PanY }
+    public enum GraphDefaultInteractionMode { ZoomX, ZoomY }
 
     [Flags]
-    public enum GraphInteractionModes
-    {
-        None = 0, ZoomX = 1, ZoomY = 2, ZoomAroundPoint = 4, PanX = 8, PanY = 16, DragCursor = 32, DragAnnotationCaption = 64, EditRange = 128
-    }
+    public enum GraphInteractionModes { ZoomX = 1, ZoomY = 2, PanX = 4, PanY = 8 }
 
-    public enum Border { None, Solid, Raised, Sunken }
+    public enum Border { None, Solid }
 
     public delegate void ActionEventHandler(object sender, ActionEventArgs e);
 
@@ -62,7 +56,7 @@ namespace NationalInstruments.UI
             Plot = plot;
         }
 
-        public XYPlot Plot { get; }
+        internal XYPlot Plot { get; }
     }
 
     public class FormatString
@@ -73,10 +67,10 @@ namespace NationalInstruments.UI
             Format = format;
         }
 
-        public FormatStringMode Mode { get; }
-        public string Format { get; }
+        internal FormatStringMode Mode { get; }
+        internal string Format { get; }
 
-        public string FormatDouble(double value)
+        internal string FormatDouble(double value)
         {
             if (Mode == FormatStringMode.DateTime)
                 return DataConverter.ToDateTime(value).ToString(Format);
@@ -91,7 +85,7 @@ namespace NationalInstruments.UI
             Format = format;
         }
 
-        public string Format { get; }
+        internal string Format { get; }
 
         public static NumericFormatMode CreateGenericMode(string format) => new NumericFormatMode(format);
     }
@@ -104,7 +98,7 @@ namespace NationalInstruments.UI
         }
 
         /// <summary>Angle of a line shape in degrees (90 = vertical).</summary>
-        public float Angle { get; }
+        internal float Angle { get; }
 
         public static ShapeStyle CreateLine(float angle) => new ShapeStyle(angle);
     }
@@ -118,8 +112,8 @@ namespace NationalInstruments.UI
             YOffset = yOffset;
         }
 
-        public BoundsAlignment Alignment { get; }
-        public float XOffset { get; }
-        public float YOffset { get; }
+        internal BoundsAlignment Alignment { get; }
+        internal float XOffset { get; }
+        internal float YOffset { get; }
     }
 }
