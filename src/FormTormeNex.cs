@@ -687,7 +687,8 @@ namespace TORMENEX
             LoadBitRuns(projectName);
             LoadPlotSettingsXML(folder);
             SetupPlotsFromXML();
-            SetupTreeView();
+            // Builds the tree and offers the project's tags to the curve settings.
+            SetComboBoxTagCurveSettingsWithProjectTags();
             toolStripStatusLabelProject.Text = "Project : " + projectName + " (" + CurrentProjectInfo.ProjectType + ")";
             toolStripStatusLabelProject.Font = new Font(toolStripStatusLabelProject.Font, FontStyle.Bold);
         }

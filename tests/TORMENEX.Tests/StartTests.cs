@@ -68,6 +68,7 @@ namespace TORMENEX.Tests
                 List<CurveTag> tags = Field<List<CurveTag>>(form, "projectTags");
                 Assert.Equal(Enum.GetNames(typeof(DataTag)), tags.Select(t => t.DataTag));
                 Assert.Equal("Gamma Corrected", tags[(int)DataTag.GAMMA].Description);
+                Assert.Equal(tags.Count, Field<ComboBox>(form, "comboBoxTagCurveSettings").Items.Count);
                 Assert.Equal("ft/min", tags[(int)DataTag.ROP].Unit);
                 Assert.Equal("degF", tags[(int)DataTag.TEMP].Unit);
 
