@@ -470,8 +470,7 @@ namespace TORMENEX
 			this.statusStrip1.Text = "statusStrip1";
 			this.toolStripStatusLabelConnection.ForeColor = global::System.Drawing.Color.Red;
 			this.toolStripStatusLabelConnection.Name = "toolStripStatusLabelConnection";
-			this.toolStripStatusLabelConnection.Size = new global::System.Drawing.Size(110, 17);
-			this.toolStripStatusLabelConnection.Text = "No tool connected!";
+			this.toolStripStatusLabelConnection.Size = new global::System.Drawing.Size(0, 17);
 			this.panelControl.Controls.Add(this.buttonLoadSelection);
 			this.panelControl.Controls.Add(this.buttonSaveSelection);
 			this.panelControl.Controls.Add(this.label10);
