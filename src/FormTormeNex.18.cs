@@ -16,9 +16,6 @@ namespace TORMENEX
 {
 	public partial class FormTormeNex: Form
 	{
-		// One tool data dialog per plot (at most 3 plots), made when first opened.
-		private FormToolOperationVELLABEX71[] formToolOperationVELLABEX71 = new FormToolOperationVELLABEX71[3];
-
 		private  void LoadToolOperationVELLABEX71()
 		{
 			int i;
@@ -32,7 +29,7 @@ namespace TORMENEX
 			}
 			
 			// A closed dialog is disposed, so a fresh one is built before Setup is called on it.
-			if (formToolOperationVELLABEX71[currentplotindex] == null || formToolOperationVELLABEX71[currentplotindex].IsDisposed){
+			if (formToolOperationVELLABEX71[currentplotindex].IsDisposed){
 				formToolOperationVELLABEX71[currentplotindex] = new FormToolOperationVELLABEX71(this);
 			}
 
