@@ -2056,7 +2056,6 @@ public partial class UserControlLoadToolData : System.Windows.Forms.UserControl
 		this.xAxis1.MajorDivisions.LabelFormat = new global::NationalInstruments.UI.FormatString(global::NationalInstruments.UI.FormatStringMode.DateTime, "MM-dd HH:mm:ss");
 		this.xyCursor1.HorizontalCrosshairMode = global::NationalInstruments.UI.CursorCrosshairMode.None;
 		this.xyCursor1.Plot = this.scatterPlot7;
-		this.xyCursor1.Visible = false;
 		this.scatterPlot1.LineColor = global::System.Drawing.Color.Blue;
 		this.scatterPlot1.LineColorPrecedence = global::NationalInstruments.UI.ColorPrecedence.UserColor;
 		this.scatterPlot1.XAxis = this.xAxis1;
