@@ -735,11 +735,10 @@ namespace TORMENEX
                             if (channelData[channel][i] > maxValue)
                             {
                                 // A new maximum gets 1.0 of headroom, so a peak of 80 sets the top
-                                // to 81. Because of the else, a sample is never tested against
-                                // both bounds at once.
+                                // to 81.
                                 maxValue = channelData[channel][i] + 1.0;
                             }
-                            else if (channelData[channel][i] < minValue)
+                            if (channelData[channel][i] < minValue)
                             {
                                 minValue = channelData[channel][i];
                             }
@@ -805,7 +804,7 @@ namespace TORMENEX
                             {
                                 maxValue = channelData[channel][i] + 1.0;
                             }
-                            else if (channelData[channel][i] < minValue)
+                            if (channelData[channel][i] < minValue)
                             {
                                 minValue = channelData[channel][i];
                             }
@@ -857,7 +856,7 @@ namespace TORMENEX
                             {
                                 maxValue = channelData[channel][i] + 1.0;
                             }
-                            else if (channelData[channel][i] < minValue)
+                            if (channelData[channel][i] < minValue)
                             {
                                 minValue = channelData[channel][i];
                             }

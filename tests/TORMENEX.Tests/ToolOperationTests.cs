@@ -365,6 +365,9 @@ namespace TORMENEX.Tests
 
             form.DisplayData(5, true);
             Assert.Equal(merged.Where(r => r.valid).Select(r => r.valuelist[0]), form.scatterGraphMergedData.Plots[0].GetYData());
+            // Each axis is fitted to its channel, here a speed that never changes.
+            Assert.Equal(300, form.scatterGraphMergedData.YAxes[1].Range.Minimum);
+            Assert.Equal(301, form.scatterGraphMergedData.YAxes[1].Range.Maximum);
         }
 
         [Fact]
