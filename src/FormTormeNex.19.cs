@@ -298,6 +298,8 @@ namespace TORMENEX
             {
                 groupBoxRealtimeData.Enabled = true;
                 groupBoxRealtimeDepth.Enabled = true;
+                // The depth port list is filled once a run can take depth records.
+                RefreshComPortList();
             }
             else
             {
