@@ -21,7 +21,6 @@ namespace NationalInstruments.UI.WindowsForms
         public string Caption { get => base.Text; set { base.Text = value; Invalidate(); } }
         public Color CaptionBackColor { get; set; } = SystemColors.Control;
         public Font CaptionFont { get; set; }
-        public Color CaptionForeColor { get; set; } = SystemColors.ControlText;
         public Border Border { get; set; } = Border.None;
         public Border PlotAreaBorder { get; set; } = Border.None;
         public Color PlotAreaColor { get; set; } = Color.White;
@@ -38,7 +37,7 @@ namespace NationalInstruments.UI.WindowsForms
     {
         private const int AxisWidth = 50;
         private const int AxisHeight = 20;
-        private readonly List<List<Tuple<Axis, Range, AxisMode>>> zoomHistory = new List<List<Tuple<Axis, Range, AxisMode>>>();
+        private readonly List<List<Action>> zoomHistory = new List<List<Action>>();
         private Point? dragStart;
         private Rectangle dragRect;
 
@@ -55,19 +54,26 @@ namespace NationalInstruments.UI.WindowsForms
         public XYCursorCollection Cursors { get; }
         public XYAnnotationCollection Annotations { get; }
         public GraphInteractionModes InteractionMode { get; set; } = GraphInteractionModes.ZoomX | GraphInteractionModes.ZoomY;
-        public GraphDefaultInteractionMode InteractionModeDefault { get; set; } = GraphDefaultInteractionMode.ZoomXY;
+        public GraphDefaultInteractionMode InteractionModeDefault { get; set; }
         public Color SelectionColor { get; set; } = SystemColors.Highlight;
         public bool UseColorGenerator { get; set; }
 
         public event MouseEventHandler PlotAreaMouseMove;
-        public event MouseEventHandler PlotAreaMouseDown;
-        public event MouseEventHandler PlotAreaMouseUp;
         public event ActionEventHandler Zoom;
         public event XYPlotDataChangedEventHandler PlotDataChanged;
 
+        private readonly Dictionary<Axis, Range> dataRanges = new Dictionary<Axis, Range>();
+
+        /// <summary>A plot, axis, cursor or annotation changed: forget the data ranges and redraw.</summary>
+        internal void EntityChanged()
+        {
+            dataRanges.Clear();
+            Invalidate();
+        }
+
         internal void OnPlotDataChanged(XYPlot plot)
         {
-            Invalidate();
+            EntityChanged();
             PlotDataChanged?.Invoke(this, new XYPlotDataChangedEventArgs(plot));
         }
 
@@ -89,10 +95,7 @@ namespace NationalInstruments.UI.WindowsForms
                     }
                 foreach (XAxis axis in XAxes)
                     if (axis.Visible)
-                    {
-                        if (axis.Position == XAxisPosition.Top) top += AxisHeight;
-                        else bottom += AxisHeight;
-                    }
+                        bottom += AxisHeight;
                 return new Rectangle(left, top, Math.Max(1, ClientSize.Width - left - right), Math.Max(1, ClientSize.Height - top - bottom));
             }
         }
@@ -104,6 +107,13 @@ namespace NationalInstruments.UI.WindowsForms
 
         /// <summary>Range of the data of the visible plots on an axis, or null when they hold none.</summary>
         internal Range DataRange(Axis axis)
+        {
+            if (!dataRanges.TryGetValue(axis, out Range range))
+                dataRanges[axis] = range = ComputeDataRange(axis);
+            return range;
+        }
+
+        private Range ComputeDataRange(Axis axis)
         {
             double min = double.MaxValue, max = double.MinValue;
             foreach (XYPlot plot in AllPlots)
@@ -142,51 +152,49 @@ namespace NationalInstruments.UI.WindowsForms
             zoomHistory.RemoveAt(zoomHistory.Count - 1);
         }
 
-        private static void Restore(List<Tuple<Axis, Range, AxisMode>> state)
+        private static void Restore(List<Action> state)
         {
-            foreach (Tuple<Axis, Range, AxisMode> saved in state)
-            {
-                saved.Item1.Range = saved.Item2;
-                saved.Item1.Mode = saved.Item3;
-            }
+            foreach (Action restore in state)
+                restore();
         }
 
-        /// <summary>Zooms the axes to a rectangle of the plot area, as a mouse drag does, and raises Zoom.</summary>
+        /// <summary>
+        /// Zooms the axes to a rectangle of the plot area, as a mouse drag does, and raises Zoom.
+        /// The new ranges are read as if no axis were inverted: the Zoom handler of MwdPlot mirrors
+        /// them on inverted axes.
+        /// </summary>
         internal void ZoomTo(Rectangle area)
         {
             Rectangle bounds = PlotAreaBounds;
-            bool zoomX = (InteractionMode & GraphInteractionModes.ZoomX) != 0 && InteractionModeDefault != GraphDefaultInteractionMode.ZoomY;
-            bool zoomY = (InteractionMode & GraphInteractionModes.ZoomY) != 0 && InteractionModeDefault != GraphDefaultInteractionMode.ZoomX;
+            bool zoomX = (InteractionMode & GraphInteractionModes.ZoomX) != 0 && InteractionModeDefault == GraphDefaultInteractionMode.ZoomX;
+            bool zoomY = (InteractionMode & GraphInteractionModes.ZoomY) != 0 && InteractionModeDefault == GraphDefaultInteractionMode.ZoomY;
             if (!zoomX && !zoomY)
                 return;
-            var state = new List<Tuple<Axis, Range, AxisMode>>();
+            var state = new List<Action>();
             var zoomed = new List<Tuple<Axis, Range>>();
             foreach (XAxis axis in XAxes)
             {
-                state.Add(Tuple.Create((Axis)axis, axis.Range, axis.Mode));
+                state.Add(axis.SaveState());
                 if (zoomX)
                 {
-                    double a = axis.FromFraction((area.Left - bounds.Left) / (double)bounds.Width);
-                    double b = axis.FromFraction((area.Right - bounds.Left) / (double)bounds.Width);
+                    double a = axis.FromFraction((area.Left - bounds.Left) / (double)bounds.Width, true);
+                    double b = axis.FromFraction((area.Right - bounds.Left) / (double)bounds.Width, true);
                     zoomed.Add(Tuple.Create((Axis)axis, new Range(Math.Min(a, b), Math.Max(a, b))));
                 }
             }
             foreach (YAxis axis in YAxes)
             {
-                state.Add(Tuple.Create((Axis)axis, axis.Range, axis.Mode));
+                state.Add(axis.SaveState());
                 if (zoomY)
                 {
-                    double a = axis.FromFraction((bounds.Bottom - area.Top) / (double)bounds.Height);
-                    double b = axis.FromFraction((bounds.Bottom - area.Bottom) / (double)bounds.Height);
+                    double a = axis.FromFraction((bounds.Bottom - area.Top) / (double)bounds.Height, true);
+                    double b = axis.FromFraction((bounds.Bottom - area.Bottom) / (double)bounds.Height, true);
                     zoomed.Add(Tuple.Create((Axis)axis, new Range(Math.Min(a, b), Math.Max(a, b))));
                 }
             }
             zoomHistory.Add(state);
             foreach (Tuple<Axis, Range> z in zoomed)
-            {
-                z.Item1.Mode = AxisMode.Fixed;
                 z.Item1.Range = z.Item2;
-            }
             Zoom?.Invoke(this, new ActionEventArgs());
         }
 
@@ -195,7 +203,6 @@ namespace NationalInstruments.UI.WindowsForms
             base.OnMouseDown(e);
             if (!PlotAreaBounds.Contains(e.Location))
                 return;
-            PlotAreaMouseDown?.Invoke(this, e);
             if (e.Button == MouseButtons.Left && (InteractionMode & (GraphInteractionModes.ZoomX | GraphInteractionModes.ZoomY)) != 0)
                 dragStart = e.Location;
         }
@@ -225,8 +232,6 @@ namespace NationalInstruments.UI.WindowsForms
                     ZoomTo(area);
                 Invalidate();
             }
-            if (PlotAreaBounds.Contains(e.Location))
-                PlotAreaMouseUp?.Invoke(this, e);
         }
 
         private static DashStyle Dash(LineStyle style)
@@ -253,16 +258,16 @@ namespace NationalInstruments.UI.WindowsForms
                 Font font = CaptionFont ?? Font;
                 using (var back = new SolidBrush(CaptionBackColor))
                     g.FillRectangle(back, 0, 0, ClientSize.Width, font.Height + 4);
-                TextRenderer.DrawText(g, Caption, font, new Rectangle(0, 2, ClientSize.Width, font.Height), CaptionForeColor, TextFormatFlags.HorizontalCenter);
+                TextRenderer.DrawText(g, Caption, font, new Rectangle(0, 2, ClientSize.Width, font.Height), ForeColor, TextFormatFlags.HorizontalCenter);
             }
             using (var back = new SolidBrush(PlotAreaColor))
                 g.FillRectangle(back, area);
 
-            int left = area.Left, right = area.Right, top = area.Top, bottom = area.Bottom;
+            int left = area.Left, right = area.Right, bottom = area.Bottom;
             foreach (YAxis axis in YAxes)
                 DrawAxis(g, axis, area, false, axis.Position == YAxisPosition.Right, ref (axis.Position == YAxisPosition.Right ? ref right : ref left));
             foreach (XAxis axis in XAxes)
-                DrawAxis(g, axis, area, true, axis.Position == XAxisPosition.Top, ref (axis.Position == XAxisPosition.Top ? ref top : ref bottom));
+                DrawAxis(g, axis, area, true, false, ref bottom);
 
             Region clip = g.Clip;
             g.SetClip(area);
@@ -296,11 +301,10 @@ namespace NationalInstruments.UI.WindowsForms
             foreach (XYCursor cursor in Cursors)
             {
                 XAxis axis = cursor.Plot?.XAxis ?? (XAxes.Count > 0 ? XAxes[0] : null);
-                if (!cursor.Visible || axis == null)
+                if (axis == null)
                     continue;
                 float x = (float)(area.Left + axis.ToFraction(cursor.XPosition) * area.Width);
-                using (var pen = new Pen(cursor.Color))
-                    g.DrawLine(pen, x, area.Top, x, area.Bottom);
+                g.DrawLine(Pens.Red, x, area.Top, x, area.Bottom);
             }
             foreach (XYAnnotation annotation in Annotations)
             {
@@ -387,7 +391,6 @@ namespace NationalInstruments.UI.WindowsForms
         public Range Range { get; set; } = new Range(0.0, 10.0);
         public bool InvertedScale { get; set; }
         public bool ScaleVisible { get; set; } = true;
-        public double Value { get; set; }
 
         public void BeginInit() { }
         public void EndInit() { }
