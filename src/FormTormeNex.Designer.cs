@@ -2708,6 +2708,7 @@ namespace TORMENEX
             // 
             // timerDDU
             // 
+            this.timerDDU.Enabled = true;
             this.timerDDU.Interval = 1000;
             this.timerDDU.Tick += new System.EventHandler(this.timerDDU_Tick);
             // 
