@@ -847,9 +847,9 @@ namespace TORMENEX
             Bitmap pg;
             Graphics dc;
 
-            // A 16-bit pixel format keeps the memory of this tall bitmap at half the size of
-            // 32-bit.
-            pg = new Bitmap(870, totalheight, System.Drawing.Imaging.PixelFormat.Format16bppRgb555);
+            // 24-bit colour is the smallest pixel format libgdiplus can draw into (it cannot make
+            // a Graphics on the 16-bit ones), which keeps this tall bitmap below 32-bit size.
+            pg = new Bitmap(870, totalheight, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             dc = Graphics.FromImage(pg);
             PlotPaintShort(dc);
             dc.Dispose();

@@ -9,7 +9,8 @@ namespace TORMENEX
     public partial class FormTormeNex : Form
     {
         /// <summary>
-        /// Draws each annotation whose type matches YAxisType (1 = depth axis, 2 = time axis).
+        /// Draws each annotation whose type matches YAxisType (0 = MD, 1 = TVD, both placed by
+        /// depth; 2 = time axis).
         /// previeworfinal 0 selects the preview scale and page fields; any other value selects the
         /// final-output ones. When isJPEG is true nothing is drawn, because all drawing sits inside
         /// the !isJPEG branch.
@@ -43,6 +44,7 @@ namespace TORMENEX
                 {
                     switch (YAxisType)
                     {
+                        case 0:
                         case 1:
                             // Depth maps to page Y as (depth - start) / scaleinterval blocks,
                             // times the rounded-up pixel height of one block, plus the page's top
@@ -62,6 +64,7 @@ namespace TORMENEX
                 {
                     switch (YAxisType)
                     {
+                        case 0:
                         case 1:
                             tempposy = (int)((AnnotationRecordList[k].depth - startdepthonplot) / scaleinterval * Math.Ceiling(ystep * numberofstepsinblock) + ystartinpage - plotpagepoint * pagemax);
                             break;

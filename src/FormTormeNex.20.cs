@@ -920,28 +920,7 @@ namespace TORMENEX
                     CurrentPlotInfo.TrackInfoList[x].CurveTagList[y].PrevVal = ((float)IDataShort.ERROR_CODE_FLOAT);
                 }
             }
-            int bx;
-            bx = 0;
-            int headerlineheight = 14;
-            if (headerInfo.CustomizationEnabled)
-            {
-                int headerheight = 4;
-                headerheight += 100;
-                for (int ar = 0; ar < headerInfo.CustomizedItemRecords.Count; ar++)
-                {
-                    int numberoflines = headerInfo.CustomizedItemRecords[ar].NumberOfLines;
-                    // Each customized item adds 14 px per line plus 12 px padding on top of the
-                    // 104 px base.
-                    headerheight += numberoflines * headerlineheight + 12;
-                }
-                bx += headerheight + 10;
-            }
-            else
-            {
-                // A fixed header height is used when header customization is off.
-                bx = 621;
-                bx += 500;
-            }
+            int bx = GetPlotHeaderHeight();
             bx += 30;
             bx += (int)(previewystep * 10 * maxscale);
 
@@ -977,13 +956,45 @@ namespace TORMENEX
 
             if (bx >= previewpagemax) { bx = previewpagemax; }
 
-            // The height is doubled minus 132, so a clamped bx of 110000 gives a height of 219868
-            // px at 1740 px width.
-            Bitmap pk = new Bitmap(1740, bx * 2 - 132, System.Drawing.Imaging.PixelFormat.Format16bppRgb555);
+            // Everything is drawn at twice the preview size, so a clamped bx of 110000 gives a
+            // height of 220000 px at 1740 px width. 24-bit colour is the smallest pixel format
+            // libgdiplus can draw into (it cannot make a Graphics on the 16-bit ones).
+            Bitmap pk = new Bitmap(1740, bx * 2, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             Graphics g = Graphics.FromImage(pk);
             PlotPaintShortJPEG(g);
             g.Dispose();
             return pk;
+        }
+
+        /// <summary>
+        /// Height of the header strip above the log in the JPEG image: the customized rows, or
+        /// the fixed standard header.
+        /// </summary>
+        private int GetPlotHeaderHeight()
+        {
+            int bx;
+            bx = 0;
+            int headerlineheight = 14;
+            if (headerInfo.CustomizationEnabled)
+            {
+                int headerheight = 4;
+                headerheight += 100;
+                for (int ar = 0; ar < headerInfo.CustomizedItemRecords.Count; ar++)
+                {
+                    int numberoflines = headerInfo.CustomizedItemRecords[ar].NumberOfLines;
+                    // Each customized item adds 14 px per line plus 12 px padding on top of the
+                    // 104 px base.
+                    headerheight += numberoflines * headerlineheight + 12;
+                }
+                bx += headerheight + 10;
+            }
+            else
+            {
+                // A fixed header height is used when header customization is off.
+                bx = 621;
+                bx += 500;
+            }
+            return bx;
         }
 
        

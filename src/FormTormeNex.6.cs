@@ -205,19 +205,24 @@ namespace TORMENEX
             }
 
             // А тут передаётся обратно в процедуру
-            PlotInfo CurrentPlotInfo = realtime_CurrentPlotInfo;
+            g.Clear(Color.White);
+            PlotPaintLegendRows(g, realtime_CurrentPlotInfo, realtime_ystart, realtime_scale, realtime_depth1offset);
+        }
 
+        /// <summary>
+        /// Draws the curve-legend rows of a plot from ystart down and returns the row under them
+        /// (also left in ystartorginal). The realtime legend, the preview, the JPEG and the printed
+        /// pages draw their legends here; scale is the one written beside the axis name.
+        /// </summary>
+        private int PlotPaintLegendRows(Graphics g, PlotInfo CurrentPlotInfo, int ystart, double scale, int depth1offset)
+        {
             // From here on the method works on local copies. Changes made to them below are not
-            // written back to the realtime_ fields, apart from ystart through the class fields at
-            // the end.
-            int pagenumber = realtime_pagenumber;
-            int ystart = realtime_ystart;
-            int ilegend1 = realtime_ilegend1;
-            int idensity1 = realtime_idensity1;
-            int printstep = realtime_printstep;
-            double scale = realtime_scale;
-            int trackcnt = realtime_trackcnt;
-            int depth1offset = realtime_depth1offset;
+            // written back to the realtime_ fields, apart from ystartorginal at the end.
+            int pagenumber = 0;
+            int ilegend1 = -1;
+            int idensity1 = 0;
+            int printstep = 0;
+            int trackcnt = 0;
 
             idensity1 = 0;
             // The local counters are recomputed from zero over the same tracks. The shared
@@ -279,8 +284,6 @@ namespace TORMENEX
             Font italic11 = new Font("Arial", 11, FontStyle.Italic);
             Font bold18 = new Font("Arial", 18, FontStyle.Bold);
 
-            g.Clear(Color.White);
-                
             // These are the x positions of the track columns in pixels. The first track takes
             // xshiftTrack[0] to [2], and the depth label column runs from [2] to [3]. A second
             // track in the three-track layout starts at [1 + 2] = 340.
@@ -687,7 +690,7 @@ namespace TORMENEX
                 ystart = ystart - depth1offset;
                 printstep = 3;
             }
-
+            return ystartorginal;
         }
 
         /// <summary>

@@ -825,26 +825,23 @@ namespace TORMENEX
         }
 
         /// <summary>
-        /// Draws text rotated by angle degrees about its own top-left corner, then placed at (x,
-        /// y). The existing transform is reset, so x and y are in device or page coordinates. The
-        /// graphics state is restored afterward.
+        /// Draws text rotated by angle degrees (90, running down the page, unless given) about its
+        /// own top-left corner, then placed at (x, y) in the coordinates the graphics already
+        /// uses, so a header painted into a scaled or shifted page keeps its place. The graphics
+        /// state is restored afterward.
         /// </summary>
         private void DrawRotatedTextAt(String txt, System.Drawing.Font the_font,
             System.Drawing.Brush the_brush, int x, int y, int width, int height, System.Drawing.StringFormat stringFormat,
-            System.Drawing.Graphics gr, float angle)
+            System.Drawing.Graphics gr, float angle = 90f)
         {
             // Save the graphics state.
             System.Drawing.Drawing2D.GraphicsState state = gr.Save();
             gr.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
-            // The rotation is applied first and the translation appended after it. The text is
-            // turned about the origin and then moved, rather than turned about a point that has
-            // already been moved.
-            gr.ResetTransform();
+            // Both steps are prepended to the current transform, the translation first, so the
+            // text is turned about its origin, then moved to (x, y), then mapped as the rest of
+            // the page is.
+            gr.TranslateTransform(x, y);
             gr.RotateTransform(angle);
-
-            // Translate to desired position. Be sure to append
-            // the rotation so it occurs after the rotation.
-            gr.TranslateTransform(x, y, System.Drawing.Drawing2D.MatrixOrder.Append);
 
             System.Drawing.RectangleF drawRect = new System.Drawing.Rectangle(0, 0, width, height);
             gr.DrawString(txt, the_font, the_brush, drawRect, stringFormat);

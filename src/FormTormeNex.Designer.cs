@@ -154,31 +154,38 @@ namespace TORMENEX
                 }
             }
             #endregion set our display tracks
-            PlotInfo CurrentPlotInfoFormalOut = realtime_CurrentPlotInfo;
-            int ycnt = realtime_ycnt;
-            int pagenumber = realtime_pagenumber;
-            int pagemax = realtime_pagemax;
-            int ystart = realtime_ystart;
-            int printstep = realtime_printstep;
-            int valuepoint = realtime_valuepoint;
-            int plotpagepoint = realtime_plotpagepoint;
-            int ystartinpage = realtime_ystartinpage;
-            int scaleinterval = realtime_scaleinterval;
-            TimeSpan scaleintervaltime = realtime_scaleintervaltime;
-            int startdepthonplot = realtime_startdepthonplot;
-            double scale = realtime_scale;
-            int maxscale = realtime_maxscale;
-            DateTime starttimeonplot = realtime_starttimeonplot;
-            int icurrentscale = realtime_icurrentscale;
-            int trackcnt = realtime_trackcnt;
-            int depth1offset = realtime_depth1offset;
             if (RealtimeDataRecordArrayForPlot.Count==0) return 100;
+            g.Clear(Color.White);
+            int ystart = PlotPaintPlotBody(g, realtime_CurrentPlotInfo, RealtimeDataRecordArrayForPlot, realtime_ystep, numberofstepsinblock,
+                realtime_ystart, realtime_depth1offset, realtime_scaleinterval, realtime_startdepthonplot,
+                realtime_scaleintervaltime, realtime_starttimeonplot, realtime_maxscale, realtime_trackcnt);
+            return PlotPaintPlotFooter(g, ystart, realtime_CurrentPlotInfo, realtime_scale);
+        }
+
+        /// <summary>
+        /// Draws the track grid, the depth or time index and the curves of a plot body whose top
+        /// edge is ystart, for the records given (sorted by the plot's Y axis), and returns the
+        /// row below the body. The realtime plot, the preview, the JPEG and the printed pages all
+        /// draw their body here; the parameters keep the names of the realtime fields this code was
+        /// first written with, so each caller hands in its own scale.
+        /// </summary>
+        private int PlotPaintPlotBody(System.Drawing.Graphics g, PlotInfo CurrentPlotInfoFormalOut, List<DataRecordShort> RealtimeDataRecordArrayForPlot,
+            double realtime_ystep, int numberofstepsinblock, int ystart, int depth1offset, int scaleinterval, int startdepthonplot,
+            TimeSpan scaleintervaltime, DateTime starttimeonplot, int maxscale, int trackcnt)
+        {
+            int ycnt = 0;
+            int pagenumber = 0;
+            int pagemax;
+            int printstep = 0;
+            int valuepoint = 0;
+            int plotpagepoint = 0;
+            int ystartinpage = -1;
+            int icurrentscale = 0;
             pagemax = (int)(maxscale * Math.Ceiling(realtime_ystep * numberofstepsinblock));
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
             pagenumber++;
             Font normalfont9 = new Font("Arial", 9, FontStyle.Regular);
-            g.Clear(Color.White);
             int[] pxcoord = { 10, 135, 260, 340, 465, 590 , 715, 840};
             Pen pen1 = new Pen(Color.Black, 1);
             Pen pen2 = new Pen(Color.Black, 2);
@@ -192,7 +199,7 @@ namespace TORMENEX
             if (printstep <= 3)
             {
                     int pageystep;
-                    pageystep = pagemax - 1-depth1offset;
+                    pageystep = ystartorginal + pagemax - 1-depth1offset;
                     int i1, i2, i2a, i3;
 
                     #region draw first column
@@ -2073,6 +2080,19 @@ namespace TORMENEX
                 printstep = 4;
                 ystart = pageystep + 1;
             }
+            return ystart;
+        }
+
+        /// <summary>
+        /// Writes the axis name, unit and scale under the realtime plot body, sizes the plot panel
+        /// to the result and returns the height.
+        /// </summary>
+        private int PlotPaintPlotFooter(System.Drawing.Graphics g, int ystart, PlotInfo CurrentPlotInfoFormalOut, double scale)
+        {
+            Font normalfont9 = new Font("Arial", 9, FontStyle.Regular);
+            int[] pxcoord = { 10, 135, 260, 340, 465, 590 , 715, 840};
+            StringFormat f = new StringFormat();
+            int printstep;
             int panelu = 0;
            
             f.Alignment = StringAlignment.Center;
@@ -2685,6 +2705,7 @@ namespace TORMENEX
             // 
             // printDocumentReport
             // 
+            this.printDocumentReport.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.printDocumentReport_PrintPage);
             // 
             // openFileDialogReport
             // 
