@@ -689,6 +689,9 @@ namespace TORMENEX
             SetupPlotsFromXML();
             // Builds the tree and offers the project's tags to the curve settings.
             SetComboBoxTagCurveSettingsWithProjectTags();
+            // The annotations and tubings drawn on the project's plots.
+            LoadAnnotationRecordList(folder + "\\ANNOTATIONS.dat");
+            LoadTubingRecordList(folder + "\\TUBINGS.dat");
             toolStripStatusLabelProject.Text = "Project : " + projectName + " (" + CurrentProjectInfo.ProjectType + ")";
             toolStripStatusLabelProject.Font = new Font(toolStripStatusLabelProject.Font, FontStyle.Bold);
         }
