@@ -12,7 +12,6 @@ using System.Threading;
 using System.Windows.Forms;
 
 using FTD2XX_NET;
-using libdb_dotnet61;
 using NationalInstruments.UI;
 using PdfSharp.Pdf;
 using PdfSharp.Drawing;
@@ -24,36 +23,6 @@ namespace TORMENEX
 {
     public partial class FormToolOperation : Form
     {
-        
-
-        /* Cycle Configuration */
-        int totalcycle = 0;
-        int repeatoption = 0;
-        int torquelevelair = 0;
-        int torquelevelwater = 0;
-
-        /* Read / Write RTC */
-        public bool ToolConnectOK;
-        bool ReadWriteRTCOK;
-
-        /* Retrieve Job Data */
-        bool RetrieveJobDataOK;
-        bool RetrieveJobDataCancelled;
-        bool isRetrievingJobData;
-
-        bool isCycleConfigurationReady;
-
-        int CurrentJobCount;
-        int recordinterval = 0;
-        DateTime starttime;
-
-        List<CycleConfiguration> cyclelist;
-
-        DataTranceiver datatranceiver;
-
-        List<String> ReponseRetrieveJobData;
-
-        bool isLowSpeed;
 
         #region Reusable Functions
         bool SendCycleConfiguration(CycleConfiguration cycleConfiguration, int idx)

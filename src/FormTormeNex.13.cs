@@ -510,12 +510,13 @@ namespace TORMENEX
         public byte[] GetBufferFromPPSSURVEYDATA(PPSSURVEYDATA thePPSDATA)
         {
             byte[] buffer;
-            // The 64-byte buffer must equal the marshalled size of PPSSURVEYDATA, the record
-            // layout stored in the survey database.
-            IntPtr buf = Marshal.AllocHGlobal(64);
+            // The buffer takes the whole marshalled PPSSURVEYDATA, the record layout stored in
+            // the survey database.
+            int size = Marshal.SizeOf(typeof(PPSSURVEYDATA));
+            IntPtr buf = Marshal.AllocHGlobal(size);
             Marshal.StructureToPtr(thePPSDATA, buf, true);
-            buffer = new byte[64];
-            Marshal.Copy(buf, buffer, 0, 64);
+            buffer = new byte[size];
+            Marshal.Copy(buf, buffer, 0, size);
             Marshal.FreeHGlobal(buf);
             return buffer;
         }
@@ -545,21 +546,12 @@ namespace TORMENEX
         private List<CurveTag> projectTags;
 
         private MwdPlot[] mwdPlots; //> plot manager
-        /// <summary>
-        /// Static lists are shared by every instance of this form.
-        /// </summary>
-        public static List<DataRecord> ActiveDataRecordArray = new List<DataRecord>();
         private Range YRange = new Range(0.0d, 1.0d);
         /// <summary>
         /// Holds the lower bound that slider positions are measured from in the realtime scroll
         /// handler.
         /// </summary>
         private Range YRangeRealtimeLast = new Range(0.0d, 1.0d); //used for comparison in realtime plot scroll handle
-        public static string ProjectFolder;//save local db and project location----shows where your project is
-        public static List<DataRecordShort> RealtimeDataRecordArray = new List<DataRecordShort>();
-        public static List<DataRecordShort> RealtimeDataRecordDepthArray = new List<DataRecordShort>();
-        public static List<SurveyDataRecord> SurveyDataRecordArray = new List<SurveyDataRecord>();
-        public static List<DataRecordShort> RealtimeDataRecordArrayForPlot = new List<DataRecordShort>();
         List<int> realtimetracktagindex = new List<int>(); //temp variable for realtime index
         /// <summary>
         /// Minutes of realtime data kept for plotting. The buffer may grow to this plus 30 minutes

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 using System.Net.Sockets;
-using ClassLibraryPPS;
 using PdfSharp.Pdf;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf.IO;
@@ -571,6 +570,22 @@ namespace TORMENEX
             }
         }
         /// <summary>
+        /// The dialog edits the open project's settings and runs in place; the runs are read again
+        /// from their folders when it closes.
+        /// </summary>
+        private void projectSettingsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (CurrentProjectName == "")
+            {
+                MessageBox.Show("Please select a project first.");
+                return;
+            }
+            FormSettings dlg = new FormSettings(CurrentProjectInfo, ProjectBitRunList);
+            dlg.StartPosition = FormStartPosition.CenterParent;
+            dlg.ShowDialog();
+            LoadBitRuns(CurrentProjectName);
+        }
+        /// <summary>
         /// The file is written as "KEY=value;" lines. LoadSystemSettings reads the text between '='
         /// and the first ';'.
         /// </summary>
@@ -832,9 +847,9 @@ namespace TORMENEX
             Bitmap pg;
             Graphics dc;
 
-            // A 16-bit pixel format keeps the memory of this tall bitmap at half the size of
-            // 32-bit.
-            pg = new Bitmap(870, totalheight, System.Drawing.Imaging.PixelFormat.Format16bppRgb555);
+            // 24-bit colour is the smallest pixel format libgdiplus can draw into (it cannot make
+            // a Graphics on the 16-bit ones), which keeps this tall bitmap below 32-bit size.
+            pg = new Bitmap(870, totalheight, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             dc = Graphics.FromImage(pg);
             PlotPaintShort(dc);
             dc.Dispose();

@@ -8,7 +8,7 @@ namespace TORMENEX
     public static class GlobalClass
     {
         public static bool IsChanged = false;
-        public static List<String> PPSTools = new List<string>{"MWD", "LWD", "PPS71-PT", "PPS71-PTC","PPS71-Elite", "PPS71-GC" };
+        public static List<String> VELLABEXTools = new List<string>{"MWD", "LWD", "VELLABEX71-PT", "VELLABEX71-PTC","VELLABEX71-Elite", "VELLABEX71-GC" };
         public static PPSDATA GetPPSDATAFromBuffer(byte[] bff)
         {
             // The buffer must hold at least the marshaled size of PPSDATA, otherwise
@@ -42,9 +42,8 @@ namespace TORMENEX
         }
         public static byte[] GetBufferFromPPSSURVEYDATA(PPSSURVEYDATA thePPSDATA)
         {
-            // Same 24-byte contract as GetBufferFromPPSDATA; PPSSURVEYDATA must marshal to at most
-            // 24 bytes.
-            int iRawDataSize = 24;
+            // The buffer takes the whole marshalled PPSSURVEYDATA (68 bytes).
+            int iRawDataSize = Marshal.SizeOf(typeof(PPSSURVEYDATA));
             IntPtr buffer = Marshal.AllocHGlobal(iRawDataSize);
             Marshal.StructureToPtr(thePPSDATA, buffer, true);
             byte[] theData = new byte[iRawDataSize];
