@@ -134,6 +134,9 @@ namespace TORMENEX.Tests
             string file = Write("gamma.csv", "header", "header",
                 "a,b,c,d,e",
                 "1,1,03/15/2023 10:00:00,x," + samples);
+            // The run's zones (made now, so in effect at the samples' time by the reader's test).
+            run.KCIZoneList[0].KCIcorrection = 3;
+            run.MudDensityZoneList[0].mudcorrection = 1.5;
 
             Assert.True((bool)Call("LoadDataFromGammaFile", file, true));
 
@@ -144,8 +147,8 @@ namespace TORMENEX.Tests
             Assert.Equal(20, corrected.tagidx);
             Assert.Equal(52, raw.tagidx);
             Assert.Equal(13f, raw.value);
-            // No mud or KCl zone: raw / gamma coefficient * collar correction.
-            Assert.Equal(13 / 2.0 * 1.1, corrected.value, 3);
+            // (raw - KCl) / gamma coefficient * collar correction * mud correction.
+            Assert.Equal((13 - 3) / 2.0 * 1.1 * 1.5, corrected.value, 3);
             Assert.Equal(new DateTime(2023, 3, 15, 10, 0, 30), corrected.datetime);
             Assert.Equal(new DateTime(2023, 3, 15, 10, 10, 0), records[121].datetime);
         }
@@ -272,6 +275,7 @@ namespace TORMENEX.Tests
 
             List<DataRecordShort> records = form.DataRecordShortArrayMaster;
             Assert.Equal(new short[] { 20, 52, 0 }, records.Select(r => r.tagidx).ToArray());
+            // The run's default zones: KCl 0, mud 1.
             Assert.Equal(88 / 2.0 * 1.1, records[0].value, 3);
             Assert.Equal(88f, records[1].value);
             Assert.Equal(12.5f, records[2].value);
