@@ -495,9 +495,6 @@ namespace TORMENEX
                                     // the top point does not sit on the plot edge. For example, a
                                     // max of 250 gives a range top of 251.
                                     yaxismax = (channelData[i][j]) + 1;
-                                    // When a value raises the max, the min test is skipped for
-                                    // that sample.
-                                    continue;
                                 }
                                 if (channelData[i][j] < yaxismin)
                                 {
@@ -551,7 +548,6 @@ namespace TORMENEX
                                 if (channelData[i][j] > yaxismax)
                                 {
                                     yaxismax = (channelData[i][j]) + 1;
-                                    continue;
                                 }
                                 if (channelData[i][j] < yaxismin)
                                 {
@@ -641,7 +637,6 @@ namespace TORMENEX
                                     if (channelData[i][j] > yaxismax)
                                     {
                                         yaxismax = (channelData[i][j]) + 1;
-                                        continue;
                                     }
                                     if (channelData[i][j] < yaxismin)
                                     {
@@ -743,7 +738,6 @@ namespace TORMENEX
                                 if (channelData[i][j] > yaxismax)
                                 {
                                     yaxismax = (channelData[i][j]) + 1;
-                                    continue;
                                 }
                                 if (channelData[i][j] < yaxismin)
                                 {

@@ -187,6 +187,21 @@ namespace TORMENEX.Tests
         }
 
         [Fact]
+        public void MergedPlotRangesARisingChannelFromItsFirstSample()
+        {
+            UserControlLoadToolData control = NewControl("VELLABEX71");
+            Call(control, "LoadDataFromDepthTrackerFile", WriteDepthFile(DepthLine(0, 1000, 2), DepthLine(10, 1004, 2), DepthLine(20, 1008, 2)), 1.0, true);
+            // Pressure 1000, 1010, 1020: every sample raises the maximum.
+            Call(control, "LoadDataFromDataFileVELLABEX71", WriteVellabex71File(0, 10, 20), true, true);
+            Call(control, "MergeData");
+
+            control.DisplayData(5, true);
+
+            Assert.Equal(1000.0, control.scatterGraphMergedData.YAxes[0].Range.Minimum);
+            Assert.Equal(1021.0, control.scatterGraphMergedData.YAxes[0].Range.Maximum);
+        }
+
+        [Fact]
         public void RunDetectionSplitsWhereTheDepthMovesMoreThanTheThreshold()
         {
             UserControlLoadToolData control = NewControl("VELLABEX71");
