@@ -39,6 +39,7 @@ namespace TORMENEX
             this.textBoxCurrent.ReadOnly = true;
             this.textBoxCurrent.Size = new System.Drawing.Size(130, 20);
             this.textBoxCurrent.TabIndex = 1;
+            this.textBoxCurrent.TabStop = false;
             // 
             // label2
             // 
