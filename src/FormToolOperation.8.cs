@@ -134,15 +134,14 @@ namespace TORMENEX
                 }
                 catch (Exception)
                 {
-                    // This runs on the worker thread, so the message box has no owner form and may
-                    // appear behind the progress dialog.
-                    MessageBox.Show("Failed to read the file");
-                    // The worker thread always needs a marshalled call here. The check only guards
-                    // against the dialog handle not existing yet.
+                    // The worker thread always needs a marshalled call here, for the message as
+                    // well as for closing. The check only guards against the dialog handle not
+                    // existing yet.
                     if (pform.InvokeRequired)
                     {
                         pform.BeginInvoke((Action)delegate()
                         {
+                            MessageBox.Show("Failed to read the file");
                             pform.Close();
                         });
 
@@ -153,11 +152,11 @@ namespace TORMENEX
                 // nothing is loaded.
                 if (selectionrecordlist.Count == 0)
                 {
-                    MessageBox.Show("No selected record in the selection file");
                     if (pform.InvokeRequired)
                     {
                         pform.BeginInvoke((Action)delegate()
                         {
+                            MessageBox.Show("No selected record in the selection file");
                             pform.Close();
                         });
 
