@@ -242,11 +242,10 @@ namespace TORMENEX
                     datarecord.drillingmode = 2;
                     datarecord.valid = true;
                     datarecord.visible = true;
-                    // With no depth data at all, the two values just appended are overwritten with
-                    // 0. This assumes the tool readings fill indexes 0 to 3; fewer readings would
-                    // make these indexes fall short or overwrite readings.
-                    datarecord.valuelist[4] = 0;
-                    datarecord.valuelist[5] = 0;
+                    // With no depth data at all, the two values just appended after the
+                    // ReadingCount tool readings are overwritten with 0.
+                    datarecord.valuelist[ReadingCount] = 0;
+                    datarecord.valuelist[ReadingCount + 1] = 0;
                 }
                 DataRecordArrayToolData.Add(datarecord);
             }

@@ -187,6 +187,20 @@ namespace TORMENEX.Tests
         }
 
         [Fact]
+        public void MergeWithoutDepthFileKeepsTheReadingsInOneRun()
+        {
+            UserControlLoadToolData control = NewControl("PPSGAUGE");
+            Call(control, "LoadDataFromDataFilePPSGAUGE", WritePpsGaugeFile(0, 10, 20), true, true);
+
+            Call(control, "MergeData");
+
+            Assert.Equal(new[] { 2010, 40.5, 0, 0 }, control.DataRecordArrayToolData[1].valuelist);
+            Assert.All(control.DataRecordArrayToolData, r => Assert.True(r.valid && r.visible));
+            DataRunRecord run = Assert.Single(control.datarunlist);
+            Assert.Equal(2, run.recordnumber2);
+        }
+
+        [Fact]
         public void MergedPlotRangesARisingChannelFromItsFirstSample()
         {
             UserControlLoadToolData control = NewControl("VELLABEX71");
