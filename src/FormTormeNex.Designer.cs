@@ -3946,6 +3946,7 @@ namespace TORMENEX
             this.dataGridViewRealtime.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridViewRealtime.Location = new System.Drawing.Point(3, 16);
             this.dataGridViewRealtime.RowHeadersVisible = false;
+            this.dataGridViewRealtime.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dataGridViewRealtime.Size = new System.Drawing.Size(458, 346);
             this.dataGridViewRealtime.VirtualMode = true;
             this.dataGridViewRealtime.Name = "dataGridViewRealtime";
