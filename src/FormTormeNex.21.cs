@@ -75,6 +75,8 @@ namespace TORMENEX
                 if (MessageBox.Show("Are you sure to copy the header settings from the project " + tempdlg.CurrentProjectName + " to replace current settings?", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                 {
                     this.ReadHeaderInfoXML(tempdlg.CurrentProjectName);
+                    WriteHeaderInfoXML();
+                    panelHeader.Invalidate();
                 }
             }
         }
@@ -276,7 +278,12 @@ namespace TORMENEX
             FormToolList tempdlg = new FormToolList();
             tempdlg.StartPosition = FormStartPosition.CenterParent;
             tempdlg.Setup(theToolList);
-            tempdlg.ShowDialog();
+            if (tempdlg.ShowDialog() == DialogResult.OK)
+            {
+                // The edited catalogue is saved and its tool names offered again.
+                WriteToolListXML();
+                ReadToolListXML();
+            }
         }
 
         private void propertyGridHeader_Leave(object sender, EventArgs e)

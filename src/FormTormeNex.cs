@@ -685,6 +685,7 @@ namespace TORMENEX
             CurrentProjectInfo.ProjectName = projectName;
             LoadTagsByProject(folder, CurrentProjectInfo.ProjectType);
             LoadBitRuns(projectName);
+            ReadHeaderInfoXML(projectName);
             LoadPlotSettingsXML(folder);
             SetupPlotsFromXML();
             // Builds the tree and offers the project's tags to the curve settings.

@@ -74,7 +74,7 @@ namespace PdfSharp.Pdf.IO
                 // Flattening turns form fields into plain page content, and the rebuilt copy is
                 // written as PDF 1.4.
                 stamper.FormFlattening = true;
-                stamper.Writer.SetPdfVersion(iTextSharp.text.pdf.PdfWriter.PDF_VERSION_1_4);
+                stamper.Writer.SetPdfVersion(iTextSharp.text.pdf.PdfWriter.PdfVersion14);
                 // The stamper would otherwise close tempStream on Close, leaving nothing for
                 // PdfSharp to read.
                 stamper.Writer.CloseStream = false;
