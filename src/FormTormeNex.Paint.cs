@@ -87,6 +87,10 @@ namespace TORMENEX
         private void printDocumentReport_PrintPage(object sender, PrintPageEventArgs e)
         {
             Graphics g = e.Graphics;
+            // The page is laid out in hundredths of an inch. Saying so through points keeps
+            // Mono's printing from placing text at a different scale from the lines.
+            g.PageUnit = GraphicsUnit.Point;
+            g.ScaleTransform(0.72f, 0.72f);
             pagenumber++;
             Rectangle page = new Rectangle(0, 0, 850, pagemax);
             int headerpages = isFinalPrint ? 1 : 0;
