@@ -214,8 +214,9 @@ namespace TORMENEX
             {
                 List<DataRecordShort> AllValueAtDepth = new List<DataRecordShort>();
 
-                // Gathers every record at exactly the found depth, scanning down and then up from
-                // index. Entries holding -999.25, the usual LAS null value, are left out.
+                // Gathers every record at exactly the found depth, scanning down from index and
+                // then up from the one after it, so the found record is listed once. Entries
+                // holding -999.25, the usual LAS null value, are left out.
                 for (int i = index; i >= 0; i--)
                 {
                     if (ActiveDataRecordShortArray[i].depth == ActiveDataRecordShortArray[index].depth && ActiveDataRecordShortArray[i].value != -999.25)
@@ -224,7 +225,7 @@ namespace TORMENEX
                     }
                 }
 
-                for (int i = index; i < ActiveDataRecordShortArray.Count; i++)
+                for (int i = index + 1; i < ActiveDataRecordShortArray.Count; i++)
                 {
                     if (ActiveDataRecordShortArray[i].depth == ActiveDataRecordShortArray[index].depth && ActiveDataRecordShortArray[i].value != -999.25)
                     {
