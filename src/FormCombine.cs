@@ -50,8 +50,9 @@ namespace TORMENEX
                         }
                     }
                 }
+                int pages = outputDocument.PageCount;
                 outputDocument.Save(outputfile);
-                return outputDocument.PageCount;
+                return pages;
             }
         }
 

@@ -337,9 +337,7 @@ namespace TORMENEX
                                                 {
                                                     // The depth changed, so the pending row is written
                                                     // before the new record starts a new one. The last
-                                                    // pending row is written only when a depth change
-                                                    // occurs. When the loop ends, the final row is never
-                                                    // written.
+                                                    // pending row is written after the loop.
                                                     oneline = currentd.ToString("F3");
 
                                                     if (includeTVD)
@@ -547,6 +545,32 @@ namespace TORMENEX
 
 
                                     }
+                                    // The last pending row, which no index change wrote.
+                                    if (currentavgarray.Any(x => x != -999.25))
+                                    {
+                                        oneline = YAxisType == 0 ? currentd.ToString("F3") : YAxisType == 1 ? oldd.ToString("F3") : (currentt - ts).TotalSeconds.ToString("F3");
+                                        if (includeTVD && YAxisType != 1)
+                                        {
+                                            oneline += "   " + oldd.ToString("F3");
+                                        }
+                                        for (int k = 0; k < curvetaglist.Count; k++)
+                                        {
+                                            int tagid = GetTagIdx(curvetaglist[k].DataTag);
+                                            if (currentavgarray[tagid] != -999.25)
+                                            {
+                                                oneline += "   " + currentavgarray[tagid].ToString("F3");
+                                            }
+                                            else if (df.optionForNULL == 0 && oldavgarray[tagid] != -999.25)
+                                            {
+                                                oneline += "   " + oldavgarray[tagid].ToString("F3");
+                                            }
+                                            else
+                                            {
+                                                oneline += "   " + FNULL.ToString("F3");
+                                            }
+                                        }
+                                        writer.WriteLine(oneline);
+                                    }
                                 }
                                 else
                                 {
@@ -578,13 +602,13 @@ namespace TORMENEX
                                             // DataList and the grid ascend, each tag's scan
                                             // resumes where the previous grid point stopped.
                                             int k = 0;
+                                            // findl is the last sample of this tag below the
+                                            // grid point. Like k it carries over between grid
+                                            // rows, so grid points between the same two samples
+                                            // are all interpolated between them.
+                                            int findl = -1;
                                             for (int i = 0; i < listdefine.Count; i++)
                                             {
-                                                // findl is the last sample of this tag below the
-                                                // grid point. It resets per grid row, so a grid
-                                                // point that found nothing new in between is treated
-                                                // as having no sample below it.
-                                                int findl = -1;
 
                                                 for (; k < DataList.Count; k++)
                                                 {
@@ -688,9 +712,9 @@ namespace TORMENEX
                                         {
                                             int tagid = GetTagIdx(curvetaglist[j].DataTag);
                                             int k = 0;
+                                            int findl = -1;
                                             for (int i = 0; i < listdefine.Count; i++)
                                             {
-                                                int findl = -1;
 
                                                 for (; k < DataList.Count; k++)
                                                 {
@@ -787,9 +811,9 @@ namespace TORMENEX
                                         {
                                             int tagid = GetTagIdx(curvetaglist[j].DataTag);
                                             int k = 0;
+                                            int findl = -1;
                                             for (int i = 0; i < listdefine.Count; i++)
                                             {
-                                                int findl = -1;
 
                                                 for (; k < DataList.Count; k++)
                                                 {
