@@ -40,7 +40,7 @@ namespace TORMENEX
 
         /// <summary>
         /// Paints the log of CurrentPlotInfo from ActiveDataRecordShortArray with its top at top:
-        /// legend, body, tubings, annotations and the closing legend. previeworfinal 0 takes the
+        /// legend, body, tubings (depth axes), annotations and the closing legend. previeworfinal 0 takes the
         /// preview scale fields, any other value the print ones set by StartPrintShort. Returns
         /// the row under the closing legend.
         /// </summary>
@@ -73,7 +73,11 @@ namespace TORMENEX
                     legendbottom, depth1offset, scaleinterval, startdepthonplot,
                     scaleintervaltime, starttimeonplot, maxscale, trackcnt);
             }
-            DrawTubings(g, previeworfinal, CurrentPlotInfo);
+            // Tubings are depth intervals, so only a depth axis shows them.
+            if (CurrentPlotInfo.YAxisType <= (int)DisplayYAxisType.TVD)
+            {
+                DrawTubings(g, previeworfinal, CurrentPlotInfo);
+            }
             DrawAnnotations(g, previeworfinal, CurrentPlotInfo.YAxisType);
             return PlotPaintLegendRows(g, CurrentPlotInfo, bodybottom, scale, depth1offset);
         }
