@@ -75,6 +75,8 @@ namespace TORMENEX
                 if (MessageBox.Show("Are you sure to copy the header settings from the project " + tempdlg.CurrentProjectName + " to replace current settings?", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                 {
                     this.ReadHeaderInfoXML(tempdlg.CurrentProjectName);
+                    WriteHeaderInfoXML();
+                    panelHeader.Invalidate();
                 }
             }
         }
@@ -214,8 +216,9 @@ namespace TORMENEX
             {
                 List<DataRecordShort> AllValueAtDepth = new List<DataRecordShort>();
 
-                // Gathers every record at exactly the found depth, scanning down and then up from
-                // index. Entries holding -999.25, the usual LAS null value, are left out.
+                // Gathers every record at exactly the found depth, scanning down from index and
+                // then up from the one after it, so the found record is listed once. Entries
+                // holding -999.25, the usual LAS null value, are left out.
                 for (int i = index; i >= 0; i--)
                 {
                     if (ActiveDataRecordShortArray[i].depth == ActiveDataRecordShortArray[index].depth && ActiveDataRecordShortArray[i].value != -999.25)
@@ -224,7 +227,7 @@ namespace TORMENEX
                     }
                 }
 
-                for (int i = index; i < ActiveDataRecordShortArray.Count; i++)
+                for (int i = index + 1; i < ActiveDataRecordShortArray.Count; i++)
                 {
                     if (ActiveDataRecordShortArray[i].depth == ActiveDataRecordShortArray[index].depth && ActiveDataRecordShortArray[i].value != -999.25)
                     {
@@ -276,7 +279,12 @@ namespace TORMENEX
             FormToolList tempdlg = new FormToolList();
             tempdlg.StartPosition = FormStartPosition.CenterParent;
             tempdlg.Setup(theToolList);
-            tempdlg.ShowDialog();
+            if (tempdlg.ShowDialog() == DialogResult.OK)
+            {
+                // The edited catalogue is saved and its tool names offered again.
+                WriteToolListXML();
+                ReadToolListXML();
+            }
         }
 
         private void propertyGridHeader_Leave(object sender, EventArgs e)
