@@ -2948,7 +2948,6 @@ namespace TORMENEX
 			this.xAxisM1.MinorDivisions.GridColor = global::System.Drawing.Color.DarkGray;
 			this.xAxisM1.MinorDivisions.GridLineStyle = global::NationalInstruments.UI.LineStyle.Dash;
 			this.xAxisM1.MinorDivisions.GridVisible = true;
-			this.xAxisM1.Range = new global::NationalInstruments.UI.Range(0.0, 3600.0);
 			this.yAxisM1.BaseLineColor = global::System.Drawing.Color.Blue;
 			this.yAxisM1.BaseLineVisible = true;
 			this.yAxisM1.Caption = "Torque Index";
@@ -3157,7 +3156,6 @@ namespace TORMENEX
 			this.xAxis1.MinorDivisions.GridColor = global::System.Drawing.Color.DarkGray;
 			this.xAxis1.MinorDivisions.GridLineStyle = global::NationalInstruments.UI.LineStyle.Dash;
 			this.xAxis1.MinorDivisions.GridVisible = true;
-			this.xAxis1.Range = new global::NationalInstruments.UI.Range(0.0, 3600.0);
 			this.yAxis1.BaseLineColor = global::System.Drawing.Color.Blue;
 			this.yAxis1.BaseLineVisible = true;
 			this.yAxis1.Caption = "Torque Index";
@@ -3317,7 +3315,6 @@ namespace TORMENEX
 			this.xAxisR1.MinorDivisions.GridColor = global::System.Drawing.Color.DarkGray;
 			this.xAxisR1.MinorDivisions.GridLineStyle = global::NationalInstruments.UI.LineStyle.Dash;
 			this.xAxisR1.MinorDivisions.GridVisible = true;
-			this.xAxisR1.Range = new global::NationalInstruments.UI.Range(0.0, 3600.0);
 			this.yAxisR1.BaseLineColor = global::System.Drawing.Color.Blue;
 			this.yAxisR1.BaseLineVisible = true;
 			this.yAxisR1.Caption = "Torque Index";
@@ -3409,7 +3406,6 @@ namespace TORMENEX
 			this.xAxisT1.MinorDivisions.GridColor = global::System.Drawing.Color.DarkGray;
 			this.xAxisT1.MinorDivisions.GridLineStyle = global::NationalInstruments.UI.LineStyle.Dash;
 			this.xAxisT1.MinorDivisions.GridVisible = true;
-			this.xAxisT1.Range = new global::NationalInstruments.UI.Range(0.0, 3600.0);
 			this.yAxisT1.BaseLineColor = global::System.Drawing.Color.Blue;
 			this.yAxisT1.BaseLineVisible = true;
 			this.yAxisT1.Caption = "Torque Index";

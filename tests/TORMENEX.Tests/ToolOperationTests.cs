@@ -365,7 +365,12 @@ namespace TORMENEX.Tests
 
             form.DisplayData(5, true);
             Assert.Equal(merged.Where(r => r.valid).Select(r => r.valuelist[0]), form.scatterGraphMergedData.Plots[0].GetYData());
-            // Each axis is fitted to its channel, here a speed that never changes.
+            // The time axis follows the data; each Y axis is fitted to its channel, here a speed
+            // that never changes.
+            double[] times = form.scatterGraphMergedData.Plots[0].GetXData();
+            Assert.Equal((double)NationalInstruments.DataConverter.Convert(merged[2].datetime, typeof(double)), times[0]);
+            Assert.InRange(times[0], form.scatterGraphMergedData.XAxes[0].Range.Minimum, times.Last());
+            Assert.InRange(times.Last(), times[0], form.scatterGraphMergedData.XAxes[0].Range.Maximum);
             Assert.Equal(300, form.scatterGraphMergedData.YAxes[1].Range.Minimum);
             Assert.Equal(301, form.scatterGraphMergedData.YAxes[1].Range.Maximum);
         }
