@@ -2147,6 +2147,8 @@ namespace TORMENEX
         {
             InitializeComponent();
             ProjectFolder = AppDomain.CurrentDomain.BaseDirectory.Replace("VELLABEX Plot", "") + "\\DRILL_PROJECT\\";
+            // The realtime data server's address and port, kept in DRILL_PROJECT\SYSTEMSETTINGS.profile.
+            LoadSystemSettings();
             Plots = new List<PlotInfo>();
             projectTags = new List<CurveTag>();
             mwdPlots = new MwdPlot[3];

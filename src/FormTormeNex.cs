@@ -693,6 +693,8 @@ namespace TORMENEX
             // The annotations and tubings drawn on the project's plots.
             LoadAnnotationRecordList(folder + "\\ANNOTATIONS.dat");
             LoadTubingRecordList(folder + "\\TUBINGS.dat");
+            // The realtime sample tiles chosen for the project.
+            LoadSamples(folder + "\\SAMPLES.dat");
             toolStripStatusLabelProject.Text = "Project : " + projectName + " (" + CurrentProjectInfo.ProjectType + ")";
             toolStripStatusLabelProject.Font = new Font(toolStripStatusLabelProject.Font, FontStyle.Bold);
         }
