@@ -58,7 +58,9 @@ namespace TORMENEX.Tests
                 lock (events)
                     if (events.Count >= count)
                         return;
-                Assert.True(raised.WaitOne(until - DateTime.Now > TimeSpan.Zero ? until - DateTime.Now : TimeSpan.Zero), "events so far: " + string.Join(" | ", events));
+                if (!raised.WaitOne(until - DateTime.Now > TimeSpan.Zero ? until - DateTime.Now : TimeSpan.Zero))
+                    lock (events)
+                        Assert.True(events.Count >= count, "events so far: " + string.Join(" | ", events));
             }
         }
 
