@@ -847,9 +847,9 @@ namespace TORMENEX
             Bitmap pg;
             Graphics dc;
 
-            // 24-bit colour is the smallest pixel format libgdiplus can draw into (it cannot make
-            // a Graphics on the 16-bit ones), which keeps this tall bitmap below 32-bit size.
-            pg = new Bitmap(870, totalheight, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+            // 32-bit RGB: libgdiplus can make no Graphics on the 16-bit formats, and a 24-bit
+            // image comes out blank when the picture box paints it through its double buffer.
+            pg = new Bitmap(870, totalheight, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
             dc = Graphics.FromImage(pg);
             PlotPaintShort(dc);
             dc.Dispose();

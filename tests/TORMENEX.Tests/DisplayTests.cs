@@ -233,5 +233,48 @@ namespace TORMENEX.Tests
                 }
             }
         }
+
+        [Fact]
+        public void ApplyShowsTheNewPreviewOnScreen()
+        {
+            using (FormTormeNex form = Open())
+            {
+                // Showing the window asks for a project; the one opened above stays.
+                EventHandler cancel = (s, e) => Application.OpenForms.OfType<FormProject>().ToList().ForEach(f => f.Close());
+                Application.Idle += cancel;
+                form.Show();
+                Application.Idle -= cancel;
+                PictureBox box = (PictureBox)Field(form, "pictureBoxPlot");
+                // The second Apply replaces the image with one of the same size, so no resize
+                // repaints the box: only its own repaint of the new image can show it.
+                for (int i = 0; i < 2; i++)
+                {
+                    Call(form, "buttonApplyChange_Click", form, EventArgs.Empty);
+                    for (int k = 0; k < 20; k++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(50);
+                    }
+                }
+                // Screen pixels of the log body (below the legend): its grid lines are dark.
+                Rectangle body = box.RectangleToScreen(new Rectangle(10, 200, 250, 200));
+                using (Bitmap shot = new Bitmap(body.Width, body.Height))
+                {
+                    using (Graphics g = Graphics.FromImage(shot))
+                    {
+                        g.CopyFromScreen(body.Location, Point.Empty, body.Size);
+                    }
+                    int dark = 0;
+                    for (int x = 0; x < shot.Width; x++)
+                    {
+                        for (int y = 0; y < shot.Height; y++)
+                        {
+                            if (shot.GetPixel(x, y).GetBrightness() < 0.6) dark++;
+                        }
+                    }
+                    Assert.True(dark > 500, dark + " dark pixels on screen");
+                }
+            }
+        }
     }
 }
