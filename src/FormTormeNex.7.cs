@@ -102,7 +102,7 @@ namespace TORMENEX
                     treeViewPlotOption.SelectedNode = _TreeNode;
                 }
                 else if (CurrentProjectInfo.ProjectType == "SPINNER"
-                       || CurrentProjectInfo.ProjectType == "PPS71")
+                       || CurrentProjectInfo.ProjectType == "VELLABEX71")
                 {
                     CurveTag curvetag = new CurveTag(projectTags[0].DataTag);
                     curvetag.Description = projectTags[0].Description;
