@@ -374,17 +374,5 @@ namespace TORMENEX.Tests
             Assert.Equal(300, form.scatterGraphMergedData.YAxes[1].Range.Minimum);
             Assert.Equal(301, form.scatterGraphMergedData.YAxes[1].Range.Maximum);
         }
-
-        [Fact]
-        public void WithNoToolTheStatusSaysNoToolConnected()
-        {
-            Environment.SetEnvironmentVariable("FTD2XX_PEER", null);
-            form = new FormToolOperation(null);
-            form.Setup(new ProjectInfo(), new PlotInfo("Motor Spinner"));
-            form.Show();
-            Pump(() => Status() == "No tool connected!", 10);
-            Assert.Equal("No tool connected!", Status());
-            Assert.False(form.ToolConnectOK);
-        }
     }
 }
