@@ -64,6 +64,14 @@ namespace TORMENEX.Tests
             }
         }
 
+        // A copy taken under the lock: once the link is lost the receive loop goes on raising
+        // USBError until the test ends.
+        List<string> Events()
+        {
+            lock (events)
+                return new List<string>(events);
+        }
+
         void Send(string text)
         {
             tool.Send(Encoding.ASCII.GetBytes(text));
@@ -166,8 +174,9 @@ namespace TORMENEX.Tests
             tool.Close();
 
             WaitForEvents(4);
-            Assert.Equal("EndRetrieveJobData 01 :SCNFFFFFFFFFFFFFFFF;", events[2]);
-            Assert.StartsWith("USBError 01", events[3]);
+            List<string> seen = Events();
+            Assert.Equal("EndRetrieveJobData 01 :SCNFFFFFFFFFFFFFFFF;", seen[2]);
+            Assert.StartsWith("USBError 01", seen[3]);
         }
 
         [Fact]
@@ -197,7 +206,7 @@ namespace TORMENEX.Tests
             Assert.Equal("", sn);
             StartReceiving();
             WaitForEvents(1);
-            Assert.StartsWith("USBError", events[0]);
+            Assert.StartsWith("USBError", Events()[0]);
         }
     }
 }
