@@ -279,9 +279,7 @@ namespace TORMENEX
                 }
                 isProcessRunning = false;
             });
-            // The worker starts once the dialog is shown, so the dialog's handle exists when the
-            // worker posts its close.
-            form.Shown += (s, e) => updateThread.Start();
+            updateThread.Start();
             form.StartPosition = FormStartPosition.CenterParent;
             form.ShowDialog();
         }
