@@ -477,6 +477,7 @@ namespace TORMENEX
                     }
                     CurveTag tag = new CurveTag(line[0]);
                     tag.Description = line[1];
+                    tag.Unit = line[2];
                     try
                     {
                         tag.MinVal = double.Parse(line[3]);

@@ -145,6 +145,21 @@ namespace TORMENEX.Tests
         }
 
         [Fact]
+        public void UnitsOfALoadedFileAreKeptInTheTagFileAcrossARestart()
+        {
+            using (FormTormeNex form = OpenAndLoadLAS())
+            {
+                Call(form, "buttonApplyChange_Click", form, EventArgs.Empty);
+            }
+            Assert.Equal(new[] { "TAG,DESCRIPTION,UNIT,MIN,MAX", "GR,GAMMA RAY,API,10,40", "RES,RESISTIVITY,ohmm,2,5" },
+                File.ReadAllLines(folder + "WELL_L/TAG.dat"));
+            using (FormTormeNex form = Open("WELL_L"))
+            {
+                Assert.Equal(new[] { "API", "ohmm" }, ((List<CurveTag>)Field(form, "projectTags")).Select(t => t.Unit));
+            }
+        }
+
+        [Fact]
         public void CsvExportHasACurveColumnPerTagAndARowPerReading()
         {
             using (FormTormeNex form = OpenAndLoadLAS())
