@@ -263,6 +263,7 @@ namespace TORMENEX
                             DisplayExtraSurveyData();
                             this.dataGridViewSurveyData.RowCount = this.SurveyDataRecordArrayDB.Count;
                             this.dataGridViewDataDB.RowCount = this.DataRecordArrayDB.Count;
+                            this.dataGridViewDepthData.RowCount = this.RealtimeDataRecordDepthArray.Count;
                             dataGridViewDataDB.Invalidate();
                             dataGridViewSurveyData.Invalidate();
                         }

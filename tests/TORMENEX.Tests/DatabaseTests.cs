@@ -132,6 +132,27 @@ namespace TORMENEX.Tests
         }
 
         [Fact]
+        public void DepthIndexedRecordsAreListedInTheDepthDataGrid()
+        {
+            // ROP is kept in the depth list, not the data list, and shown on the Depth Data tab.
+            PPSDATA rop = new PPSDATA { recordid = 1, datatype = (int)DataTag.ROP + 1, timestamp = Unix(new DateTime(2026, 3, 1, 8, 0, 0, DateTimeKind.Utc)), depth = 1001, value = 25, valid = 1, visible = 1 };
+            Put("Project_Data_Local.db", 1, GlobalClass.GetBufferFromPPSDATA(rop));
+
+            FormDatabase form = new FormDatabase();
+            form.Setup(project, runs, tags);
+            form.Show();
+            TreeView tree = Find<TreeView>(form, "treeViewMasterData");
+            tree.Nodes[0].Nodes["Drilling"].Nodes.Cast<TreeNode>().Single(n => n.Text == "ROP").Checked = true;
+            Click(form, "buttonOpenDataFile");
+            Application.DoEvents();
+
+            DataGridView depth = Find<DataGridView>(form, "dataGridViewDepthData");
+            Assert.Equal(1, depth.RowCount);
+            Assert.Equal("25.000", depth.Rows[0].Cells[7].Value);
+            form.Close();
+        }
+
+        [Fact]
         public void ManualGammaRecordsAreStoredInTheExtraDatabaseInTimeOrder()
         {
             FormDatabase form = OpenAndLoad();
