@@ -251,19 +251,20 @@ namespace TORMENEX
                                             float.TryParse(textBoxROPAStep.Text, out ropstep);
                                             float ropsum = dr.value;
                                             int avgcount = 1;
-                                            // Walks back from the newest record and averages
+                                            // Walks back over the depth records from the one
+                                            // before this record (just added) and averages
                                             // visible tag 43 values within ropstep of this depth,
                                             // up to 100 samples. Example: step 1, depth 500.4,
                                             // values 10 and 14 plus current 12 give 12.
-                                            for (int k = RealtimeDataRecordArray.Count - 1; k >= 0; k--)
+                                            for (int k = RealtimeDataRecordDepthArray.Count - 2; k >= 0; k--)
                                             {
-                                                if (Math.Abs(ropdr.depth - RealtimeDataRecordArray[k].depth) >= ropstep || avgcount >= 100)
+                                                if (Math.Abs(ropdr.depth - RealtimeDataRecordDepthArray[k].depth) >= ropstep || avgcount >= 100)
                                                 {
                                                     break;
                                                 }
-                                                if (RealtimeDataRecordArray[k].visible && RealtimeDataRecordArray[k].tagidx == 43)
+                                                if (RealtimeDataRecordDepthArray[k].visible && RealtimeDataRecordDepthArray[k].tagidx == 43)
                                                 {
-                                                    ropsum += RealtimeDataRecordArray[k].value;
+                                                    ropsum += RealtimeDataRecordDepthArray[k].value;
                                                     avgcount++;
                                                 }
                                             }

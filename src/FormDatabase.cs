@@ -687,10 +687,11 @@ namespace TORMENEX
 
             try
             {
-                foreach (DataRecord dt in DataRecordArrayLAS)
+                foreach (DataRecordShort dt in DataRecordArrayDB)
                 {
                     dt.visible = false;
                 }
+                dataGridViewDataDB.Invalidate();
             }
             catch (Exception)
             {
@@ -756,14 +757,11 @@ namespace TORMENEX
 
             try
             {
-                foreach (DataRecord dt in DataRecordArrayLAS)
+                foreach (DataRecordShort dt in DataRecordArrayDB)
                 {
-                    // Only records marked valid become visible.
-                    if (dt.valid)
-                    {
-                        dt.visible = true;
-                    }
+                    dt.visible = true;
                 }
+                dataGridViewDataDB.Invalidate();
             }
             catch (Exception)
             {

@@ -216,11 +216,11 @@ namespace TORMENEX
                         }
                         if (curves.Count > 0 && !IsTimeIndex(curves[0]))
                         {
-                            depthunit = units[0];
+                            depthunit = ProgramDepthUnit(units[0]);
                         }
                         else if (tvdcolumn > 0)
                         {
-                            depthunit = units[tvdcolumn];
+                            depthunit = ProgramDepthUnit(units[tvdcolumn]);
                         }
                     }
                     string[] data = line.Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
@@ -352,6 +352,19 @@ namespace TORMENEX
         private static bool IsTimeIndex(string curve)
         {
             return curve.ToUpper() == "ETIM" || curve.ToUpper() == "TIME";
+        }
+
+        /// <summary>
+        /// A LAS depth unit in the program's own words: "m" for metres, "ft" for feet.
+        /// </summary>
+        private static string ProgramDepthUnit(string unit)
+        {
+            switch (unit.ToUpper())
+            {
+                case "M": case "METER": case "METERS": case "METRE": case "METRES": return "m";
+                case "F": case "FT": case "FEET": return "ft";
+                default: return unit;
+            }
         }
 
         private void buttonAdd_Click(object sender, EventArgs e)

@@ -829,17 +829,16 @@ namespace TORMENEX
                                     float.TryParse(textBoxROPAStep.Text, out ropstep);
                                     float ropdepthvalue = DrsTemp.value;
                                     int cnt = 1;
-                                    for (int i = RealtimeDataRecordArray.Count - 1; i >= 0; i--)
+                                    for (int i = RealtimeDataRecordArray.Count - 2; i >= 0; i--)
                                     {
-                                        // The backward scan stops at the first record whose depth
+                                        // The backward scan starts before the sample just added
+                                        // (the seed) and stops at the first record whose depth
                                         // is ropstep or more away, whatever its tag. Because of
                                         // that break, an out-of-window record of another tag ends
                                         // the average early. The cap of 100 limits the average to
                                         // 100 samples.
                                         if (Math.Abs(DrsTemp2.depth - RealtimeDataRecordArray[i].depth) < ropstep && cnt < 100)
                                         {
-                                            // The scan starts at the sample just added, so it is
-                                            // counted twice, once as the seed and once here.
                                             if (RealtimeDataRecordArray[i].visible && RealtimeDataRecordArray[i].tagidx == 43)
                                             {
                                                 ropdepthvalue += RealtimeDataRecordArray[i].value;
@@ -851,8 +850,8 @@ namespace TORMENEX
                                             break;
                                         }
                                     }
-                                    // Example: with a seed of 10 and values 10 and 20 in the
-                                    // window, cnt is 3 and the average is 40/3, about 13.33.
+                                    // Example: with a seed of 10 and a value of 20 before it
+                                    // in the window, cnt is 2 and the average is 15.
                                     DrsTemp2.value = ropdepthvalue / cnt;
                                     RealtimeDataRecordArray.Add(DrsTemp2);
                                 }
@@ -929,7 +928,7 @@ namespace TORMENEX
                                         DrsTemp2.depth = DrsTemp2.depthoriginal;
                                         float ropdepthvalue = DrsTemp.value;
                                         int cnt = 1;
-                                        for (int i = RealtimeDataRecordArray.Count - 1; i >= 0; i--)
+                                        for (int i = RealtimeDataRecordArray.Count - 2; i >= 0; i--)
                                         {
                                             if (Math.Abs(DrsTemp2.depth - RealtimeDataRecordArray[i].depth) < ropstep && cnt < 100)
                                             {

@@ -406,7 +406,7 @@ namespace TORMENEX
             testNode.Checked = false;
             directionalNode.Nodes.Add(testNode);
 
-            testNode = new TreeNode("GFT");
+            testNode = new TreeNode("GTF");
             testNode.Checked = false;
             directionalNode.Nodes.Add(testNode);
 

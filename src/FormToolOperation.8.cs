@@ -761,6 +761,7 @@ namespace TORMENEX
                                         DataRecordArrayToolDataFile[i].valuelist[3]);
                                 }
                             }
+                            datafilenamestring = filename;
                             // The wait cursor is reset only on the success path. An exception
                             // leaves it set.
                             Cursor = Cursors.Default;

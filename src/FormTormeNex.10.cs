@@ -514,9 +514,9 @@ namespace TORMENEX
         {
             try
             {
-                this.CurrentRunInfo.inctiein = Double.Parse(textBoxTieInINC.Text);
-                this.CurrentRunInfo.TVDtiein = Double.Parse(textBoxTieInTVD.Text);
-                this.CurrentRunInfo.depthtiein = Double.Parse(textBoxTieInMDepth.Text);
+                this.CurrentRunInfoRealtime.inctiein = Double.Parse(textBoxTieInINC.Text);
+                this.CurrentRunInfoRealtime.TVDtiein = Double.Parse(textBoxTieInTVD.Text);
+                this.CurrentRunInfoRealtime.depthtiein = Double.Parse(textBoxTieInMDepth.Text);
                 this.CalculateTVD();
                 this.dataGridViewSurveyData.Invalidate();
                 this.dataGridViewRealtime.Invalidate();

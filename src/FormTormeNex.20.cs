@@ -170,15 +170,15 @@ namespace TORMENEX
                             }
                         }
 
-                        // The edit is saved as a new GammaEdit record built field by field from
-                        // the edited raw record, under the next free record number, so the raw
-                        // record itself is not overwritten.
+                        // The edit is saved as a GammaEdit record built field by field from the
+                        // edited raw record, under its record number, so it takes the raw
+                        // record's place in the database.
                         DataRecordShort dt = new DataRecordShort();
                         dt.datetime = fesd.datarecord.datetime;
                         dt.depth = fesd.datarecord.depth;
                         dt.depthoriginal = fesd.datarecord.depthoriginal;
                         dt.drillingmode = fesd.datarecord.drillingmode;
-                        dt.recordnumber = GetLastDBRecord(CurrentProjectName + "\\" + CurrentRunInfoRealtime.runname).recordid + 1;
+                        dt.recordnumber = fesd.datarecord.recordnumber;
                         dt.runid = fesd.datarecord.runid;
                         dt.tagidx = (int)DataTag.GammaEdit;
                         dt.tvdepth = fesd.datarecord.tvdepth;
@@ -600,13 +600,13 @@ namespace TORMENEX
                 this.comport.DataBits = 8;    //DataBits
                 this.comport.StopBits = (StopBits)Enum.Parse(typeof(StopBits), "One");    //StopBits
                 this.comport.Parity = (Parity)Enum.Parse(typeof(Parity), "None");    //Parity
-                // The port name is taken from the combo text, so an empty or stale name reaches
-                // Open and is caught below.
-                this.comport.PortName = cmbPortName.Text;   //PortName
 
                 // now open the port
                 try
                 {
+                    // The port name is taken from the combo text, so an empty or stale name is
+                    // caught below.
+                    this.comport.PortName = cmbPortName.Text;   //PortName
                     this.comport.Open();
                     this.depthPortEnabled = true;
                     // Run selection stays locked while the port is open, because incoming depth

@@ -4220,7 +4220,7 @@ namespace TORMENEX
             // 
             this.buttonStartDepth.Location = new System.Drawing.Point(99, 4);
             this.buttonStartDepth.Size = new System.Drawing.Size(60, 25);
-            this.buttonStartDepth.Text = "Start";
+            this.buttonStartDepth.Text = "Open Port";
             this.buttonStartDepth.UseVisualStyleBackColor = true;
             this.buttonStartDepth.Name = "buttonStartDepth";
             this.buttonStartDepth.Click += new System.EventHandler(this.buttonStartDepth_Click);

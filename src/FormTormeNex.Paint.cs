@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 
@@ -94,6 +95,8 @@ namespace TORMENEX
             // The page is laid out in hundredths of an inch. Saying so through points keeps
             // Mono's printing from placing text at a different scale from the lines.
             g.PageUnit = GraphicsUnit.Point;
+            // Mono hands the same Graphics to every page: each page starts from its own state.
+            GraphicsState state = g.Save();
             g.ScaleTransform(0.72f, 0.72f);
             pagenumber++;
             Rectangle page = new Rectangle(0, 0, 850, pagemax);
@@ -103,6 +106,7 @@ namespace TORMENEX
                 g.SetClip(page);
                 panelHeader_Paint(this, new PaintEventArgs(g, page));
                 e.HasMorePages = true;
+                g.Restore(state);
                 return;
             }
             int logpage = pagenumber - headerpages - 1;
@@ -112,6 +116,7 @@ namespace TORMENEX
             g.SetClip(new Rectangle(0, logpage * pagemax, 850, pagemax));
             PlotPaintLog(g, 30, 1);
             e.HasMorePages = (logpage + 1) * pagemax < logheight;
+            g.Restore(state);
         }
     }
 }

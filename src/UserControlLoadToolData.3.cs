@@ -562,13 +562,14 @@ namespace TORMENEX
             }
             string DataUnit = "";
             string[] columnswithunits = fileAllLines[3].Split(',');
-            // Curve units are copied only when line 3 has at least ReadingCount+1 entries;
-            // otherwise DataUnit stays empty and every data line is rejected by the unit check.
-            if (columnswithunits.Length >= ReadingCount + 1)
+            // Line 3 is the label, the time unit, then one unit per curve. Curve units are copied
+            // only when it has at least ReadingCount+2 entries; otherwise DataUnit stays empty and
+            // every data line is rejected by the unit check.
+            if (columnswithunits.Length >= ReadingCount + 2)
             {
                 for (int j = 0; j < ReadingCount; j++)
                 {
-                    CurrentPlotInfo.TrackInfoList[0].CurveTagList[j].Unit = columnswithunits[j + 1];
+                    CurrentPlotInfo.TrackInfoList[0].CurveTagList[j].Unit = columnswithunits[j + 2];
                 }
                 DataUnit = columnswithunits[1];
             }

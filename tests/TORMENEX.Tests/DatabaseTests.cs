@@ -132,23 +132,55 @@ namespace TORMENEX.Tests
         }
 
         [Fact]
+        public void HideAllAndShowAllDecideWhatOKHandsOn()
+        {
+            DateTime t0 = new DateTime(2026, 3, 1, 8, 0, 0, DateTimeKind.Utc);
+            for (int i = 1; i <= 3; i++)
+            {
+                PPSDATA gamma = new PPSDATA { recordid = i, datatype = (int)DataTag.GAMMA + 1, timestamp = Unix(t0.AddMinutes(i)), depth = 1000 + i, value = 50 + i, valid = 1, visible = 1 };
+                Put("Project_Data_Local.db", i, GlobalClass.GetBufferFromPPSDATA(gamma));
+            }
+
+            FormDatabase form = OpenAndLoad();
+            DataGridView grid = Find<DataGridView>(form, "dataGridViewDataDB");
+            Click(form, "buttonHideAll");
+            Assert.All(Enumerable.Range(0, grid.RowCount), r => Assert.Equal(false, grid.Rows[r].Cells[5].Value));
+            Click(form, "buttonSave");
+            Assert.Equal(0, form.DataRecordArrayDBFinal.Count(d => d.visible));
+
+            Click(form, "buttonShowAllData");
+            Click(form, "buttonSave");
+            Assert.Equal(6, form.DataRecordArrayDBFinal.Count(d => d.visible));
+            form.Close();
+        }
+
+        [Fact]
         public void DepthIndexedRecordsAreListedInTheDepthDataGrid()
         {
-            // ROP is kept in the depth list, not the data list, and shown on the Depth Data tab.
-            PPSDATA rop = new PPSDATA { recordid = 1, datatype = (int)DataTag.ROP + 1, timestamp = Unix(new DateTime(2026, 3, 1, 8, 0, 0, DateTimeKind.Utc)), depth = 1001, value = 25, valid = 1, visible = 1 };
-            Put("Project_Data_Local.db", 1, GlobalClass.GetBufferFromPPSDATA(rop));
+            // ROP is kept in the depth list, not the data list, and shown on the Depth Data tab;
+            // ROPA averages the ROP records within the step.
+            DateTime t0 = new DateTime(2026, 3, 1, 8, 0, 0, DateTimeKind.Utc);
+            for (int i = 0; i < 2; i++)
+            {
+                PPSDATA rop = new PPSDATA { recordid = i + 1, datatype = (int)DataTag.ROP + 1, timestamp = Unix(t0.AddSeconds(10 * i)), depth = 1001 + 5 * i, value = 25 + 5 * i, valid = 1, visible = 1 };
+                Put("Project_Data_Local.db", i + 1, GlobalClass.GetBufferFromPPSDATA(rop));
+            }
 
             FormDatabase form = new FormDatabase();
             form.Setup(project, runs, tags);
             form.Show();
             TreeView tree = Find<TreeView>(form, "treeViewMasterData");
-            tree.Nodes[0].Nodes["Drilling"].Nodes.Cast<TreeNode>().Single(n => n.Text == "ROP").Checked = true;
+            foreach (TreeNode node in tree.Nodes[0].Nodes["Drilling"].Nodes)
+            {
+                node.Checked = node.Text == "ROP" || node.Text == "ROPA";
+            }
+            Find<TextBox>(form, "textBoxROPAStep").Text = "20";
             Click(form, "buttonOpenDataFile");
             Application.DoEvents();
 
             DataGridView depth = Find<DataGridView>(form, "dataGridViewDepthData");
-            Assert.Equal(1, depth.RowCount);
-            Assert.Equal("25.000", depth.Rows[0].Cells[7].Value);
+            Assert.Equal(new[] { "ROP 25.000", "ROPA 25.000", "ROP 30.000", "ROPA 27.500" },
+                Enumerable.Range(0, depth.RowCount).Select(r => depth.Rows[r].Cells[6].Value + " " + depth.Rows[r].Cells[7].Value));
             form.Close();
         }
 

@@ -235,6 +235,21 @@ namespace TORMENEX.Tests
         }
 
         [Fact]
+        public void EachPrintedPageStartsFromThePagesOwnTransform()
+        {
+            using (FormTormeNex form = Open())
+            using (Bitmap page = new Bitmap(850, 1100))
+            using (Graphics g = Graphics.FromImage(page))
+            {
+                // Mono hands every page the same Graphics: the header page of a final print.
+                typeof(FormTormeNex).GetField("isFinalPrint", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, true);
+                typeof(FormTormeNex).GetField("pagemax", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, 1100);
+                Call(form, "printDocumentReport_PrintPage", form, new System.Drawing.Printing.PrintPageEventArgs(g, new Rectangle(0, 0, 850, 1100), new Rectangle(0, 0, 850, 1100), new System.Drawing.Printing.PageSettings()));
+                Assert.True(g.Transform.IsIdentity);
+            }
+        }
+
+        [Fact]
         public void ApplyShowsTheNewPreviewOnScreen()
         {
             using (FormTormeNex form = Open())

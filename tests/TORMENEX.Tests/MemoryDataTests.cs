@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
+using BerkeleyDB;
+using TestShared;
 using TORMENEX;
 using Xunit;
 
@@ -253,6 +256,26 @@ namespace TORMENEX.Tests
             Assert.All(records.Skip(9).Take(8), r => Assert.True(r.value > 0));
             Assert.All(records.Skip(26).Take(8), r => Assert.Equal(-999.25f, r.value));
             Assert.Equal(-999.25f, records[25].value);
+        }
+
+        [Fact]
+        public void RopaOfTheRunDataAveragesEachRopRecordWithinTheStepOnce()
+        {
+            typeof(FormMemoryData).GetField("ProjectFolder", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, folder + "/");
+            Directory.CreateDirectory(folder + "/WELL_A/RUN_1");
+            MyDb db = new MyDb(folder + "/WELL_A\\RUN_1", "Project_Data_Local.db");
+            db.OpenDB();
+            for (int i = 0; i < 2; i++)
+            {
+                PPSDATA rop = new PPSDATA { recordid = i + 1, datatype = (int)DataTag.ROP + 1, timestamp = (uint)(1678874400 + 10 * i), depth = 1001 + 5 * i, value = 25 + 5 * i, valid = 1, visible = 1 };
+                db.MyDB.Put(new DatabaseEntry(Encoding.ASCII.GetBytes(rop.recordid.ToString("D8"))), new DatabaseEntry(GlobalClass.GetBufferFromPPSDATA(rop)));
+            }
+            db.CloseDB();
+            ((TextBox)form.Controls.Find("textBoxROPAStep", true)[0]).Text = "20";
+
+            Call("ReqProjectDataFromDB", "WELL_A\\RUN_1", 0, 20f);
+
+            Assert.Equal(new[] { 25f, 27.5f }, form.RealtimeDataRecordArray.Where(r => r.tagidx == (int)DataTag.ROPA).Select(r => r.value));
         }
 
         [Fact]

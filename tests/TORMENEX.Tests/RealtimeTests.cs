@@ -153,6 +153,26 @@ namespace TORMENEX.Tests
         }
 
         [Fact]
+        public void TieInOfTheFilterTabRecomputesTheRealtimeSurveysTVD()
+        {
+            List<SurveyDataRecord> saved = FormTormeNex.SurveyDataRecordArray;
+            try
+            {
+                FormTormeNex.SurveyDataRecordArray = new List<SurveyDataRecord> { new SurveyDataRecord { depth = 1100, valueINC = 0, valueAZ = 0 } };
+                ((TextBox)Field("textBoxTieInMDepth")).Text = "1000";
+                ((TextBox)Field("textBoxTieInTVD")).Text = "900";
+                ((TextBox)Field("textBoxTieInINC")).Text = "0";
+                Call("buttonTieIn_Click", form, EventArgs.Empty);
+                // Straight down 100 m from the new tie-in.
+                Assert.Equal(1000, FormTormeNex.SurveyDataRecordArray[0].tvdepth, 3);
+            }
+            finally
+            {
+                FormTormeNex.SurveyDataRecordArray = saved;
+            }
+        }
+
+        [Fact]
         public void SurveyRecordsAreStoredAsNotYetValidAndOnlyNewOnesAreAdded()
         {
             Serve(Survey(1, 10), Survey(2, 12.5f));

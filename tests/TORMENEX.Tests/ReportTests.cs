@@ -145,6 +145,18 @@ namespace TORMENEX.Tests
         }
 
         [Fact]
+        public void DepthUnitOfTheIndexCurveIsHandedOnInTheProgramsWords()
+        {
+            FormLASData dialog = new FormLASData();
+            dialog.Setup(new ProjectInfo(), new RunInfo(), new PlotInfo("Log"), 0, new List<CurveTag>());
+            File.WriteAllText(folder + "upper.las", File.ReadAllText(folder + "in.las").Replace(" DEPTH.m ", " DEPTH.M "));
+            dialog.AddFile(folder + "upper.las");
+            string error;
+            Assert.True(dialog.LoadFiles(out error), error);
+            Assert.Equal("m", dialog.lasProjectInfo.DepthUnit);
+        }
+
+        [Fact]
         public void UnitsOfALoadedFileAreKeptInTheTagFileAcrossARestart()
         {
             using (FormTormeNex form = OpenAndLoadLAS())

@@ -88,7 +88,7 @@ namespace TORMENEX.Tests
 
         private string WritePpsGaugeFile(params int[] seconds)
         {
-            List<string> lines = new List<string> { StartLine(), "PPSGAUGE memory file", "", "Units,seconds,degC", "", "" };
+            List<string> lines = new List<string> { StartLine(), "PPSGAUGE memory file", "", "Data Units,seconds,psi,degC", "", "" };
             foreach (int s in seconds)
             {
                 lines.Add(s + " " + (2000 + s) + " 40.5");
@@ -162,7 +162,8 @@ namespace TORMENEX.Tests
             List<DataRecord> tool = control.DataRecordArrayToolDataFile;
             Assert.Equal(new[] { Start, Start.AddSeconds(30) }, tool.Select(r => r.datetime));
             Assert.Equal(new[] { 2030, 40.5 }, tool[1].valuelist);
-            Assert.Equal("degC", control.CurrentPlotInfo.TrackInfoList[0].CurveTagList[1].Unit);
+            // Line 4 is the label, the time unit, then PRES's and TEMP's units.
+            Assert.Equal(new[] { "psi", "degC" }, control.CurrentPlotInfo.TrackInfoList[0].CurveTagList.Select(t => t.Unit));
         }
 
         [Fact]
