@@ -75,7 +75,11 @@ namespace TORMENEX.Tests
                 Application.DoEvents();
             }
             poll.Wait();
-            for (int i = 0; i < 10; i++)
+            // The status updates the poll posted run before this marker, posted after them.
+            bool handled = false;
+            ((Control)Field("statusStripMain")).BeginInvoke(new Action(() => handled = true));
+            DateTime deadline = DateTime.Now.AddSeconds(10);
+            while (!handled && DateTime.Now < deadline)
             {
                 Application.DoEvents();
             }
