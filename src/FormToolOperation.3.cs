@@ -472,8 +472,8 @@ namespace TORMENEX
         {
             byte cmdcode = dataFrameInfo.cmdCode;
             string reponse = System.Text.Encoding.Default.GetString(dataFrameInfo.dataFrame);
-            ReadWriteRTCOK = true;
             ReponseWriteSerialNumber = reponse;
+            ReadWriteRTCOK = true;
         }
 
         private void HandleReponseCalibration(object theDataTranceiver, DataFrameEventArgs dataFrameInfo)
