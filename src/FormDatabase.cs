@@ -977,14 +977,14 @@ namespace TORMENEX
                                 ropvalue = myrecord.value;
                                 int valuecount = 1;
                                 // Averages ROP over the records just before this one. The walk
-                                // goes backwards from the newest record in the depth list. It
-                                // stops at the first record of any tag whose depth is at least the
+                                // goes backwards from the newest record in the depth list that is
+                                // not this one (listed just above when ROP is ticked). It stops at the first record of any tag whose depth is at least the
                                 // step away from this one, or once 100 values are counted. Only
                                 // visible tag-43 records inside the window add to the sum.
                                 // Example: step 1, this depth 500.4 and value 12, earlier visible
                                 // tag-43 records at 500.2 (10) and 499.8 (14): the result is
                                 // (12+10+14)/3 = 12.
-                                for (int j = RealtimeDataRecordDepthArray.Count - 1; j >= 0; j--)
+                                for (int j = RealtimeDataRecordDepthArray.Count - (TagList.Contains(myrecord.tagidx) ? 2 : 1); j >= 0; j--)
                                 {
                                     if (Math.Abs(myrecordrop.depth - RealtimeDataRecordDepthArray[j].depth) < specifiedDepthInterval && valuecount < 100)
                                     {

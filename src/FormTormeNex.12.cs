@@ -217,7 +217,7 @@ namespace TORMENEX
 								if (DRS.tagidx == 43 || DRS.tagidx == 50)
 								{
 									// This record is already in the array, so the backward scan
-									// below also reaches it.
+									// below starts at the one before it.
 									RealtimeDataRecordDepthArray.Add(DRS);
 
 									if (DRS.tagidx == 43)
@@ -240,7 +240,7 @@ namespace TORMENEX
 										float thredepth = 1.0F;
 										float totalvalue = DRS.value;
 										int count = 1;
-										for (int i = RealtimeDataRecordDepthArray.Count - 1; i >= 0; i--)
+										for (int i = RealtimeDataRecordDepthArray.Count - 2; i >= 0; i--)
 										{
 											if (Math.Abs(DRSAVG.depth - RealtimeDataRecordDepthArray[i].depth) < thredepth && count < 100)
 											{
@@ -412,7 +412,7 @@ namespace TORMENEX
 								float thredepth = 1.0F;
 								float totalvalue = DRS.value;
 								int count = 1;
-								for (int i = RealtimeDataRecordDepthArray.Count - 1; i >= 0; i--)
+								for (int i = RealtimeDataRecordDepthArray.Count - 2; i >= 0; i--)
 								{
 									if (Math.Abs(DRSAVG.depth - RealtimeDataRecordDepthArray[i].depth) < thredepth && count < 100)
 									{

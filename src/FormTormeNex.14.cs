@@ -20,8 +20,10 @@ namespace TORMENEX
     {
         /// <summary>
         /// Rebuilds the in-memory realtime view from Project_Data_Local.db: every stored reading is
-        /// converted, offset and filtered, then the list is sorted by time. Returns early, leaving
-        /// the cleared list empty, if the database or cursor cannot be opened.
+        /// converted, offset and filtered, then the list is sorted by time. The depth list is
+        /// rebuilt too, and the depth-port records are read again from the first on the next
+        /// ReqUpdateDataFromDepthDB. Returns early, leaving the cleared lists empty, if the
+        /// database or cursor cannot be opened.
         /// </summary>
         private void ReqProjectDataFromDB(string projectname, DataFilter df)
         {
@@ -30,6 +32,8 @@ namespace TORMENEX
             isProcessRunning = true;
 
             RealtimeDataRecordArray.Clear();
+            RealtimeDataRecordDepthArray.Clear();
+            LastDepthRecordID = 0;
 
             for (short i = 0; i < RealtimeDataRecordSnapshot.Length; i++)
             {
@@ -238,8 +242,8 @@ namespace TORMENEX
                                         tempsdr.visible = sdr.visible;
                                         tempsdr.drillingmode = sdr.drillingmode;
                                         // The filtered point uses the raw depth without offsets,
-                                        // and the window is measured from it. Note that the scan
-                                        // also meets the ROP record just added, whose depth is the
+                                        // and the window is measured from it. The scan starts
+                                        // before the ROP record just added, whose depth is the
                                         // same.
                                         tempsdr.depth = tempsdr.depthoriginal;
 
@@ -252,7 +256,7 @@ namespace TORMENEX
                                         float valueSum = sdr.value;
                                         int valueCounter = 1;
 
-                                        for (int mm = RealtimeDataRecordDepthArray.Count - 1; mm >= 0; mm--)
+                                        for (int mm = RealtimeDataRecordDepthArray.Count - 2; mm >= 0; mm--)
                                         {
                                             if(Math.Abs(tempsdr.depth - RealtimeDataRecordDepthArray[mm].depth) >= depthThreshold)
                                             {
@@ -467,7 +471,7 @@ namespace TORMENEX
                                             float valueSum = sdr.value;
                                             int valueCounter = 1;
 
-                                            for (int mm = RealtimeDataRecordDepthArray.Count - 1; mm >= 0; mm--)
+                                            for (int mm = RealtimeDataRecordDepthArray.Count - 2; mm >= 0; mm--)
                                             {
                                                 if (Math.Abs(tempsdr.depth - RealtimeDataRecordDepthArray[mm].depth) >= depthThreshold)
                                                 {

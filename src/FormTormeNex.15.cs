@@ -197,7 +197,7 @@ namespace TORMENEX
             dataGridViewRealtime.Invalidate();
             DrawRealtimePlot();
             UpdateSampleControls();
-            dataGridViewRealtime.RowCount = RealtimeDataRecordArray.Count;
+            dataGridViewDepthData.RowCount = RealtimeDataRecordDepthArray.Count;
             currentplottags.Clear();
             foreach (TrackInfo tinfo in Plots[currentplotindex].TrackInfoList)
             {

@@ -157,13 +157,17 @@ namespace TORMENEX.Tests
         [Fact]
         public void DepthIndexedRecordsAreListedInTheDepthDataGrid()
         {
-            // ROP is kept in the depth list, not the data list, and shown on the Depth Data tab;
-            // ROPA averages the ROP records within the step.
+            // ROP, stored and from the depth port, is kept in the depth list, not the data list,
+            // and shown on the Depth Data tab; ROPA averages the ROP records within the step.
             DateTime t0 = new DateTime(2026, 3, 1, 8, 0, 0, DateTimeKind.Utc);
             for (int i = 0; i < 2; i++)
             {
                 PPSDATA rop = new PPSDATA { recordid = i + 1, datatype = (int)DataTag.ROP + 1, timestamp = Unix(t0.AddSeconds(10 * i)), depth = 1001 + 5 * i, value = 25 + 5 * i, valid = 1, visible = 1 };
                 Put("Project_Data_Local.db", i + 1, GlobalClass.GetBufferFromPPSDATA(rop));
+                // The depth port's records, an hour earlier.
+                rop.depth -= 100;
+                rop.timestamp -= 3600;
+                Put("Project_Depth_Data_Local.db", i + 1, GlobalClass.GetBufferFromPPSDATA(rop));
             }
 
             FormDatabase form = new FormDatabase();
@@ -179,7 +183,7 @@ namespace TORMENEX.Tests
             Application.DoEvents();
 
             DataGridView depth = Find<DataGridView>(form, "dataGridViewDepthData");
-            Assert.Equal(new[] { "ROP 25.000", "ROPA 25.000", "ROP 30.000", "ROPA 27.500" },
+            Assert.Equal(new[] { "ROP 25.000", "ROPA 25.000", "ROP 30.000", "ROPA 27.500", "ROP 25.000", "ROPA 25.000", "ROP 30.000", "ROPA 27.500" },
                 Enumerable.Range(0, depth.RowCount).Select(r => depth.Rows[r].Cells[6].Value + " " + depth.Rows[r].Cells[7].Value));
             form.Close();
         }

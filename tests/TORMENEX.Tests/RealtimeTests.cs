@@ -157,6 +157,24 @@ namespace TORMENEX.Tests
         }
 
         [Fact]
+        public void RopaCountsEachRopSampleOnceAndAReloadRebuildsTheDepthList()
+        {
+            // ROP (datatype 44) 10, 20, 30 at 1000.5, 1001 and 1001.5: each ROPA is the mean of
+            // the visible ROP samples less than 1 away, the new one counted once.
+            Serve(Realtime(1, 44, 10), Realtime(2, 44, 20), Realtime(3, 44, 30));
+            Poll("ReqProjectDataFromServer");
+            FormTormeNex.RealtimeDataRecordDepthArray.Clear();
+
+            Call("ReqUpdateDataFromDB", Run, 1);
+            Assert.Equal(new[] { 10f, 15f, 25f }, FormTormeNex.RealtimeDataRecordDepthArray.Where(r => r.tagidx == (int)DataTag.ROPA).Select(r => r.value));
+
+            // Load DB Data and each reconnect reload the stored records into a rebuilt list.
+            Call("ReqProjectDataFromDB", Run, new DataFilter());
+            Call("ReqProjectDataFromDB", Run, new DataFilter());
+            Assert.Equal(new[] { 10f, 10f, 20f, 15f, 30f, 25f }, FormTormeNex.RealtimeDataRecordDepthArray.Select(r => r.value));
+        }
+
+        [Fact]
         public void TieInOfTheFilterTabRecomputesTheRealtimeSurveysTVD()
         {
             List<SurveyDataRecord> saved = FormTormeNex.SurveyDataRecordArray;
