@@ -214,12 +214,12 @@ namespace TORMENEX
                         if (datafilenamestring.Length > 3)
                         {
                             // On success the start-time picker shows the start time read from the
-                            // file. The update is marshalled to the UI thread through the grid.
+                            // file. The update is marshalled to the UI thread through the dialog.
                             if (LoadDataFromDataFileREC(datafilenamestring, true, true))
                             {
-                                if (dataGridViewDataDepth.InvokeRequired)
+                                if (this.InvokeRequired)
                                 {
-                                    dataGridViewDataDepth.BeginInvoke((Action)delegate()
+                                    this.BeginInvoke((Action)delegate()
                                     {
                                         dateTimePickerStartTime.Value = startTime;
                                     });
@@ -254,9 +254,9 @@ namespace TORMENEX
                     pform.UpdateProgress(40);
                 }
 
-                if (dataGridViewDataDepth.InvokeRequired)
+                if (this.InvokeRequired)
                 {
-                    dataGridViewDataDepth.BeginInvoke((Action)delegate()
+                    this.BeginInvoke((Action)delegate()
                     {
                         // The raw depth-parameter text is shown unchanged, even when parsing fell
                         // back to 1.0.
@@ -289,12 +289,12 @@ namespace TORMENEX
                 pform.UpdateProgress(99);
                 // Redisplay the plots
 
-                if (dataGridViewDataDepth.InvokeRequired)
+                if (this.InvokeRequired)
                 {
                     // The three plots are redrawn on the UI thread after the flags are restored,
                     // so the display reflects the saved selection. Load errors are shown only
                     // after the redraw.
-                    dataGridViewDataDepth.BeginInvoke((Action)delegate()
+                    this.BeginInvoke((Action)delegate()
                     {
                         DisplayData(3, true);
                         DisplayData(4, true);

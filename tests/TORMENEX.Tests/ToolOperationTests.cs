@@ -315,6 +315,29 @@ namespace TORMENEX.Tests
         }
 
         [Fact]
+        public void ASelectionLoadedInAFreshlyOpenedDialogIsShown()
+        {
+            DateTime t0 = new DateTime(2026, 12, 14, 9, 0, 0);
+            string depth = DepthFile(t0, Enumerable.Range(0, 20).Select(s => (s / 3600.0).ToString("F8", CultureInfo.InvariantCulture) + " " + (100 + s * 0.5).ToString("F2", CultureInfo.InvariantCulture) + " 1800"));
+            string job = Path.Combine(dir, "job.REC");
+            File.WriteAllLines(job, new[] { "Start Time: 2026-12-14 09:00:05", "  Tool Serial No.: 1234,100,200", "", "       Data Units:  hours, index, rpm, degC, V", "", "", "", "" }
+                .Concat(Enumerable.Range(0, 10).Select(i => (i / 3600.0).ToString("F6", CultureInfo.InvariantCulture) + " " + (20 + i) + " 300 25 12")));
+            string selection = Path.Combine(dir, "job.sel");
+            File.WriteAllLines(selection, new[] { "DEPTH FILE=" + depth, "DEPTH PARAMETER=1", "SPINNER FILE=" + job, "SPINNER PARAMETER=0" }
+                .Concat(Enumerable.Range(0, 10).Select(i => "6," + i + "," + (i == 3 ? "F" : "T") + ",T")));
+
+            // Load Selection at once: the merged data's tab pages have never been shown.
+            form = new FormToolOperation(null);
+            form.Setup(new ProjectInfo(), new PlotInfo("Motor Spinner"));
+            form.Show();
+            Call(form, "LoadSelection", selection);
+
+            Assert.Equal(t0.AddSeconds(5), ((DateTimePicker)Field(form, "dateTimePickerStartTime")).Value);
+            Assert.Equal(10, ((DataGridView)Field(form, "dataGridViewMergedData")).RowCount);
+            Assert.Equal(9, form.scatterGraphMergedData.Plots[0].GetYData().Length);
+        }
+
+        [Fact]
         public void MergeGivesToolRecordsTheirDepthAndDetectsRunsAtDirectionChanges()
         {
             form = new FormToolOperation(null);
