@@ -836,6 +836,7 @@ namespace TORMENEX
                 // The back page adds its full 285 px, plus the inset, to the running offset.
                 y_orign += (285 + hh);
             }
+            headerpaintheight = y_orign;
         }
     }
 

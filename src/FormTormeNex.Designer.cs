@@ -4219,7 +4219,7 @@ namespace TORMENEX
             // buttonStartDepth
             // 
             this.buttonStartDepth.Location = new System.Drawing.Point(99, 4);
-            this.buttonStartDepth.Size = new System.Drawing.Size(60, 25);
+            this.buttonStartDepth.Size = new System.Drawing.Size(80, 25);
             this.buttonStartDepth.Text = "Open Port";
             this.buttonStartDepth.UseVisualStyleBackColor = true;
             this.buttonStartDepth.Name = "buttonStartDepth";
@@ -4227,7 +4227,7 @@ namespace TORMENEX
             // 
             // buttonStopDepth
             // 
-            this.buttonStopDepth.Location = new System.Drawing.Point(165, 4);
+            this.buttonStopDepth.Location = new System.Drawing.Point(185, 4);
             this.buttonStopDepth.Size = new System.Drawing.Size(60, 25);
             this.buttonStopDepth.Text = "Stop";
             this.buttonStopDepth.UseVisualStyleBackColor = true;
@@ -4236,14 +4236,14 @@ namespace TORMENEX
             // 
             // textBoxDepth
             // 
-            this.textBoxDepth.Location = new System.Drawing.Point(231, 6);
+            this.textBoxDepth.Location = new System.Drawing.Point(251, 6);
             this.textBoxDepth.ReadOnly = true;
             this.textBoxDepth.Size = new System.Drawing.Size(80, 20);
             this.textBoxDepth.Name = "textBoxDepth";
             // 
             // buttonLastDepth
             // 
-            this.buttonLastDepth.Location = new System.Drawing.Point(317, 4);
+            this.buttonLastDepth.Location = new System.Drawing.Point(337, 4);
             this.buttonLastDepth.Size = new System.Drawing.Size(80, 25);
             this.buttonLastDepth.Text = "Go to Last";
             this.buttonLastDepth.UseVisualStyleBackColor = true;

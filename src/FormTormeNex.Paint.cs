@@ -84,10 +84,15 @@ namespace TORMENEX
         }
 
         /// <summary>
+        /// Height of the header strip that panelHeader_Paint drew last.
+        /// </summary>
+        private int headerpaintheight;
+
+        /// <summary>
         /// Prints one page of the log set up by StartPrintShort. The log is painted as one strip
         /// (as in the preview, at the print scale) and each page shows the next pagemax rows of
-        /// it. A final print puts the header on a first page of its own; a field print is the log
-        /// alone.
+        /// it. A final print first prints the header strip the same way, on pages of its own; a
+        /// field print is the log alone.
         /// </summary>
         private void printDocumentReport_PrintPage(object sender, PrintPageEventArgs e)
         {
@@ -99,12 +104,14 @@ namespace TORMENEX
             GraphicsState state = g.Save();
             g.ScaleTransform(0.72f, 0.72f);
             pagenumber++;
-            Rectangle page = new Rectangle(0, 0, 850, pagemax);
-            int headerpages = isFinalPrint ? 1 : 0;
+            // The first header page paints the header, which gives its height for the rest.
+            int headerpages = isFinalPrint ? Math.Max(1, (headerpaintheight + pagemax - 1) / pagemax) : 0;
             if (pagenumber <= headerpages)
             {
-                g.SetClip(page);
-                panelHeader_Paint(this, new PaintEventArgs(g, page));
+                Rectangle band = new Rectangle(0, (pagenumber - 1) * pagemax, 850, pagemax);
+                g.TranslateTransform(0, -band.Y);
+                g.SetClip(band);
+                panelHeader_Paint(this, new PaintEventArgs(g, band));
                 e.HasMorePages = true;
                 g.Restore(state);
                 return;

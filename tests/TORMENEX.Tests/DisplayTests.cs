@@ -235,17 +235,25 @@ namespace TORMENEX.Tests
         }
 
         [Fact]
-        public void EachPrintedPageStartsFromThePagesOwnTransform()
+        public void FinalPrintPrintsTheWholeHeaderPageByPageEachFromItsOwnTransform()
         {
             using (FormTormeNex form = Open())
             using (Bitmap page = new Bitmap(850, 1100))
             using (Graphics g = Graphics.FromImage(page))
             {
-                // Mono hands every page the same Graphics: the header page of a final print.
                 typeof(FormTormeNex).GetField("isFinalPrint", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, true);
                 typeof(FormTormeNex).GetField("pagemax", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, 1100);
-                Call(form, "printDocumentReport_PrintPage", form, new System.Drawing.Printing.PrintPageEventArgs(g, new Rectangle(0, 0, 850, 1100), new Rectangle(0, 0, 850, 1100), new System.Drawing.Printing.PageSettings()));
-                Assert.True(g.Transform.IsIdentity);
+                // The default header takes three pages: the front page, the BHA table with the
+                // job events, the back page. Mono hands every page the same Graphics.
+                for (int i = 0; i < 3; i++)
+                {
+                    System.Drawing.Printing.PrintPageEventArgs args = new System.Drawing.Printing.PrintPageEventArgs(g, new Rectangle(0, 0, 850, 1100), new Rectangle(0, 0, 850, 1100), new System.Drawing.Printing.PageSettings());
+                    Call(form, "printDocumentReport_PrintPage", form, args);
+                    Assert.True(g.Transform.IsIdentity);
+                    Assert.True(args.HasMorePages);
+                }
+                // The back page's frame near the third page's top.
+                Assert.True(DarkPixels(page, 38) > 10);
             }
         }
 
