@@ -978,7 +978,8 @@ namespace TORMENEX
                                 int valuecount = 1;
                                 // Averages ROP over the records just before this one. The walk
                                 // goes backwards from the newest record in the depth list that is
-                                // not this one (listed just above when ROP is ticked). It stops at the first record of any tag whose depth is at least the
+                                // not this one (listed just above when ROP is ticked). It stops
+                                // at the first record of any tag whose depth is at least the
                                 // step away from this one, or once 100 values are counted. Only
                                 // visible tag-43 records inside the window add to the sum.
                                 // Example: step 1, this depth 500.4 and value 12, earlier visible

@@ -92,8 +92,7 @@ namespace TORMENEX.Tests
             Find<Button>(form, button).PerformClick();
         }
 
-        [Fact]
-        public void HidingARecordIsWrittenToTheRunDatabaseAndReadBack()
+        private FormDatabase OpenAndLoadThreeGammaReadings()
         {
             DateTime t0 = new DateTime(2026, 3, 1, 8, 0, 0, DateTimeKind.Utc);
             for (int i = 1; i <= 3; i++)
@@ -101,8 +100,13 @@ namespace TORMENEX.Tests
                 PPSDATA gamma = new PPSDATA { recordid = i, datatype = (int)DataTag.GAMMA + 1, timestamp = Unix(t0.AddMinutes(i)), depth = 1000 + i, value = 50 + i, valid = 1, visible = 1 };
                 Put("Project_Data_Local.db", i, GlobalClass.GetBufferFromPPSDATA(gamma));
             }
+            return OpenAndLoad();
+        }
 
-            FormDatabase form = OpenAndLoad();
+        [Fact]
+        public void HidingARecordIsWrittenToTheRunDatabaseAndReadBack()
+        {
+            FormDatabase form = OpenAndLoadThreeGammaReadings();
             DataGridView grid = Find<DataGridView>(form, "dataGridViewDataDB");
             // Each gamma reading is listed with its raw copy (GAMMARAW).
             Assert.Equal(6, grid.RowCount);
@@ -134,14 +138,7 @@ namespace TORMENEX.Tests
         [Fact]
         public void HideAllAndShowAllDecideWhatOKHandsOn()
         {
-            DateTime t0 = new DateTime(2026, 3, 1, 8, 0, 0, DateTimeKind.Utc);
-            for (int i = 1; i <= 3; i++)
-            {
-                PPSDATA gamma = new PPSDATA { recordid = i, datatype = (int)DataTag.GAMMA + 1, timestamp = Unix(t0.AddMinutes(i)), depth = 1000 + i, value = 50 + i, valid = 1, visible = 1 };
-                Put("Project_Data_Local.db", i, GlobalClass.GetBufferFromPPSDATA(gamma));
-            }
-
-            FormDatabase form = OpenAndLoad();
+            FormDatabase form = OpenAndLoadThreeGammaReadings();
             DataGridView grid = Find<DataGridView>(form, "dataGridViewDataDB");
             Click(form, "buttonHideAll");
             Assert.All(Enumerable.Range(0, grid.RowCount), r => Assert.Equal(false, grid.Rows[r].Cells[5].Value));
