@@ -245,9 +245,9 @@ namespace TORMENEX
                 }
                 catch(Exception)
                 {
-                    MessageBox.Show("Failed to read the file");
                     if (pd.InvokeRequired) pd.BeginInvoke(new Action(() =>
                     {
+                        MessageBox.Show("Failed to read the file");
                         pd.Close();
                     }));
                     return;
@@ -256,9 +256,9 @@ namespace TORMENEX
                 // A file with no record lines at all is rejected, even if its headers parsed.
                 if (lsloadedselection.Count == 0)
                 {
-                    MessageBox.Show("The file is not correct");
                     if (pd.InvokeRequired) pd.BeginInvoke(new Action(() =>
                     {
+                        MessageBox.Show("The file is not correct");
                         pd.Close();
                     }));
                     return;
@@ -457,15 +457,14 @@ namespace TORMENEX
                     dataGridViewDataGamma.Invalidate();
                     dataGridViewWPR.Invalidate();
                     dataGridViewDataTemp.Invalidate();
-
-                    if (resultmessage.Length > 0)
-                    {
-                        MessageBox.Show("Load Selection failed:\n\n" + resultmessage);
-                    }
                 }));
                 isSync = true;
                 if (pd.InvokeRequired) pd.BeginInvoke(new Action(() =>
                 {
+                    if (resultmessage.Length > 0)
+                    {
+                        MessageBox.Show("Load Selection failed:\n\n" + resultmessage);
+                    }
                     pd.Close();
                 }));
                 isProcessRunning = false;

@@ -292,25 +292,26 @@ namespace TORMENEX
                 if (this.InvokeRequired)
                 {
                     // The three plots are redrawn on the UI thread after the flags are restored,
-                    // so the display reflects the saved selection. Load errors are shown only
-                    // after the redraw.
+                    // so the display reflects the saved selection.
                     this.BeginInvoke((Action)delegate()
                     {
                         DisplayData(3, true);
                         DisplayData(4, true);
                         DisplayData(5, true);
-                        if (resultmessage.Length > 0)
-                        {
-                            MessageBox.Show("Load Selection failed:\n\n" + resultmessage);
-                        }
                     });
                 }
                 // isSync is set even when some files failed to load.
                 isSync = true;
                 if (pform.InvokeRequired)
                 {
+                    // Load errors are shown after the redraw, just before the close, so the
+                    // progress dialog closes once the message is answered.
                     pform.BeginInvoke((Action)delegate()
                     {
+                        if (resultmessage.Length > 0)
+                        {
+                            MessageBox.Show("Load Selection failed:\n\n" + resultmessage);
+                        }
                         pform.Close();
                     });
 

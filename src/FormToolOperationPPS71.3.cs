@@ -93,11 +93,11 @@ namespace TORMENEX
                 }
                 catch (Exception)
                 {
-                    MessageBox.Show("Failed to read the file");
                     if (progress.InvokeRequired)
                     {
                         progress.BeginInvoke(new Action(() =>
                         {
+                            MessageBox.Show("Failed to read the file");
                             progress.Close();
 
                         }));
@@ -109,11 +109,11 @@ namespace TORMENEX
                 // With no flag entries, loading stops before either data file is read.
                 if (dataSelectionRecords.Count == 0)
                 {
-                    MessageBox.Show("No selected record in the selection file");
                     if (progress.InvokeRequired)
                     {
                         progress.BeginInvoke(new Action(() =>
                         {
+                            MessageBox.Show("No selected record in the selection file");
                             progress.Close();
 
                         }));
@@ -465,23 +465,24 @@ namespace TORMENEX
                     dataGridViewDataDepth.BeginInvoke(new Action(() =>
                     {
 
-                        // The final redraw and the error summary run on the UI thread after all
-                        // lists are built.
+                        // The final redraw runs on the UI thread after all lists are built.
                         DisplayData(3, true);
                         DisplayData(4, true);
                         DisplayData(5, true);
-                        if (resultmessage.Length > 0)
-                        {
-                            MessageBox.Show("Load Selection failed:\n\n" + resultmessage);
-                        }
 
                     }));
                 }
                 isSync = true;
                 if (progress.InvokeRequired)
                 {
+                    // The error summary is shown just before the close, so the dialog closes
+                    // once it is answered.
                     progress.BeginInvoke(new Action(() =>
                     {
+                        if (resultmessage.Length > 0)
+                        {
+                            MessageBox.Show("Load Selection failed:\n\n" + resultmessage);
+                        }
                         progress.Close();
 
                     }));

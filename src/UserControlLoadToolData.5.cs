@@ -478,18 +478,18 @@ namespace TORMENEX {
                         }
                     }
                 } catch (Exception) {
-                    MessageBox.Show("Failed to read the file");
                     if (dialog.InvokeRequired) {
                         dialog.BeginInvoke((Action)delegate () {
+                            MessageBox.Show("Failed to read the file");
                             dialog.Close();
                         });
                     }
                     return;
                 }
                 if (datatoolselecctionlist.Count == 0) {
-                    MessageBox.Show("No selected record in the selection file");
                     if (dialog.InvokeRequired) {
                         dialog.BeginInvoke((Action)delegate () {
+                            MessageBox.Show("No selected record in the selection file");
                             dialog.Close();
                         });
                     }
@@ -582,8 +582,7 @@ namespace TORMENEX {
                 if (dataGridViewDataDepth.InvokeRequired) {
                     dataGridViewDataDepth.BeginInvoke((Action)delegate () {
                         // All readings are switched on so that every plot and axis is visible
-                        // after loading. The final message collects the depth and data file
-                        // failures.
+                        // after loading.
                         checkBoxReading1.Checked = true;
                         checkBoxReading2.Checked = true;
                         checkBoxReading3.Checked = true;
@@ -600,13 +599,15 @@ namespace TORMENEX {
                         DisplayData(3, true);
                         DisplayData(4, true);
                         DisplayData(5, true);
-                        if (resultmessage.Length > 0) {
-                            MessageBox.Show("Load Selection failed:\n\n" + resultmessage);
-                        }
                     });
                 }
                 if (dialog.InvokeRequired) {
+                    // The final message collects the depth and data file failures. It is shown
+                    // just before the close, so the dialog closes once it is answered.
                     dialog.BeginInvoke((Action)delegate () {
+                        if (resultmessage.Length > 0) {
+                            MessageBox.Show("Load Selection failed:\n\n" + resultmessage);
+                        }
                         dialog.Close();
                     });
                 }

@@ -56,7 +56,7 @@ namespace TORMENEX.Tests
                 .Invoke(form, args);
         }
 
-        /// <summary>Runs action, closing each message box it shows; returns how many it showed.</summary>
+        /// <summary>Runs action, answering each message box it shows with OK; returns how many it showed.</summary>
         private static int DismissingMessageBoxes(Action action)
         {
             int shown = 0;
@@ -68,7 +68,7 @@ namespace TORMENEX.Tests
                     if (f.GetType().Name.Contains("MessageBox"))
                     {
                         shown++;
-                        f.Close();
+                        f.DialogResult = DialogResult.OK;
                     }
                 }
             };
@@ -276,6 +276,26 @@ namespace TORMENEX.Tests
             Call("ReqProjectDataFromDB", "WELL_A\\RUN_1", 0, 20f);
 
             Assert.Equal(new[] { 25f, 27.5f }, form.RealtimeDataRecordArray.Where(r => r.tagidx == (int)DataTag.ROPA).Select(r => r.value));
+        }
+
+        [Fact]
+        public void ALoadSelectionFailureClosesTheProgressDialogOnceItsMessageIsAnswered()
+        {
+            typeof(FormMemoryData).GetField("ProjectFolder", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, folder + "/");
+            Directory.CreateDirectory(folder + "/WELL_A/RUN_1");
+            string selection = Write("run.sel", "RUNIDX=0", "TEMP FILE=" + Path.Combine(folder, "missing.txt"), "TEMP PARAMETER=2023-03-15 10:00:00", "GAMMA PARAMETER=12", "4,0,T");
+            form.Show();
+            // A progress dialog still open after its message was answered would keep the program
+            // stuck: the watchdog closes it and the test fails.
+            bool stuck = false;
+            Timer watchdog = new Timer { Interval = 3000 };
+            watchdog.Tick += (s, e) => Application.OpenForms.OfType<ProgressDialog>().ToList().ForEach(p => { stuck = true; p.Close(); });
+            watchdog.Start();
+            int shown = DismissingMessageBoxes(() => Call("LoadSelection", selection));
+            watchdog.Dispose();
+
+            Assert.False(stuck);
+            Assert.Equal(1, shown);
         }
 
         [Fact]
