@@ -422,6 +422,8 @@ namespace TORMENEX
                     this.DialogResult = DialogResult.None;
                     return;
                 }
+                // The data was loaded for the run picked in the dialog, also without Load Run Data.
+                currentrunid = runidx;
             }
             try
             {

@@ -274,6 +274,7 @@ namespace TORMENEX
                     {
                         foundbitrun = true;
                         ProjectBitRunList[i].selected = true;
+                        currentrunid = i;
                     }
                     else
                     {

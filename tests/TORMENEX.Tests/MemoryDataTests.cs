@@ -299,6 +299,29 @@ namespace TORMENEX.Tests
         }
 
         [Fact]
+        public void OKHandsOnTheRunTheDataWasLoadedFor()
+        {
+            typeof(FormMemoryData).GetField("ProjectFolder", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, folder + "/");
+            Directory.CreateDirectory(folder + "/WELL_A/RUN_2");
+            List<RunInfo> runs = new List<RunInfo> { run, new RunInfo { runname = "RUN_2" } };
+            form.Setup(new ProjectInfo { ProjectName = "WELL_A", ProjectType = "MWD", TemperatureUnit = "degF" }, runs, new List<CurveTag>());
+
+            // Memory files only, then OK and Yes to "continue without synchronizing".
+            ((ComboBox)form.Controls.Find("comboBoxRealtimeRun", true)[0]).SelectedIndex = 1;
+            DismissingMessageBoxes(() => Call("buttonSave_Click", null, EventArgs.Empty));
+            Assert.Equal(1, form.currentrunid);
+
+            // A selection saved for the second run, loaded in a new dialog.
+            using (FormMemoryData loaded = new FormMemoryData())
+            {
+                typeof(FormMemoryData).GetField("ProjectFolder", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(loaded, folder + "/");
+                loaded.Setup(new ProjectInfo { ProjectName = "WELL_A", ProjectType = "MWD", TemperatureUnit = "degF" }, runs, new List<CurveTag>());
+                typeof(FormMemoryData).GetMethod("LoadSelection", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(loaded, new object[] { Write("run.sel", "RUNIDX=1", "3,0,T") });
+                Assert.Equal(1, loaded.currentrunid);
+            }
+        }
+
+        [Fact]
         public void MasterFileLoadsOnlyTheChosenTags()
         {
             string[] fields = Enumerable.Repeat(" ", 41).ToArray();
