@@ -32,9 +32,16 @@ namespace TORMENEX.Tests
         {
             folder = Path.Combine(Path.GetTempPath(), "tormenex_mem_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
-            form = new FormMemoryData();
-            form.Setup(new ProjectInfo { ProjectName = "WELL_A", ProjectType = "MWD", TemperatureUnit = "degF" },
-                new List<RunInfo> { run }, new List<CurveTag>());
+            form = NewDialog(new List<RunInfo> { run });
+        }
+
+        /// <summary>A Memory Data dialog of project WELL_A whose project folder is the test's folder.</summary>
+        private FormMemoryData NewDialog(List<RunInfo> runs)
+        {
+            FormMemoryData dialog = new FormMemoryData();
+            typeof(FormMemoryData).GetField("ProjectFolder", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dialog, folder + "/");
+            dialog.Setup(new ProjectInfo { ProjectName = "WELL_A", ProjectType = "MWD", TemperatureUnit = "degF" }, runs, new List<CurveTag>());
+            return dialog;
         }
 
         public void Dispose()
@@ -261,7 +268,6 @@ namespace TORMENEX.Tests
         [Fact]
         public void RopaOfTheRunDataAveragesEachRopRecordWithinTheStepOnce()
         {
-            typeof(FormMemoryData).GetField("ProjectFolder", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, folder + "/");
             Directory.CreateDirectory(folder + "/WELL_A/RUN_1");
             MyDb db = new MyDb(folder + "/WELL_A\\RUN_1", "Project_Data_Local.db");
             db.OpenDB();
@@ -281,7 +287,6 @@ namespace TORMENEX.Tests
         [Fact]
         public void ALoadSelectionFailureClosesTheProgressDialogOnceItsMessageIsAnswered()
         {
-            typeof(FormMemoryData).GetField("ProjectFolder", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, folder + "/");
             Directory.CreateDirectory(folder + "/WELL_A/RUN_1");
             string selection = Write("run.sel", "RUNIDX=0", "TEMP FILE=" + Path.Combine(folder, "missing.txt"), "TEMP PARAMETER=2023-03-15 10:00:00", "GAMMA PARAMETER=12", "4,0,T");
             form.Show();
@@ -301,7 +306,6 @@ namespace TORMENEX.Tests
         [Fact]
         public void OKHandsOnTheRunTheDataWasLoadedFor()
         {
-            typeof(FormMemoryData).GetField("ProjectFolder", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, folder + "/");
             Directory.CreateDirectory(folder + "/WELL_A/RUN_2");
             List<RunInfo> runs = new List<RunInfo> { run, new RunInfo { runname = "RUN_2" } };
             form.Setup(new ProjectInfo { ProjectName = "WELL_A", ProjectType = "MWD", TemperatureUnit = "degF" }, runs, new List<CurveTag>());
@@ -312,10 +316,8 @@ namespace TORMENEX.Tests
             Assert.Equal(1, form.currentrunid);
 
             // A selection saved for the second run, loaded in a new dialog.
-            using (FormMemoryData loaded = new FormMemoryData())
+            using (FormMemoryData loaded = NewDialog(runs))
             {
-                typeof(FormMemoryData).GetField("ProjectFolder", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(loaded, folder + "/");
-                loaded.Setup(new ProjectInfo { ProjectName = "WELL_A", ProjectType = "MWD", TemperatureUnit = "degF" }, runs, new List<CurveTag>());
                 typeof(FormMemoryData).GetMethod("LoadSelection", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(loaded, new object[] { Write("run.sel", "RUNIDX=1", "3,0,T") });
                 Assert.Equal(1, loaded.currentrunid);
             }
