@@ -43,7 +43,7 @@ namespace TORMENEX
                             if (dataGridViewGamma.SelectedCells[0].RowIndex != 0)
                                 dataGridViewGamma.Rows.RemoveAt(dataGridViewGamma.SelectedCells[0].RowIndex);
                             else
-                                dataGridViewGamma.Rows.RemoveAt(dataGridViewGamma.Rows.Count - 1);
+                                dataGridViewGamma.Rows.RemoveAt(dataGridViewGamma.SelectedCells[0].RowIndex);
                         }
             }
             catch (Exception ex)
@@ -156,16 +156,16 @@ namespace TORMENEX
                                 int idxmud = -1;
                                 int idxkci = -1;
                                 // Scans from the end of the list and takes the highest index whose
-                                // zone time is at or after the record time. If no zone qualifies,
+                                // zone time is at or before the record time. If no zone qualifies,
                                 // idx stays -1.
                                 for (int i = this.ProjectBitRunList[this.currentrunid].MudDensityZoneList.Count - 1; i >= 0; i--)
-                                    if (this.ProjectBitRunList[this.currentrunid].MudDensityZoneList[i].datetime >= temprecord.datetime)
+                                    if (this.ProjectBitRunList[this.currentrunid].MudDensityZoneList[i].datetime <= temprecord.datetime)
                                     {
                                         idxmud = i;
                                         break;
                                     }
                                 for (int i = this.ProjectBitRunList[this.currentrunid].KCIZoneList.Count - 1; i >= 0; i--)
-                                    if (this.ProjectBitRunList[this.currentrunid].KCIZoneList[i].datetime >= temprecord.datetime)
+                                    if (this.ProjectBitRunList[this.currentrunid].KCIZoneList[i].datetime <= temprecord.datetime)
                                     {
                                         idxkci = i;
                                         break;
@@ -251,11 +251,13 @@ namespace TORMENEX
         void LoadExtraDBSurveyData()
         {
             SurveyDataRecordExtraArray.Clear();
+            MyDb myDBT = null;
+            BerkeleyDB.BTreeCursor mydbcursor = null;
             try
             {
-                MyDb myDBT = new MyDb(this.ProjectFolder + CurrentProjectInfo.ProjectName + "\\" + CurrentRunInfo.runname, "Project_Extra_SurveyData_Local.db");
+                myDBT = new MyDb(this.ProjectFolder + CurrentProjectInfo.ProjectName + "\\" + CurrentRunInfo.runname, "Project_Extra_SurveyData_Local.db");
                 myDBT.OpenDB();
-                BerkeleyDB.BTreeCursor mydbcursor = myDBT.MyDB.Cursor();
+                mydbcursor = myDBT.MyDB.Cursor();
                 if (mydbcursor.MoveFirst())
                 {
                     KeyValuePair<DatabaseEntry, DatabaseEntry> row2 = mydbcursor.Current;
@@ -343,6 +345,11 @@ namespace TORMENEX
             }
             catch (System.Exception e)
             {
+                if (mydbcursor != null)
+                    mydbcursor.Close();
+                if (myDBT != null)
+                    myDBT.CloseDB();
+                MessageBox.Show(e.Message);
             }
         }
 
@@ -418,7 +425,7 @@ namespace TORMENEX
                             if (dataGridViewSurvey.SelectedCells[0].RowIndex != 0)
                                 dataGridViewSurvey.Rows.RemoveAt(dataGridViewSurvey.SelectedCells[0].RowIndex);
                             else
-                                dataGridViewSurvey.Rows.RemoveAt(dataGridViewSurvey.Rows.Count - 1);
+                                dataGridViewSurvey.Rows.RemoveAt(dataGridViewSurvey.SelectedCells[0].RowIndex);
                         }
             }
             catch (Exception ex)
@@ -449,12 +456,13 @@ namespace TORMENEX
         //save gamma database
         void buttonSaveGamma_Click(object sender, EventArgs e)
         {
+            MyDb myDBTh = null;
             try
             {
                 DatabaseEntry key;
                 DatabaseEntry value;
 
-                MyDb myDBTh = new MyDb(this.ProjectFolder + CurrentProjectInfo.ProjectName + "\\" + CurrentRunInfo.runname, "Project_Extra_Data_Local.db");
+                myDBTh = new MyDb(this.ProjectFolder + CurrentProjectInfo.ProjectName + "\\" + CurrentRunInfo.runname, "Project_Extra_Data_Local.db");
                 myDBTh.OpenDB();
                 List<PPSDATA> newdatalist = new List<PPSDATA>();
                 PPSDATA newdata;
@@ -467,7 +475,7 @@ namespace TORMENEX
                         // LoadExtraDBData maps datatype to tagidx as datatype - 1, so 21 is read
                         // back as tag 20, the gamma tag.
                         newdata.datatype = 21; // gamma
-                        newdata.timestamp = (uint)(DateTime.Parse(dataGridViewGamma.Rows[i].Cells[0].Value.ToString()) - (new DateTime(1970, 1, 1, 0, 0, 0, 0))).TotalSeconds;
+                        newdata.timestamp = (uint)(DateTime.Parse(dataGridViewGamma.Rows[i].Cells[0].Value.ToString()).ToUniversalTime() - (new DateTime(1970, 1, 1, 0, 0, 0, 0))).TotalSeconds;
                         // The grid shows depth with the gamma offset removed, as LoadExtraDBData
                         // subtracts gammaoffset for tag 20. The offset is added back here so a
                         // save and reload round-trips. For example, 1000.00 shown with an offset
@@ -513,8 +521,8 @@ namespace TORMENEX
                 {
                     KeyValuePair<DatabaseEntry, DatabaseEntry> row2 = mydbcursor2.Current;
                     newdata3 = GetPPSDATAFromBuffer(row2.Value.Data);
-                    mydbcursor2.Close();
                 }
+                mydbcursor2.Close();
                 // Deletes keys left over from an earlier, longer save. The new rows hold keys
                 // 0..Count-1, so every key from Count up to the last stored recordid is stale. For
                 // example, 10 rows saved earlier and 7 now means keys 7, 8 and 9 are deleted. If
@@ -529,6 +537,8 @@ namespace TORMENEX
             }
             catch (System.Exception ex)
             {
+                if (myDBTh != null)
+                    myDBTh.CloseDB();
                 return;
             }
             // After saving, the data is reloaded so the grid shows depths and values with offsets
