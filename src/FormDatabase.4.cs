@@ -16,10 +16,11 @@ namespace TORMENEX
     {
         private void buttonSaveSurvey_Click(object sender, EventArgs e)
         {
+            MyDb myDB = null;
             try
             {
                 DatabaseEntry key, data;
-                MyDb myDB = new MyDb(ProjectFolder + CurrentProjectInfo.ProjectName + "\\" + CurrentRunInfo.runname, "Project_Extra_SurveyData_Local.db");               
+                myDB = new MyDb(ProjectFolder + CurrentProjectInfo.ProjectName + "\\" + CurrentRunInfo.runname, "Project_Extra_SurveyData_Local.db");               
                 myDB.OpenDB();
                 List<PPSSURVEYDATA> surveydt = new List<PPSSURVEYDATA>();
                 for (int i = 0; i < dataGridViewSurvey.RowCount; i++)
@@ -81,8 +82,8 @@ namespace TORMENEX
                 {
                     KeyValuePair<DatabaseEntry, DatabaseEntry> pair = cursor.Current;
                     theLastData = GetPPSSURVEYDATAFromBuffer(pair.Value.Data);
-                    cursor.Close();
                 }
+                cursor.Close();
                 // Removes records left over from an earlier, longer save. If ten rows were saved
                 // before (ids 0–9) and seven now, keys 7 to 9 are deleted. When the database is
                 // empty, recordid stays -1 and nothing is deleted.
@@ -93,12 +94,19 @@ namespace TORMENEX
                     myDB.MyDB.Delete(key);
                 }
 
-                myDB.CloseDB();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 // On any database failure, the grids below are not refreshed.
+                MessageBox.Show("Survey data could not be saved: " + ex.Message);
                 return;
+            }
+            finally
+            {
+                if (myDB != null)
+                {
+                    myDB.CloseDB();
+                }
             }
             LoadExtraDBSurveyData();
             if (SurveyDataRecordExtraArray.Count > 0)
