@@ -205,7 +205,7 @@ namespace TORMENEX
             {
                 isProcessRunning = true;
                 form.UpdateLabel("Loading data...");
-                toolStripProgressBar.Value = 30;
+                this.BeginInvoke(new Action(() => toolStripProgressBar.Value = 30));
                 for (int i = 0; i < ProjectBitRunList.Count; i++)
                 {
                     if (ProjectBitRunList[i].selected)
@@ -677,7 +677,7 @@ namespace TORMENEX
             {
                 for (int i = 0; i < dataGridViewDataDB.RowCount; i++)
                 {
-                    dataGridViewDataDB.Rows[i].Cells[2].Value = false;
+                    dataGridViewDataDB.Rows[i].Cells[5].Value = false;
                 }
             }
             catch (Exception)
@@ -860,12 +860,14 @@ namespace TORMENEX
 
             this.RealtimeDataRecordDepthArray.Clear();
 
+            MyDb db = null;
+            BTreeCursor cursor = null;
             try
             {
-                MyDb db = new MyDb(ProjectFolder + projectname, "Project_Depth_Data_Local.db");
+                db = new MyDb(ProjectFolder + projectname, "Project_Depth_Data_Local.db");
                 db.OpenDB();
 
-                BTreeCursor cursor = db.MyDB.Cursor();
+                cursor = db.MyDB.Cursor();
                 KeyValuePair<DatabaseEntry, DatabaseEntry> pair;
 
                 DatabaseEntry key = new DatabaseEntry();
@@ -1026,12 +1028,15 @@ namespace TORMENEX
                     while (cursor.MoveNext());
                 }
 
-                cursor.Close();
-                db.CloseDB();
             }
             catch (Exception)
             {
 
+            }
+            finally
+            {
+                if (cursor != null) cursor.Close();
+                if (db != null) db.CloseDB();
             }
         }
 
