@@ -31,7 +31,17 @@ namespace TORMENEX
             depth2idxwpr = -1;
             DataRecordShortArrayWPR.Clear();
 
-            string[] lines = File.ReadAllLines(filename);
+            string[] lines;
+
+            try
+            {
+                lines = File.ReadAllLines(filename);
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show("Failed to read file: " + e.Message);
+                return false;
+            }
 
             int recordnumber = 0;
 
@@ -114,13 +124,13 @@ namespace TORMENEX
                             try
                             {
                                 // The library is initialised again for every calibrated value, not
-                                // once per file. A failure only shows a message; the calculation
-                                // below still runs.
+                                // once per file. A failure shows a message and stops the load.
                                 WPR_Init(@"E:\WPR\lib\", @"E:\WPR\Hardware\");
                             }
                             catch (Exception ee)
                             {
                                 MessageBox.Show("Please make sure WPRC library files under E:\\WPR are not corrupted");
+                                return false;
                             }
 
                             factoryCalibratedValue = WPR_ResCalc(ChannelID[j - 4], (float) Raw1, 0.0f, 0.0f, 0.0f, 0.0f,
