@@ -355,6 +355,7 @@ namespace TORMENEX
             progressDialog1.StartPosition = FormStartPosition.CenterParent;
             // Modal, so the user cannot edit the lists while MergeData is changing them.
             progressDialog1.ShowDialog();
+            progressDialog1.Dispose();
 
         }
 
@@ -994,6 +995,7 @@ namespace TORMENEX
                 {
                     dataversion++;
                 }
+                dataGridViewDataTemp.RowCount = DataRecordShortArrayTemp.Count;
             }
         }
 
