@@ -340,7 +340,7 @@ namespace TORMENEX
 
                 // Load WPR data
                 pd.UpdateLabel("Loading the wpr file...");
-                pd.UpdateProgress(30);
+                pd.UpdateProgress(57);
                 if (wprfilename.Length > 3)
                 {
                     try
@@ -358,7 +358,7 @@ namespace TORMENEX
 
                 // Load Temperature data
                 pd.UpdateLabel("Loading the temperature file...");
-                pd.UpdateProgress(40);
+                pd.UpdateProgress(58);
                 if (tempfilename.Length > 3)
                 {
                     try
@@ -571,9 +571,9 @@ namespace TORMENEX
             for (int i = 6; i < lines.Length; i++)
                 {
                 string[] byts = lines[i].Split(new char[] { ',' });
-                // A line with the wrong field count stops the load but still returns true. Records
+                // A line with the wrong field count stops the load and returns false. Records
                 // read before that line stay in DataRecordArrayWPRRaw.
-                if (byts.Length != 44) { MessageBox.Show("It is not a correct resistivity data file. Please check"); return true; }
+                if (byts.Length != 44) { MessageBox.Show("It is not a correct resistivity data file. Please check"); return false; }
                 try
                 {
                     DataRecord dr = new DataRecord();
