@@ -13,9 +13,11 @@ namespace TORMENEX
             // 33]. The 41-field check keeps k - 33 within 0..7.
             UInt32[] CalcIDs = {4100, 4101, 4102, 4103, 4104, 4105, 4106, 4107};
             // The directional range selection is reset on every load. The master selection indices
-            // are not reset here.
+            // are reset as well.
             depth1idxdirectional = -1;
             depth2idxdirectional = -1;
+            depth1idxmaster = -1;
+            depth2idxmaster = -1;
             // j is the running record number across the whole file. Each emitted record takes the
             // next value, so numbers are unique and in file order. The grid and the range buttons
             // match records by this number, not by list position.
@@ -50,9 +52,9 @@ namespace TORMENEX
                 if (temp.Length != 41)
                 {
                     MessageBox.Show("It is not a correct master data file. Please check");
-                    // The load stops at the first malformed line, but it returns true. Records
+                    // The load stops at the first malformed line and returns false. Records
                     // added from earlier lines stay in the list.
-                    return true;
+                    return false;
                 }
                 // Lines whose second field is longer than 10 characters are skipped. They add no
                 // records and do not advance the record counter.
