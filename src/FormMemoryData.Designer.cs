@@ -223,8 +223,8 @@ namespace TORMENEX
 
 
                 case 0:
-                    if (DataRecordShort1.recordnumber == this.depth1idxjob ||
-                        DataRecordShort1.recordnumber == this.depth2idxjob)
+                    if (e.RowIndex == this.depth1idxjob ||
+                        e.RowIndex == this.depth2idxjob)
                     {
                         e.Value = true;
                     }
@@ -627,8 +627,8 @@ namespace TORMENEX
             switch (e.ColumnIndex)
             {
                 case 0:
-                    if (DataRecordShort1.recordnumber == this.depth1idxdirectional ||
-                        DataRecordShort1.recordnumber == this.depth2idxdirectional)
+                    if (e.RowIndex == this.depth1idxdirectional ||
+                        e.RowIndex == this.depth2idxdirectional)
                     {
                         e.Value = true;
                     }
@@ -906,8 +906,8 @@ namespace TORMENEX
             switch (e.ColumnIndex)
             {
                 case 0:
-                    if (DataRecordShort1.recordnumber == this.depth1idxwpr ||
-                        DataRecordShort1.recordnumber == this.depth2idxwpr)
+                    if (e.RowIndex == this.depth1idxwpr ||
+                        e.RowIndex == this.depth2idxwpr)
                     {
                         e.Value = true;
                     }
