@@ -290,9 +290,8 @@ namespace TORMENEX
             {
                 comboBoxRealtimeRun.Items.Add(run.runname);
             }
-            // runidx is selected when the combo text is empty or the list has more entries than
-            // runidx. An empty run list with empty text would still try to select runidx.
-            if (comboBoxRealtimeRun.Text == "" || comboBoxRealtimeRun.Items.Count > runidx)
+            // runidx is selected only when the list has more entries than runidx.
+            if (comboBoxRealtimeRun.Items.Count > runidx)
                 comboBoxRealtimeRun.SelectedIndex = runidx;
             RelogProjectTags = projectTags;
         }
@@ -325,17 +324,17 @@ namespace TORMENEX
                 try
                 {
                     // Field 0 is not read. Fields 1 and 2 are the date and time in invariant
-                    // format, while the numeric fields are parsed with the current culture.
+                    // format, and the decimal fields are parsed with the invariant culture.
                     DateTime t = DateTime.ParseExact(subs[1] + " " + subs[2], "yyyy-MM-dd HH:mm:ss",
                         CultureInfo.InvariantCulture);
                     // Values are parsed as float and widened, so they carry only float precision.
-                    double d = float.Parse(subs[3]);
-                    double r = float.Parse(subs[4]);
-                    double holedepth = float.Parse(subs[5]);
-                    double bitdepth = float.Parse(subs[6]);
-                    double trackdepth = float.Parse(subs[7]);
-                    double rpm = float.Parse(subs[8]);
-                    double torque = float.Parse(subs[9]);
+                    double d = float.Parse(subs[3], CultureInfo.InvariantCulture);
+                    double r = float.Parse(subs[4], CultureInfo.InvariantCulture);
+                    double holedepth = float.Parse(subs[5], CultureInfo.InvariantCulture);
+                    double bitdepth = float.Parse(subs[6], CultureInfo.InvariantCulture);
+                    double trackdepth = float.Parse(subs[7], CultureInfo.InvariantCulture);
+                    double rpm = float.Parse(subs[8], CultureInfo.InvariantCulture);
+                    double torque = float.Parse(subs[9], CultureInfo.InvariantCulture);
                     var block = int.Parse(subs[10]);
                     var dm = int.Parse(subs[11]);
                     dataRecord.datetime = t;
@@ -400,7 +399,8 @@ namespace TORMENEX
                 }
                 catch (Exception e)
                 {
-                    break;
+                    MessageBox.Show("It is not a correct depth data file. Please check");
+                    return true;
                 }
             }
             ProcessDrillingDataRecordArray(DataRecordArrayDepth);
@@ -479,7 +479,8 @@ namespace TORMENEX
                 }
                 catch (Exception e)
                 {
-                    break;
+                    MessageBox.Show("It is not a correct depth data file. Please check");
+                    return true;
                 }
             }
             // The merged list is re-sorted by timestamp. OrderBy is stable, so rows with equal
@@ -609,6 +610,7 @@ namespace TORMENEX
                             d1.recordnumber = recordnumber++;
                             d1.datetime = t1;
                             d1.visible = true;
+                            d1.runid = (byte)runidx;
                             d1.value = v1;
                             DataRecordShortArrayTemp.Add(d1);
                         }
