@@ -185,6 +185,7 @@ namespace TORMENEX
                 MessageBox.Show("Please select some data tags for report.");
                 // None keeps the dialog open for another attempt.
                 this.DialogResult = DialogResult.None;
+                return;
             }
             includeTVD = checkBoxIncludeTVD.Checked;
             try
@@ -263,8 +264,8 @@ namespace TORMENEX
 
         private void buttonBack2_Click(object sender, EventArgs e)
         {
-            // Index 1 is tabPageDataFile, the second page added to the tab control.
-            tabControlCreateReportFile.SelectedIndex = 1;
+            // Index 0 is tabPageFileType, the first page added to the tab control.
+            tabControlCreateReportFile.SelectedIndex = 0;
         }
 
         private void buttonOK_Click(object sender, EventArgs e)
