@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Globalization;
 
 namespace TORMENEX
 {
@@ -659,8 +660,8 @@ namespace TORMENEX
                                             {
                                                 MudDensityZone zone = new MudDensityZone();
                                                 zone.datetime = DateTime.Parse(lines[0]);
-                                                zone.muddensity = double.Parse(lines[1]);
-                                                zone.mudcorrection = double.Parse(lines[2]);
+                                                zone.muddensity = double.Parse(lines[1], CultureInfo.InvariantCulture);
+                                                zone.mudcorrection = double.Parse(lines[2], CultureInfo.InvariantCulture);
                                                 mudlist.Add(zone);
                                             }
                                             catch (Exception)
@@ -856,7 +857,7 @@ namespace TORMENEX
                     {
                         // Each zone is written as "yyyy-MM-dd HH:mm:ss,density,correction|". The
                         // trailing '|' is what the loader's split and length check expect.
-                        str = str + zone.datetime.ToString("yyyy-MM-dd HH:mm:ss") + "," + zone.muddensity.ToString("F3") + "," + zone.mudcorrection.ToString("F3") + "|"
+                        str = str + zone.datetime.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "," + zone.muddensity.ToString("F3", CultureInfo.InvariantCulture) + "," + zone.mudcorrection.ToString("F3", CultureInfo.InvariantCulture) + "|"
                             ;
                     }
                     writer.WriteLine("muddensityzonelist=" + str + ";");
