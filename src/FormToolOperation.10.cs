@@ -181,6 +181,8 @@ namespace TORMENEX
                         }
                         LoggingFileName = saveFileDialogData.FileName;
                         isLogging = true;
+                        try
+                        {
                         // This StreamWriter constructor replaces any existing file, so the header
                         // always starts a fresh file.
                         using (System.IO.StreamWriter outfile = new System.IO.StreamWriter(LoggingFileName))
@@ -198,11 +200,20 @@ namespace TORMENEX
                             outfile.WriteLine(" Elapsed Time    TORQUEINDEX SPEED       TEMPERATURE VOLTAGE");
                             outfile.WriteLine("");
                         }
+                        }
+                        catch (Exception)
+                        {
+                            System.Windows.Forms.MessageBox.Show("Failed to create " + LoggingFileName);
+                            this.checkBoxLoggingData.Checked = false;
+                            isLogging = false;
+                        }
                     }
                     else
                     {
                         LoggingFileName = saveFileDialogData.FileName;
                         isLogging = true;
+                        try
+                        {
                         using (System.IO.StreamWriter outfile = new System.IO.StreamWriter(LoggingFileName))
                         {
                             outfile.WriteLine("       Time stamp:  " + LoggingStarttime.ToString("yyyy-MM-dd HH:mm:ss"));
@@ -213,6 +224,13 @@ namespace TORMENEX
                             outfile.WriteLine("");
                             outfile.WriteLine(" Elapsed Time    TORQUEINDEX SPEED       TEMPERATURE VOLTAGE");
                             outfile.WriteLine("");
+                        }
+                        }
+                        catch (Exception)
+                        {
+                            System.Windows.Forms.MessageBox.Show("Failed to create " + LoggingFileName);
+                            this.checkBoxLoggingData.Checked = false;
+                            isLogging = false;
                         }
                     }
                 }
