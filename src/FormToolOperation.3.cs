@@ -106,25 +106,37 @@ namespace TORMENEX
                 // Set the baud rate
                 res = myFtdiDevice.SetBaudRate(57600);
                 if (res != FTDI.FT_STATUS.FT_OK)
+                {
+                    myFtdiDevice.Close();
                     return;
+                }
 
                 // Set the Data characteristics - Data bits, Stop bits and Parity
                 res = myFtdiDevice.SetDataCharacteristics(FTDI.FT_DATA_BITS.FT_BITS_8,
                     FTDI.FT_STOP_BITS.FT_STOP_BITS_1,
                     FTDI.FT_PARITY.FT_PARITY_NONE);
                 if (res != FTDI.FT_STATUS.FT_OK)
+                {
+                    myFtdiDevice.Close();
                     return;
+                }
 
                 // Set flow control - set RTS/CTS flow control
                 res = myFtdiDevice.SetFlowControl(FTDI.FT_FLOW_CONTROL.FT_FLOW_RTS_CTS,
                     0x11, 0x13);
                 if (res != FTDI.FT_STATUS.FT_OK)
+                {
+                    myFtdiDevice.Close();
                     return;
+                }
 
                 // Set read timeout to 5 seconds
                 res = myFtdiDevice.SetTimeouts(5000, 0);
                 if (res != FTDI.FT_STATUS.FT_OK)
+                {
+                    myFtdiDevice.Close();
                     return;
+                }
 
                 // Write to the device
                 // Note that the Write method is overloaded, so can write string or byte array data
@@ -132,29 +144,45 @@ namespace TORMENEX
                 UInt32 numBytesWritten = 0;
                 res = myFtdiDevice.Write(textData, textData.Length, ref numBytesWritten);
                 if (res != FTDI.FT_STATUS.FT_OK)
+                {
+                    myFtdiDevice.Close();
                     return;
+                }
 
                 // Check the amount of data available to read
                 // In this case we know how much data we are expecting, 
                 // so wait until we have received it all
                 UInt32 bytesToRead = 0;
-                // Polls every 10 ms until at least the command length is waiting. Only a status
-                // error stops the wait.
+                // Polls every 10 ms until at least the command length is waiting. A status
+                // error, or no full answer within the 5 s read timeout, stops the wait.
+                int pollStart = Environment.TickCount;
                 do
                 {
                     res = myFtdiDevice.GetRxBytesAvailable(ref bytesToRead);
                     if (res != FTDI.FT_STATUS.FT_OK)
+                    {
+                        myFtdiDevice.Close();
                         return;
+                    }
 
                     System.Threading.Thread.Sleep(10);
-                } while (bytesToRead < textData.Length);
+                } while (bytesToRead < textData.Length && Environment.TickCount - pollStart < 5000);
+
+                if (bytesToRead < textData.Length)
+                {
+                    myFtdiDevice.Close();
+                    return;
+                }
 
                 // Now that we have the amount of data we want available, read it
                 string readData;
                 UInt32 numBytesRead = 0;
                 res = myFtdiDevice.Read(out readData, bytesToRead, ref numBytesRead);
                 if (res != FTDI.FT_STATUS.FT_OK)
+                {
+                    myFtdiDevice.Close();
                     return;
+                }
 
                 // Close our device
                 res = myFtdiDevice.Close();
@@ -1115,6 +1143,12 @@ namespace TORMENEX
 
 
                         }
+                        else
+                        {
+                            startprogram = -1;
+                            System.Windows.Forms.MessageBox.Show("Failed to get response for the tool");
+                            return;
+                        }
                     }
                     else
                     {
@@ -1131,7 +1165,6 @@ namespace TORMENEX
 
                 //Get current job count
                 CurrentJobCount = GetJobCount();
-                startprogram = 1;
                 int startTime1 = Environment.TickCount;
                 int timeOut1 = 0;
                 do
