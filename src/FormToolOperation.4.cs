@@ -566,7 +566,7 @@ namespace TORMENEX
                                     {
                                         // Each cycle entry is 8 bytes starting at offset 16. A
                                         // first byte of 0xFF marks an empty slot. Its grid row is
-                                        // left blank, and no CycleConfiguration is added for it.
+                                        // removed after the loop, and no CycleConfiguration is added for it.
                                         if (starttime_bytes[16 + 8 * i] == 0xFF) continue;
 
                                         CycleConfiguration cc = new CycleConfiguration();
@@ -648,10 +648,18 @@ namespace TORMENEX
                                     }
                                 }
 
+                                // Rows of empty slots are removed, and the remaining rows are renumbered.
+                                for (int i = totalcycle - 1; i >= 0; --i)
+                                    if (starttime_bytes[16 + 8 * i] == 0xFF)
+                                        dataGridViewCycleConfiguration.Rows.RemoveAt(i);
+                                for (int i = 0; i < dataGridViewCycleConfiguration.Rows.Count; ++i)
+                                    dataGridViewCycleConfiguration.Rows[i].Cells[0].Value = (i + 1).ToString();
+
                                 isCycleConfigurationReady = true;
                             }
                             catch (Exception e)
                             {
+                                MessageBox.Show("Failed to read cycle configuration from the tool");
                             }
                         }
                     }
