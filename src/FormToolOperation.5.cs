@@ -130,10 +130,10 @@ namespace TORMENEX
                             {
                                 RetrieveJobDataCancelled = false;
                                 int percent = 0;
-                                // Polling continues until the tool reports finished, so a tool
-                                // that never reports keeps the dialog open. Each pass waits up to
+                                // Polling continues until the tool reports finished or is
+                                // disconnected. Each pass waits up to
                                 // 3 s and then sleeps 2 s.
-                                while (CheckEraseMemoryProgress() == 0)
+                                while (ToolConnectOK && CheckEraseMemoryProgress() == 0)
                                 {
                                     do
                                     {
