@@ -235,7 +235,7 @@ namespace TORMENEX
             else
             {
                 MessageBox.Show("No tool connected");
-                return true;
+                return false;
             }
             return true;
         }
@@ -523,11 +523,12 @@ namespace TORMENEX
                                 , DataRecordArrayToolData[i].valuelist[1], DataRecordArrayToolData[i].valuelist[2], DataRecordArrayToolData[i].valuelist[3]);
                         }
                     }
-                    // If writing throws, the wait cursor is not reset on that path.
+                    // If writing throws, the catch below resets the wait cursor.
                     Cursor = Cursors.Default;
                 }
                 catch (Exception)
                 {
+                    Cursor = Cursors.Default;
                     MessageBox.Show("Failed to export the data to SmartView file. Please try again");
                     return;
                 }
@@ -783,8 +784,8 @@ namespace TORMENEX
         }
         /// <summary>
         /// Loads a comma-separated depth file with 12 fields per line. A line with a different
-        /// field count rejects the file but returns true. A field that fails to parse ends the load
-        /// quietly and keeps the records read so far.
+        /// field count rejects the file but returns true. A field that fails to parse shows a
+        /// message and returns false.
         /// </summary>
         private bool LoadDataFromDepthFile(string filename, double ropstep, bool todisplay)
         {
@@ -869,7 +870,8 @@ namespace TORMENEX
                     }
                     catch (Exception e)
                     {
-                        break;
+                        MessageBox.Show("Failed to read depth file"+": "+e.Message);
+                        return false;
                     }
                 }
             }
