@@ -57,6 +57,7 @@ namespace TORMENEX
                         // the grid matches the two stored indexes.
                         MessageBox.Show("More than TWO records are checked. Please uncheck the unwanted one first");
                         ((DataGridViewCheckBoxCell)dataGridViewJobData.Rows[e.RowIndex].Cells[0]).Value = false;
+                        dataGridViewJobData.RefreshEdit();
                     }
                 }
                 else
@@ -153,6 +154,7 @@ namespace TORMENEX
             }
             catch (Exception)
             {
+                MessageBox.Show("The temperature calibration table has invalid value. Please check.");
             }
         }
 
