@@ -242,9 +242,10 @@ namespace TORMENEX
                 // SyncData works on the merged result.
                 MergeData();
                 pform.UpdateLabel("Merging data done.");
-                // A non-empty value that is not a number throws here. This point is outside any
-                // try block on the worker thread. A value of 0 means no time shift.
-                if ((dataparameter.Length > 0) && (double.Parse(dataparameter) != 0))
+                // A non-empty value that is not a number is skipped, like an empty one. A value of
+                // 0 means no time shift.
+                double parsedsyncseconds;
+                if ((dataparameter.Length > 0) && double.TryParse(dataparameter, out parsedsyncseconds) && (parsedsyncseconds != 0))
                 {
                     pform.UpdateLabel("Synchronizing data...");
                     // syncseconds is kept in the field so later code sees the same offset that was
@@ -510,8 +511,8 @@ namespace TORMENEX
                             }
                         }
                     }
-                    // The torque index is read at mid2, but the other plots below are read at mid.
-                    // The two indexes agree only when the graphs share the same X samples.
+                    // The torque index and the other plots below are all read at mid2, the
+                    // selected-data sample nearest the snapped X.
                     calibTorqueIndex = scatterGraphSelectedData.Plots[0].GetYData()[mid2];
 
                     DateTime dt;
@@ -524,7 +525,7 @@ namespace TORMENEX
                     // temperature is stored for calibration.
                     for (int i = 1; i < scatterGraphSelectedData.Plots.Count; i++)
                     {
-                        value = scatterGraphSelectedData.Plots[i].GetYData()[mid];
+                        value = scatterGraphSelectedData.Plots[i].GetYData()[mid2];
                         switch (i)
                         {
                             case 1:
