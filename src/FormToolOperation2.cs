@@ -366,8 +366,11 @@ namespace TORMENEX
         }
         #endregion
         #region Merged Data
+        private readonly object mergedDataLock = new object();
         private void MergeData()
         {
+            lock (mergedDataLock)
+            {
             double[] depthvalue = new double[1];
             // This is the same list object as DataRecordArrayDepth, not a copy, so any change made
             // through it also changes the depth data.
@@ -479,6 +482,7 @@ namespace TORMENEX
             // Runs are detected from the freshly merged records, so the merge must finish before
             // this call.
             DetectRuns();
+            }
         }
         private void buttonMergeData_Click(object sender, EventArgs e)
         {
@@ -542,8 +546,11 @@ namespace TORMENEX
         private void dataGridViewMergedData_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
         {
             DataRecord r = null;
-            if (e.RowIndex >= DataRecordArrayToolData.Count) return;
-            r = DataRecordArrayToolData[e.RowIndex];
+            lock (mergedDataLock)
+            {
+                if (e.RowIndex >= DataRecordArrayToolData.Count) return;
+                r = DataRecordArrayToolData[e.RowIndex];
+            }
             switch (e.ColumnIndex)
             {
                 case 0:
