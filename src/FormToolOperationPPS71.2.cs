@@ -29,7 +29,7 @@ namespace TORMENEX
             switch (e.ColumnIndex)
             {
                 case 0://depth c1
-                    if (dtrec.recordnumber == depth1idxjob || dtrec.recordnumber == depth2idxjob)
+                    if (e.RowIndex == depth1idxjob || e.RowIndex == depth2idxjob)
                         e.Value = true;
                     else
                         e.Value = false;
@@ -425,6 +425,11 @@ namespace TORMENEX
             //depth index set is the same with the time step with the original depth file
             //we need to renew the recordnumberset
 
+            if (synctimedata == -1 || synctimedepth == -1)
+            {
+                MessageBox.Show("Please select Synchronizing Points first");
+                return;
+            }
             double syncsec = ((DateTime)NationalInstruments.DataConverter.Convert(synctimedepth, typeof(System.DateTime)) - ((DateTime)NationalInstruments.DataConverter.Convert(synctimedata, typeof(System.DateTime)))).TotalSeconds;
             syncseconds += syncsec;
             if (DataRecordArrayToolDataFile.Count > 0)
