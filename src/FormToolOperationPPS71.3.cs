@@ -103,6 +103,7 @@ namespace TORMENEX
                         }));
                     }
 
+                    isProcessRunning = false;
                     return;
                 }
 
@@ -120,6 +121,7 @@ namespace TORMENEX
 
 
                     }
+                    isProcessRunning = false;
                     return;
                 }
                 progress.UpdateLabel("Loading the depth file...");
@@ -300,7 +302,8 @@ namespace TORMENEX
                 //
                 if (dataparameter.Length > 0)
                 {
-                    if (double.Parse(dataparameter) != 0)
+                    double syncvalue;
+                    if (double.TryParse(dataparameter, out syncvalue) && syncvalue != 0)
                     {
                         progress.UpdateLabel("Synchronizing data...");
                         syncseconds = double.Parse(dataparameter);
@@ -411,14 +414,20 @@ namespace TORMENEX
                                 tmpdepth4[i] = 0;
                             }
 
-                            DisplayData(5, true);
+                            if (dataGridViewDataDepth.InvokeRequired)
+                            {
+                                dataGridViewDataDepth.BeginInvoke(new Action(() =>
+                                {
+                                    DisplayData(5, true);
 
-                            // After the saved shift is applied, both sync markers are hidden and
-                            // the picked sync times are reset to -1.
-                            xyPointAnnotationSyncData.Visible = false;
-                            xyPointAnnotationSyncDepth.Visible = false;
-                            synctimedata = -1;
-                            synctimedepth = -1;
+                                    // After the saved shift is applied, both sync markers are hidden and
+                                    // the picked sync times are reset to -1.
+                                    xyPointAnnotationSyncData.Visible = false;
+                                    xyPointAnnotationSyncDepth.Visible = false;
+                                    synctimedata = -1;
+                                    synctimedepth = -1;
+                                }));
+                            }
                         }
                         progress.UpdateProgress(40);
 
