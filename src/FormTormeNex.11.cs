@@ -101,11 +101,11 @@ namespace TORMENEX
                             {
 
                             // The worker thread must not touch controls directly; updates are
-                            // posted with BeginInvoke, so the drawing can run after the next
-                            // requests have already started changing the record lists.
+                            // run with Invoke, so the drawing finishes before the next
+                            // requests start changing the record lists.
                             if (this.dataGridViewRealtime.InvokeRequired)
                             {
-                                this.dataGridViewRealtime.BeginInvoke(new Action(() =>
+                                this.dataGridViewRealtime.Invoke(new Action(() =>
                                 {
                                     dataGridViewRealtime.RowCount = RealtimeDataRecordArray.Count;
                                     dataGridViewDepthData.RowCount = RealtimeDataRecordDepthArray.Count;
