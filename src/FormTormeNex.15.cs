@@ -26,25 +26,28 @@ namespace TORMENEX
         {
             PPSDATA record = new PPSDATA();
             record.recordid = 0;
+            MyDb db = null;
+            BTreeCursor dbcursor = null;
             try
             {
-                MyDb db = new MyDb(ProjectFolder + projectname, "Project_Data_Local.db");
+                db = new MyDb(ProjectFolder + projectname, "Project_Data_Local.db");
                 db.OpenDB();
-                BTreeCursor dbcursor = db.MyDB.Cursor();
+                dbcursor = db.MyDB.Cursor();
                 if (dbcursor.MoveLast())
                 {
                     KeyValuePair<DatabaseEntry, DatabaseEntry> current = dbcursor.Current;
                     record = GetPPSDATAFromBuffer(current.Value.Data);
-
-                    // The cursor and database are closed only when a record was found. On an empty
-                    // database or an exception they are left open.
-                    dbcursor.Close();
-                    db.CloseDB();
                 }
             }
             catch (Exception ex)
             {
 
+            }
+            finally
+            {
+                // The cursor and database are closed whether or not a record was found.
+                if (dbcursor != null) dbcursor.Close();
+                if (db != null) db.CloseDB();
             }
             return record;
         }
@@ -55,22 +58,26 @@ namespace TORMENEX
         {
             PPSDATA record = new PPSDATA();
             record.recordid = 0;
+            MyDb db = null;
+            BTreeCursor dbcursor = null;
             try
             {
-                MyDb db = new MyDb(ProjectFolder + projectname, "Project_Depth_Data_Local.db");
+                db = new MyDb(ProjectFolder + projectname, "Project_Depth_Data_Local.db");
                 db.OpenDB();
-                BTreeCursor dbcursor = db.MyDB.Cursor();
+                dbcursor = db.MyDB.Cursor();
                 if (dbcursor.MoveLast())
                 {
                     KeyValuePair<DatabaseEntry, DatabaseEntry> current = dbcursor.Current;
                     record = GetPPSDATAFromBuffer(current.Value.Data);
-
-                    dbcursor.Close();
-                    db.CloseDB();
                 }
             }
             catch (Exception ex)
             {
+            }
+            finally
+            {
+                if (dbcursor != null) dbcursor.Close();
+                if (db != null) db.CloseDB();
             }
             return record;
         }
@@ -81,22 +88,26 @@ namespace TORMENEX
         {
             PPSSURVEYDATA record = new PPSSURVEYDATA();
             record.recordid = 0;
+            MyDb db = null;
+            BTreeCursor dbcursor = null;
             try
             {
-                MyDb db = new MyDb(ProjectFolder + projectname, "Project_SurveyData_Local.db");
+                db = new MyDb(ProjectFolder + projectname, "Project_SurveyData_Local.db");
                 db.OpenDB();
-                BTreeCursor dbcursor = db.MyDB.Cursor();
+                dbcursor = db.MyDB.Cursor();
                 if (dbcursor.MoveLast())
                 {
                     KeyValuePair<DatabaseEntry, DatabaseEntry> current = dbcursor.Current;
                     record = GetPPSSURVEYDATAFromBuffer(current.Value.Data);
-
-                    dbcursor.Close();
-                    db.CloseDB();
                 }
             }
             catch (Exception ex)
             {
+            }
+            finally
+            {
+                if (dbcursor != null) dbcursor.Close();
+                if (db != null) db.CloseDB();
             }
             return record;
         }
@@ -108,23 +119,27 @@ namespace TORMENEX
         {
             PPSDATA record = new PPSDATA();
             record.recordid = 0;
+            MyDb db = null;
+            BTreeCursor dbcursor = null;
             try
             {
-                MyDb db = new MyDb(ProjectFolder + projectname, "Project_Data_Local.db");
+                db = new MyDb(ProjectFolder + projectname, "Project_Data_Local.db");
                 db.OpenDB();
-                BTreeCursor dbcursor = db.MyDB.Cursor();
+                dbcursor = db.MyDB.Cursor();
                 if (dbcursor.MoveFirst())
                 {
                     KeyValuePair<DatabaseEntry, DatabaseEntry> current = dbcursor.Current;
                     record = GetPPSDATAFromBuffer(current.Value.Data);
-
-                    dbcursor.Close();
-                    db.CloseDB();
                 }
             }
             catch (Exception ex)
             {
 
+            }
+            finally
+            {
+                if (dbcursor != null) dbcursor.Close();
+                if (db != null) db.CloseDB();
             }
             return record;
         }
@@ -135,22 +150,26 @@ namespace TORMENEX
         {
             PPSSURVEYDATA record = new PPSSURVEYDATA();
             record.recordid = 0;
+            MyDb db = null;
+            BTreeCursor dbcursor = null;
             try
             {
-                MyDb db = new MyDb(ProjectFolder + projectname, "Project_SurveyData_Local.db");
+                db = new MyDb(ProjectFolder + projectname, "Project_SurveyData_Local.db");
                 db.OpenDB();
-                BTreeCursor dbcursor = db.MyDB.Cursor();
+                dbcursor = db.MyDB.Cursor();
                 if (dbcursor.MoveFirst())
                 {
                     KeyValuePair<DatabaseEntry, DatabaseEntry> current = dbcursor.Current;
                     record = GetPPSSURVEYDATAFromBuffer(current.Value.Data);
-
-                    dbcursor.Close();
-                    db.CloseDB();
                 }
             }
             catch (Exception ex)
             {
+            }
+            finally
+            {
+                if (dbcursor != null) dbcursor.Close();
+                if (db != null) db.CloseDB();
             }
             return record;
         }
@@ -215,17 +234,23 @@ namespace TORMENEX
         
         /// <summary>
         /// The settings and request panels are disabled during the load so they cannot start
-        /// another action part way through. They are not re-enabled if LoadDBData throws.
+        /// another action part way through. They are re-enabled even if LoadDBData throws.
         /// </summary>
         private void buttonDBData_Click(object sender, EventArgs e)
         {
             splitContainerSettings.Enabled = false;
             panelRealTimeRequest.Enabled = false;
             panelReport.Enabled = false;
-            LoadDBData();
-            splitContainerSettings.Enabled = true;
-            panelRealTimeRequest.Enabled = true;
-            panelReport.Enabled = true;
+            try
+            {
+                LoadDBData();
+            }
+            finally
+            {
+                splitContainerSettings.Enabled = true;
+                panelRealTimeRequest.Enabled = true;
+                panelReport.Enabled = true;
+            }
         }
 
         private void tableLayoutPanelPlot_Paint_2(object sender, PaintEventArgs e)
@@ -454,21 +479,25 @@ namespace TORMENEX
             }
         }
         /// <summary>
-        /// Update assumes userControlSamples lines up one-to-one with RealtimeDataRecordSamples, as
-        /// built by InitialSampleControls.
+        /// Samples skipped by InitialSampleControls are skipped here too, so each remaining sample
+        /// updates the control built for it.
         /// </summary>
         private void UpdateSampleControls()
         {
+            int c = userControlSamples.Count;
             for (int i = RealtimeDataRecordSamples.Count - 1; i >= 0; i--)
             {
                 DataRecordShort record = RealtimeDataRecordSamples[i];
+                if (record.tagidx >= projectTags.Count)
+                    continue;
+                c--;
                 string val = "---"; string timestr = "---";
                 if (record.value != -999.25)
                 {
                     val = record.value.ToString("F4");
                     timestr = record.datetime.ToString("HH:mm:ss");
                 }
-                userControlSamples[i].UpdateValue(val, timestr);
+                userControlSamples[c].UpdateValue(val, timestr);
             }
         }
 
@@ -684,9 +713,9 @@ namespace TORMENEX
                     }
 
                     // In feet, one scale interval is scale/12. A scale of 240 gives an interval of
-                    // 20 depth units. The int cast truncates, so a scale below 12 gives an
-                    // interval of 0 and the division by it below fails.
-                    previewscaleinterval = (int)(scale / 12.0);
+                    // 20 depth units. The int cast truncates, so a scale below 12 is held at an
+                    // interval of 1.
+                    previewscaleinterval = Math.Max(1, (int)(scale / 12.0));
                 }
                 else
                 {
@@ -696,8 +725,8 @@ namespace TORMENEX
                         scale = Math.Ceiling(((depth2 - depth1) * 1200) / (double)(1100 - legendheight) / 2.0 * 3.9); //convert to inch by /1200
                     }
                     // In metres the interval is scale/10. A scale of 200 gives 20. A scale below
-                    // 10 truncates to 0.
-                    previewscaleinterval = (int)scale / 10;
+                    // 10 is held at an interval of 1.
+                    previewscaleinterval = Math.Max(1, (int)scale / 10);
                 }
                 // The plot starts on a whole interval at or below depth1. Example: depth1 1234
                 // with an interval of 20 gives zeroscalepoint 61 and a start of 1220.
