@@ -94,8 +94,9 @@ namespace TORMENEX
                 }
                 mydbcurr.CloseDB();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("Failed to change record status: " + ex.Message);
             }
         }
 
@@ -692,7 +693,10 @@ namespace TORMENEX
 
         private void buttonGoLastData_Click(object sender, EventArgs e)
         {
-            dataGridViewData.FirstDisplayedScrollingRowIndex = dataGridViewData.RowCount-1;
+            if (dataGridViewData.RowCount > 0)
+            {
+                dataGridViewData.FirstDisplayedScrollingRowIndex = dataGridViewData.RowCount-1;
+            }
         }
 
         private void buttonToolOperation_Click(object sender, EventArgs e)
