@@ -577,9 +577,11 @@ namespace TORMENEX
 			try
 			{
 				XmlSerializer deserializer = new XmlSerializer(typeof(HeaderInfo));
-				StreamReader streamreader = new StreamReader(ProjectFolder + projectname + "\\" + "HEADERINFO.xml");
+				using (StreamReader streamreader = new StreamReader(ProjectFolder + projectname + "\\" + "HEADERINFO.xml"))
+				{
 				headerInfo = (HeaderInfo)deserializer.Deserialize(streamreader);
                 streamreader.Close();
+				}
 
 			}
 			catch (Exception)
@@ -622,9 +624,11 @@ namespace TORMENEX
 			try
 			{
 				XmlSerializer deserializer = new XmlSerializer(typeof(ToolList));
-				StreamReader streamreader = new StreamReader(AppDomain.CurrentDomain.BaseDirectory+"\\TOOLLIST.xml");
+				using (StreamReader streamreader = new StreamReader(AppDomain.CurrentDomain.BaseDirectory+"\\TOOLLIST.xml"))
+				{
 				theToolList = (ToolList)deserializer.Deserialize(streamreader);
               	streamreader.Close();
+				}
 
 			}
 			catch (Exception)
