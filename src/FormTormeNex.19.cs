@@ -171,13 +171,12 @@ namespace TORMENEX
                         }
                     }
 
-                    if (cci >= 0)
+                    if (cci >= 0 && datarecordshort.tvdepth != -999.25f)
                     {
                         // Value = original/0.052/TVD_ft + base density, in lb/gal; 0.052 is the
                         // psi/ft per lb/gal factor and 3.28084 turns metres into feet. Where the
                         // output unit is not lb/gal, base density is scaled by 8.3454 and the sum
-                        // divided by 8.3454 again. A zero or -999.25 TVD gives infinity or a
-                        // meaningless value here.
+                        // divided by 8.3454 again. A zero TVD gives infinity here.
                         if (CurrentProjectInfo.DepthUnit == "m")
                         {
                             if (CurrentProjectInfo.MudDensityUnit != "lb/gal")
@@ -717,7 +716,10 @@ namespace TORMENEX
             }
 
             Bitmap legendbitmap = BitmapPlotLegend(CurrentProjectInfo, activeDataRecordArray, projectTags);
+            Image oldlegendimage = pictureBoxLegend.Image;
             pictureBoxLegend.Image = legendbitmap;
+            if (oldlegendimage != null && !ReferenceEquals(oldlegendimage, legendbitmap))
+                oldlegendimage.Dispose();
             pictureBoxLegend.Height = legendbitmap.Height;
         }
 
