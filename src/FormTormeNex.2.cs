@@ -577,8 +577,8 @@ namespace TORMENEX
 
         /// <summary>
         /// Serialises every plot and its tracks into the shared xml document, then saves it as
-        /// PLOT_SETTINGS.xml in the folder. Any failure is swallowed, so the caller gets no signal
-        /// that the save failed.
+        /// PLOT_SETTINGS.xml in the folder. Any failure is reported to the user in a message box
+        /// that says the save failed.
         /// </summary>
         private void SavePlotSettingsXML(string folderpath)
         {
@@ -885,8 +885,9 @@ namespace TORMENEX
                 xml.Save(folderpath + "\\PLOT_SETTINGS.xml");
 
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("Plot settings could not be saved: " + ex.Message);
             }
         }
 
