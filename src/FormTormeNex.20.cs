@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
 using System.Text;
+using System.Globalization;
 
 namespace TORMENEX
 {
@@ -413,7 +414,7 @@ namespace TORMENEX
                                 if (line.StartsWith("0108"))
                                 {
                                     // The value starts at index 4. "01081234.5" gives 1234.5.
-                                    float depthvalue = float.Parse(line.Substring(4, line.Length - 4));
+                                    float depthvalue = float.Parse(line.Substring(4, line.Length - 4), CultureInfo.InvariantCulture);
 
                                     m_dDepth = depthvalue;
                                     // A new depth counts only if it moved at least 0.001 from the
@@ -431,7 +432,7 @@ namespace TORMENEX
                                 }
                                 else if (line.StartsWith("0110"))
                                 {
-                                    m_dHoleDepth = float.Parse(line.Substring(4, line.Length - 4));
+                                    m_dHoleDepth = float.Parse(line.Substring(4, line.Length - 4), CultureInfo.InvariantCulture);
                                     RealtimeDataRecordSnapshot[(int)DataTag.HDEPTH].value = m_dHoleDepth;
                                     // Every non-depth tag is stamped with the current bit depth,
                                     // so a tag that arrives before "0108" in the same frame gets
@@ -443,7 +444,7 @@ namespace TORMENEX
 
                                 else if (line.StartsWith("0112"))
                                 {
-                                    m_dBPOS = float.Parse(line.Substring(4, line.Length - 4));
+                                    m_dBPOS = float.Parse(line.Substring(4, line.Length - 4), CultureInfo.InvariantCulture);
 
                                     RealtimeDataRecordSnapshot[(int)DataTag.BPOS].value = m_dBPOS;
                                     RealtimeDataRecordSnapshot[(int)DataTag.BPOS].depth = m_dDepth;
@@ -452,7 +453,7 @@ namespace TORMENEX
                                 else if (line.StartsWith("0113"))
                                 {
                                     
-                                       m_dROP = float.Parse(line.Substring(4, line.Length - 4));
+                                       m_dROP = float.Parse(line.Substring(4, line.Length - 4), CultureInfo.InvariantCulture);
                                     
                                     // A ROP field marks that a ROP depth record may be written for
                                     // this frame.
@@ -464,14 +465,14 @@ namespace TORMENEX
                                 }
                                 else if (line.StartsWith("0114"))
                                 {
-                                    m_dHKLD = float.Parse(line.Substring(4, line.Length - 4));
+                                    m_dHKLD = float.Parse(line.Substring(4, line.Length - 4), CultureInfo.InvariantCulture);
                                     RealtimeDataRecordSnapshot[(int)DataTag.HKLD].value = m_dHKLD;
                                     RealtimeDataRecordSnapshot[(int)DataTag.HKLD].depth = m_dDepth;
                                     RealtimeDataRecordSnapshot[(int)DataTag.HKLD].datetime = DateTime.Now;
                                 }
                                 else if (line.StartsWith("0117"))
                                 {
-                                    m_dWOB = float.Parse(line.Substring(4, line.Length - 4));
+                                    m_dWOB = float.Parse(line.Substring(4, line.Length - 4), CultureInfo.InvariantCulture);
                                     RealtimeDataRecordSnapshot[(int)DataTag.WOB].value = m_dWOB;
                                     RealtimeDataRecordSnapshot[(int)DataTag.WOB].depth = m_dDepth;
                                     RealtimeDataRecordSnapshot[(int)DataTag.WOB].datetime = DateTime.Now;
@@ -479,7 +480,7 @@ namespace TORMENEX
 
                                 else if (line.StartsWith("0141"))
                                 {
-                                    m_dSlip = float.Parse(line.Substring(4, line.Length - 4));
+                                    m_dSlip = float.Parse(line.Substring(4, line.Length - 4), CultureInfo.InvariantCulture);
                                     RealtimeDataRecordSnapshot[(int)DataTag.SLIP].value = m_dSlip;
                                     RealtimeDataRecordSnapshot[(int)DataTag.SLIP].depth = m_dDepth;
                                     RealtimeDataRecordSnapshot[(int)DataTag.SLIP].datetime = DateTime.Now;
@@ -487,7 +488,7 @@ namespace TORMENEX
 
                                 else if (line.StartsWith("0142"))
                                 {
-                                    m_dPVEL = float.Parse(line.Substring(4, line.Length - 4));
+                                    m_dPVEL = float.Parse(line.Substring(4, line.Length - 4), CultureInfo.InvariantCulture);
                                     RealtimeDataRecordSnapshot[(int)DataTag.PVEL].value = m_dPVEL;
                                     RealtimeDataRecordSnapshot[(int)DataTag.PVEL].depth = m_dDepth;
                                     RealtimeDataRecordSnapshot[(int)DataTag.PVEL].datetime = DateTime.Now;
@@ -766,6 +767,7 @@ namespace TORMENEX
                 {
                     Bitmap BitmapPlot = BitmapPlotPreviewShortJPEG(CurrentPlotInfo, CurrentProjectInfo, projectTags, depth1, depth2, dt1, dt2);
                     SaveAsJPG(BitmapPlot, saveFileDialogJPEG.FileName, fjq.quality);
+                    BitmapPlot.Dispose();
                 }
             }
 
@@ -823,7 +825,7 @@ namespace TORMENEX
                         // ceil(1000*1200/1000/2) = 600, and an interval of 600/12 = 50.
                         scale = Math.Ceiling((depth2 - depth1) * 1200 / (1100 - PlotLegendHeight) / 2);
                     }
-                    previewscaleinterval = (int)( scale / 12);
+                    previewscaleinterval = Math.Max(1, (int)( scale / 12));
                 }
                 else
                 {
@@ -833,7 +835,7 @@ namespace TORMENEX
                         // scale/10.
                         scale = Math.Ceiling((depth2 - depth1) * 1200 / (1100 - PlotLegendHeight) / 2 * 3.9);
                     }
-                    previewscaleinterval = (int)scale / 10;
+                    previewscaleinterval = Math.Max(1, (int)scale / 10);
                 }
                 // The plot starts on a whole interval at or below depth1. With depth1 1234 and
                 // interval 50, zeroscalepoint is 24 and the start depth is 1200.
@@ -872,12 +874,14 @@ namespace TORMENEX
                 // Hours are converted to ticks: scale*3600 seconds times 10,000,000 ticks per
                 // second. A scale of 2 gives 7200 s.
                 previewscaleintervaltime = new TimeSpan(((long)(scale * 3600)) * 10000000);
-                // The time axis starts at the whole hour of the first active record, so it needs
-                // at least one record in ActiveDataRecordShortArray.
-                previewstarttimeonplot = new DateTime(ActiveDataRecordShortArray[0].datetime.Year, ActiveDataRecordShortArray[0].datetime.Month, ActiveDataRecordShortArray[0].datetime.Day, ActiveDataRecordShortArray[0].datetime.Hour, 0, 0);
+                // The time axis starts at the whole hour of the first active record, or of dt1
+                // when ActiveDataRecordShortArray is empty.
+                DateTime firsttime = ActiveDataRecordShortArray.Count > 0 ? ActiveDataRecordShortArray[0].datetime : dt1;
+                DateTime lasttime = ActiveDataRecordShortArray.Count > 0 ? ActiveDataRecordShortArray[ActiveDataRecordShortArray.Count - 1].datetime : dt2;
+                previewstarttimeonplot = new DateTime(firsttime.Year, firsttime.Month, firsttime.Day, firsttime.Hour, 0, 0);
 
                 minscale = 0;
-                TimeSpan SpanBetweenTimestamps = (ActiveDataRecordShortArray[ActiveDataRecordShortArray.Count - 1].datetime - previewstarttimeonplot);
+                TimeSpan SpanBetweenTimestamps = (lasttime - previewstarttimeonplot);
                 // Intervals cover from the start hour to the last record, rounded up.
                 maxscale = (int)Math.Ceiling(SpanBetweenTimestamps.TotalHours / scale);
 
@@ -885,9 +889,9 @@ namespace TORMENEX
                 {
                     scale = scale * 2;
                     previewscaleintervaltime = new TimeSpan(((long)(scale * 3600)) * 10000000);
-                    previewstarttimeonplot = new DateTime(ActiveDataRecordShortArray[0].datetime.Year, ActiveDataRecordShortArray[0].datetime.Month, ActiveDataRecordShortArray[0].datetime.Day, ActiveDataRecordShortArray[0].datetime.Hour, 0, 0);
+                    previewstarttimeonplot = new DateTime(firsttime.Year, firsttime.Month, firsttime.Day, firsttime.Hour, 0, 0);
                     minscale = 0;
-                    SpanBetweenTimestamps = (ActiveDataRecordShortArray[ActiveDataRecordShortArray.Count - 1].datetime - previewstarttimeonplot);
+                    SpanBetweenTimestamps = (lasttime - previewstarttimeonplot);
                     maxscale = (int) Math.Ceiling(SpanBetweenTimestamps.TotalHours / scale);
                 }
                 depth1offset = (int)Math.Floor((dt1 - previewstarttimeonplot).TotalHours / scale * previewystep * 10+ 0.5);
