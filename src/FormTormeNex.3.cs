@@ -372,6 +372,7 @@ namespace TORMENEX
             t.Start();
             waitform.StartPosition = FormStartPosition.CenterParent;
             waitform.ShowDialog();
+            waitform.Dispose();
 
             tagidxlistfordataGridViewData.Clear();
             for (int i = 0; i < plotinfo.TrackInfoList.Count; i++)
@@ -431,7 +432,7 @@ namespace TORMENEX
 
                     // Depth is parsed as float and then widened to double, so it carries float
                     // precision only.
-                    double dep = float.Parse(arline[27]);
+                    double dep = float.Parse(arline[27], CultureInfo.InvariantCulture);
                     // Records start hidden; another step must mark them visible before
                     // DisplayDataShort uses them.
                     dr.visible = false;
@@ -473,7 +474,7 @@ namespace TORMENEX
                         // the load.
                         double val = -999.25;
                         if (arline[k] != " ")
-                            val = Double.Parse(arline[k]);
+                            val = Double.Parse(arline[k], CultureInfo.InvariantCulture);
                         dr.valuelist.Add(val);
                     }
                     // Field 3, the first value, is taken as the inclination.
