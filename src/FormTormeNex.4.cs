@@ -124,6 +124,7 @@ namespace TORMENEX
                                 hh = (h * 7);
                             }
                             e.Graphics.DrawImage(img, pos_posx[0] + 4, pos_posy + 2, ww, hh);
+                            img.Dispose();
                         }
                         catch (Exception)
                         {
@@ -309,9 +310,10 @@ namespace TORMENEX
                             // The picture is cloned and then the stream is closed, so the image
                             // drawn does not depend on the open file. It is turned 90 degrees to
                             // match the rotated text of this layout.
-                            using (System.IO.FileStream fs = new System.IO.FileStream(CurrentProjectInfo.LogoImageFile, System.IO.FileMode.Open))
+                            using (System.IO.FileStream fs = new System.IO.FileStream(CurrentProjectInfo.LogoImageFile, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read))
+                            using (System.Drawing.Bitmap img2 = new Bitmap(fs))
                             {
-                                System.Drawing.Bitmap img2 = new Bitmap(fs);
+                                img.Dispose();
                                 img = (Bitmap)img2.Clone();
                                 img.RotateFlip(System.Drawing.RotateFlipType.Rotate90FlipNone);
                             }
@@ -325,6 +327,7 @@ namespace TORMENEX
                                 ww = 99;
                             }
                             e.Graphics.DrawImage(img, posx[6] - 102, posy[0] + 10, ww, hh); // <<header>> show logo in column 7, posx[6],  just before customer entered info
+                            img.Dispose();
                         }
                         catch (System.Exception)
                         {
@@ -772,7 +775,7 @@ namespace TORMENEX
                     try
                     {
                         System.Drawing.Bitmap img = new System.Drawing.Bitmap(global::TORMENEX.Properties.Resources.ppslogo);
-                        using (System.IO.FileStream fs = new System.IO.FileStream(CurrentProjectInfo.LogoImageFile, System.IO.FileMode.Open))
+                        using (System.IO.FileStream fs = new System.IO.FileStream(CurrentProjectInfo.LogoImageFile, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read))
                         {
                             Bitmap img2 = new Bitmap(fs);
                             img = (Bitmap)img2.Clone();
@@ -836,6 +839,9 @@ namespace TORMENEX
                 // The back page adds its full 285 px, plus the inset, to the running offset.
                 y_orign += (285 + hh);
             }
+            f_label.Dispose(); f_label2.Dispose(); f_header.Dispose(); f_header2.Dispose(); f_content.Dispose();
+            f_content2.Dispose(); f_title.Dispose(); f_title2.Dispose(); f_title3.Dispose(); f_header3.Dispose();
+            p1.Dispose(); p2.Dispose(); sf.Dispose();
             headerpaintheight = y_orign;
         }
     }
