@@ -74,7 +74,7 @@ namespace TORMENEX
                         else
                         { 
                             this.ystep = 10.0;
-                            this.scaleinterval = ((int) this.scale)/12;
+                            this.scaleinterval = Math.Max(1, ((int) this.scale)/12);
                         }
                     }
                     else
@@ -85,7 +85,7 @@ namespace TORMENEX
                                                  (1100 - plotLegendHeight)/2.0*3.9);
                         }
                         this.ystep = 39.4;
-                        this.scaleinterval = (int) this.scale/10;
+                        this.scaleinterval = Math.Max(1, (int) this.scale/10);
                     }
                     if (this.CurrentPlotInfo.YAxisType != 1)
                     {
