@@ -404,6 +404,8 @@ namespace TORMENEX
                                     }
 
                                     g.DrawLine(pen, xshiftTrack[0] + 5, ystart + 59, xshiftTrack[2] - 5, ystart + 59);
+                                    pen.Dispose();
+                                    brush.Dispose();
 
                                     // Density labels for a track are drawn only once, in the row
                                     // of that track's highest curve index. They stack upward into
@@ -424,6 +426,8 @@ namespace TORMENEX
                                                 g.DrawLine(Pens.Black, xshiftTrack[2], ystart - 2 - idensity1 * 20, xshiftTrack[2], ystart - 19 - idensity1 * 20);
                                                 Pen penforADV = new Pen(CurrentPlotInfo.TrackInfoList[track].ColorList[curveloop]);
                                                 g.DrawLine(penforADV, xshiftTrack[2] - 1, ystart - 10 - idensity1 * 20, xshiftTrack[2] - 5, ystart - 10 - idensity1 * 20);
+                                                penforADV.Dispose();
+                                                brushdinsity.Dispose();
 
                                                 idensity1 = idensity1 + 1;
                                             }
@@ -436,8 +440,8 @@ namespace TORMENEX
                                     // trackcnt counts all visible tracks, not only the three that
                                     // are drawn. When there are exactly three, the later tracks
                                     // get 250 px boxes at columns 1+2k. Otherwise the later track
-                                    // spans 500 px, out to xshiftTrack[1+2k+4], which goes past
-                                    // the end of the array once k is 2 or more.
+                                    // spans 500 px, out to xshiftTrack[1+2k+4], capped at the
+                                    // last entry of the array.
                                     if (trackcnt == 3)
                                     {
                                         // For TrackPoint0 1 this is xshiftTrack[3] = 340, which
@@ -515,6 +519,8 @@ namespace TORMENEX
                                                     g.DrawLine(Pens.Black, xshiftTrack[3], ystart - 2 - Track3ColPoint * 20, xshiftTrack[3], ystart - 19 - Track3ColPoint * 20);
                                                     Pen penforADV = new Pen(CurrentPlotInfo.TrackInfoList[track].ColorList[curveloop]);
                                                     g.DrawLine(penforADV, xshiftTrack[3] + 1, ystart - 10 - Track3ColPoint * 20, xshiftTrack[3] + 5, ystart - 10 - Track3ColPoint * 20);
+                                                    penforADV.Dispose();
+                                                    brushdinsity.Dispose();
 
                                                     // Track3ColPoint stacks the density labels from
                                                     // every right-hand track in one column. It is reset
@@ -524,6 +530,8 @@ namespace TORMENEX
 
                                             }
                                         }
+                                        pen.Dispose();
+                                        brush.Dispose();
                                     }
                                     else
                                     {
@@ -561,12 +569,12 @@ namespace TORMENEX
                                         if (CurrentPlotInfo.TrackInfoList[track].ScaleType == 0)
                                         {
                                             g.DrawString(TempCurve.MaxVal.ToString(), regular9, brush,
-                                                new Rectangle(xshiftTrack[1 + (TrackPoint0 * 2) + 4] - 100, ystart + 42, 100, 20), wrapstring);
+                                                new Rectangle(xshiftTrack[Math.Min(1 + (TrackPoint0 * 2) + 4, xshiftTrack.Length - 1)] - 100, ystart + 42, 100, 20), wrapstring);
                                         }
                                         else
                                         {
                                             g.DrawString(CurrentPlotInfo.TrackInfoList[track].LogTrackMax.ToString("F1"), regular9, brush,
-                                                new Rectangle(xshiftTrack[1 + (TrackPoint0 * 2) + 4] - 100, ystart + 42, 100, 20), wrapstring);    
+                                                new Rectangle(xshiftTrack[Math.Min(1 + (TrackPoint0 * 2) + 4, xshiftTrack.Length - 1)] - 100, ystart + 42, 100, 20), wrapstring);    
                                         }
 
                                         Pen pen = new Pen(CurrentPlotInfo.TrackInfoList[track].ColorList[istr],
@@ -582,7 +590,9 @@ namespace TORMENEX
                                         }
 
                                         g.DrawLine(pen, xshiftTrack[1 + (TrackPoint0 * 2)] + 5, ystart + 59, 
-                                            xshiftTrack[1 + (TrackPoint0 * 2) + 4] - 5, ystart + 59);
+                                            xshiftTrack[Math.Min(1 + (TrackPoint0 * 2) + 4, xshiftTrack.Length - 1)] - 5, ystart + 59);
+                                        pen.Dispose();
+                                        brush.Dispose();
 
 
                                         if ((CurrentPlotInfo.TrackInfoList[track].CurveTagList.Count - 1) == istr)
@@ -599,6 +609,8 @@ namespace TORMENEX
                                                         new Rectangle(xshiftTrack[3] + 10, ystart - 17 - Track3ColPoint * 20, 250, 20), wrapstring);
 
                                                     Pen penforADV = new Pen(CurrentPlotInfo.TrackInfoList[track].ColorList[curveloop]);
+                                                    penforADV.Dispose();
+                                                    brushdinsity.Dispose();
 
                                                     Track3ColPoint = Track3ColPoint + 1;
                                                 }
@@ -690,6 +702,10 @@ namespace TORMENEX
                 ystart = ystart - depth1offset;
                 printstep = 3;
             }
+
+            regular8.Dispose(); bold8.Dispose(); regular9.Dispose(); bold9.Dispose(); regular10.Dispose();
+            bold10.Dispose(); regular11.Dispose(); bold11.Dispose(); italic11.Dispose(); bold18.Dispose();
+            DrawingPen.Dispose(); DrawingPenForCurve.Dispose(); wrapstring.Dispose();
             return ystartorginal;
         }
 
