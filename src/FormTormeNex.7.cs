@@ -271,6 +271,9 @@ namespace TORMENEX
                             checkBoxSmooth.Enabled = true;
                         }
                         Plots[currentplotindex].TrackInfoList[currenttrackindex].CurveTagList[currentcurvetagindex] = GetCurveTag(comboBoxTagCurveSettings.Text);
+                        Plots[currentplotindex].TrackInfoList[currenttrackindex].CurveTagList[currentcurvetagindex].Smoothing = checkBoxSmooth.Checked;
+                        Plots[currentplotindex].TrackInfoList[currenttrackindex].CurveTagList[currentcurvetagindex].SmoothSpan = projectTags[idx].SmoothSpan;
+                        Plots[currentplotindex].TrackInfoList[currenttrackindex].CurveTagList[currentcurvetagindex].InDepthTrack = checkBoxInDepthTrack.Checked;
                     }
                     else
                     {
