@@ -280,7 +280,7 @@ namespace TORMENEX
                             {
                                 records = "ELAPSED TIME.S,";
                             }
-                            if (includeTVD)
+                            if (includeTVD && YAxisType != 1)
                             {
                                 records += "TVD." + CurrentPlotInfo.DepthUnit + ",";
                             }
@@ -689,7 +689,7 @@ namespace TORMENEX
                 }
                 catch (Exception)
                 {
-
+                    FilesSaved = "";
                 }
                 // The dialog is only closed when InvokeRequired is true. If the worker reached
                 // this point before the dialog's handle existed, InvokeRequired would be false,

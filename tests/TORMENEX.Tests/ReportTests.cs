@@ -190,6 +190,9 @@ namespace TORMENEX.Tests
                     "1002.000,1002.000,,4.000",
                     "1003.500,1003.500,40.000,",
                     "1003.500,1003.500,,5.000" }, File.ReadAllLines(folder + "raw.csv"));
+                // On the TVD axis TVD is the first column, so no second TVD column is named.
+                Call(form, "SaveReportAsCSV", folder + "tvd.csv", tags, df, 0.0, 1, true);
+                Assert.Equal(new[] { "DEPTH.m,GR.API,RES.ohmm", "1000.000,10.000," }, File.ReadAllLines(folder + "tvd.csv").Take(2));
 
                 Call(form, "SaveReportAsCSV", folder + "step.csv", tags, df, 1.0, 0, false);
                 Assert.Equal(new[] {
