@@ -123,11 +123,14 @@ namespace TORMENEX
             {
                 realtime_scale = realtime_CurrentPlotInfo.TimeScale; //in the unit of hour
                 realtime_scaleintervaltime = new TimeSpan((long)(realtime_scale * 60 * 60) * (long)(1e+7)); //in the unit of 100ns
-                realtime_starttimeonplot = new DateTime(RealtimeDataRecordArrayForPlot[0].datetime.Year, RealtimeDataRecordArrayForPlot[0].datetime.Month, RealtimeDataRecordArrayForPlot[0].datetime.Day, RealtimeDataRecordArrayForPlot[0].datetime.Hour, 0, 0);
                 realtime_minscale = 0;
-                realtime_maxscale = (int)Math.Ceiling((RealtimeDataRecordArrayForPlot[RealtimeDataRecordArrayForPlot.Count - 1].datetime - realtime_starttimeonplot).TotalHours / realtime_scale);
-                realtime_depth1offset = (int)Math.Floor(((realtime_dt1 - realtime_starttimeonplot).TotalHours) / realtime_scale * realtime_ystep * numberofstepsinblock + 0.5);
-                realtime_depth2offset = (int)Math.Floor(((realtime_starttimeonplot.AddHours(realtime_maxscale * realtime_scale) - realtime_dt2).TotalHours) / realtime_scale * realtime_ystep * numberofstepsinblock + 0.5);
+                if (RealtimeDataRecordArrayForPlot.Count > 0)
+                {
+                    realtime_starttimeonplot = new DateTime(RealtimeDataRecordArrayForPlot[0].datetime.Year, RealtimeDataRecordArrayForPlot[0].datetime.Month, RealtimeDataRecordArrayForPlot[0].datetime.Day, RealtimeDataRecordArrayForPlot[0].datetime.Hour, 0, 0);
+                    realtime_maxscale = (int)Math.Ceiling((RealtimeDataRecordArrayForPlot[RealtimeDataRecordArrayForPlot.Count - 1].datetime - realtime_starttimeonplot).TotalHours / realtime_scale);
+                    realtime_depth1offset = (int)Math.Floor(((realtime_dt1 - realtime_starttimeonplot).TotalHours) / realtime_scale * realtime_ystep * numberofstepsinblock + 0.5);
+                    realtime_depth2offset = (int)Math.Floor(((realtime_starttimeonplot.AddHours(realtime_maxscale * realtime_scale) - realtime_dt2).TotalHours) / realtime_scale * realtime_ystep * numberofstepsinblock + 0.5);
+                }
             }
 
             #endregion set depth and time status
@@ -351,7 +354,7 @@ namespace TORMENEX
                         }
                         else
                         {
-                            double decadewidth = 500 / CurrentPlotInfoFormalOut.TrackInfoList[i23].LogDecadeCount;
+                            double decadewidth = 500.0 / CurrentPlotInfoFormalOut.TrackInfoList[i23].LogDecadeCount;
                             for (double ld = CurrentPlotInfoFormalOut.TrackInfoList[i23].LogTrackMin;
                                 ld < CurrentPlotInfoFormalOut.TrackInfoList[i23].LogTrackMax;
                                 ld = ld * 10)
@@ -766,8 +769,10 @@ namespace TORMENEX
                                                                 }
 
                                                             }
+                                                            newpen2.Dispose();
                                                         }
 
+                                                        newpen.Dispose();
                                                         CurrentPlotInfoFormalOut.TrackInfoList[k0].CurveTagList[tag1].PrevVal = smsquare;
                                                         CurrentPlotInfoFormalOut.TrackInfoList[k0].CurveTagList[tag1].PrevDepthTime = RealtimeDataRecordArrayForPlot[valuepoint].depth;
                                                     }
@@ -820,7 +825,7 @@ namespace TORMENEX
                                                 {
                                                     int plotwidth = 250;
                                                     if (trackcnt < 3 && g1 > 1) plotwidth = 500;
-                                                    double logdecadewidth = plotwidth / trackinfo.LogDecadeCount;
+                                                    double logdecadewidth = (double)plotwidth / trackinfo.LogDecadeCount;
 
                                                     int wellvalue = -1; int wellvalue1 = -1;
 
@@ -1007,12 +1012,12 @@ namespace TORMENEX
                                                                 (int)(pxcoord[3] - 5),
                                                                 (int)wellvalue1_pre);
                                                         }
-                                                        if (RealtimeDataRecordArrayForPlot[valuepoint].depth - trackinfo.CurveTagList[tag].PrevDepthTime > 3
-                                                            && RealtimeDataRecordArrayForPlot[valuepoint].depth - trackinfo.CurveTagList[tag].PrevDepthTime < 12
+                                                        if (RealtimeDataRecordArrayForPlot[irec].depth - trackinfo.CurveTagList[tag].PrevDepthTime > 3
+                                                            && RealtimeDataRecordArrayForPlot[irec].depth - trackinfo.CurveTagList[tag].PrevDepthTime < 12
                                                             && CurrentProjectInfo.DepthUnit == "m"
                                                             ||
-                                                            RealtimeDataRecordArrayForPlot[valuepoint].depth - trackinfo.CurveTagList[tag].PrevDepthTime > 10
-                                                            && RealtimeDataRecordArrayForPlot[valuepoint].depth - trackinfo.CurveTagList[tag].PrevDepthTime < 40
+                                                            RealtimeDataRecordArrayForPlot[irec].depth - trackinfo.CurveTagList[tag].PrevDepthTime > 10
+                                                            && RealtimeDataRecordArrayForPlot[irec].depth - trackinfo.CurveTagList[tag].PrevDepthTime < 40
                                                             && CurrentProjectInfo.DepthUnit != "m"
                                                             )
                                                         {
@@ -1040,7 +1045,9 @@ namespace TORMENEX
                                                             }
 
                                                         }
+                                                        newpen2.Dispose();
                                                     }
+                                                    newpen.Dispose();
                                                     break;
                                                 }
                                             }
@@ -1307,8 +1314,10 @@ namespace TORMENEX
                                                                 }
 
                                                             }
+                                                            newpen2.Dispose();
                                                         }
 
+                                                        newpen.Dispose();
                                                         CurrentPlotInfoFormalOut.TrackInfoList[k].CurveTagList[tag].PrevVal = smsquare;
                                                         CurrentPlotInfoFormalOut.TrackInfoList[k].CurveTagList[tag].PrevDepthTime = RealtimeDataRecordArrayForPlot[valuepoint].tvdepth;
 
@@ -1362,7 +1371,7 @@ namespace TORMENEX
                                                 {
                                                     int plotwidth = 250;
                                                     if (trackcnt < 3 && g1 > 1) plotwidth = 500;
-                                                    double logdecadewidth = plotwidth / trackinfo.LogDecadeCount;
+                                                    double logdecadewidth = (double)plotwidth / trackinfo.LogDecadeCount;
 
                                                     int wellvalue = -1; int wellvalue1 = -1;
 
@@ -1550,12 +1559,12 @@ namespace TORMENEX
                                                                 (int)(pxcoord[3] - 5),
                                                                 (int)wellvalue1_pre);
                                                         }
-                                                        if (RealtimeDataRecordArrayForPlot[valuepoint].tvdepth - trackinfo.CurveTagList[tag].PrevDepthTime > 3
-                                                            && RealtimeDataRecordArrayForPlot[valuepoint].tvdepth - trackinfo.CurveTagList[tag].PrevDepthTime < 12
+                                                        if (RealtimeDataRecordArrayForPlot[irec].tvdepth - trackinfo.CurveTagList[tag].PrevDepthTime > 3
+                                                            && RealtimeDataRecordArrayForPlot[irec].tvdepth - trackinfo.CurveTagList[tag].PrevDepthTime < 12
                                                             && CurrentProjectInfo.DepthUnit == "m"
                                                             ||
-                                                            RealtimeDataRecordArrayForPlot[valuepoint].tvdepth - trackinfo.CurveTagList[tag].PrevDepthTime > 10
-                                                            && RealtimeDataRecordArrayForPlot[valuepoint].tvdepth - trackinfo.CurveTagList[tag].PrevDepthTime < 40
+                                                            RealtimeDataRecordArrayForPlot[irec].tvdepth - trackinfo.CurveTagList[tag].PrevDepthTime > 10
+                                                            && RealtimeDataRecordArrayForPlot[irec].tvdepth - trackinfo.CurveTagList[tag].PrevDepthTime < 40
                                                             && CurrentProjectInfo.DepthUnit != "m"
                                                             )
                                                         {
@@ -1583,7 +1592,9 @@ namespace TORMENEX
                                                             }
 
                                                         }
+                                                        newpen2.Dispose();
                                                     }
+                                                    newpen.Dispose();
                                                     break;
                                                 }
                                             }
@@ -1819,8 +1830,10 @@ namespace TORMENEX
                                                                     (int)wellvalue1_pre);
                                                             }
 
+                                                            newpen2.Dispose();
                                                         }
 
+                                                        newpen.Dispose();
                                                         CurrentPlotInfoFormalOut.TrackInfoList[k1].CurveTagList[tag].PrevVal = smsquare;
                                                         CurrentPlotInfoFormalOut.TrackInfoList[k1].CurveTagList[tag].PrevTime = RealtimeDataRecordArrayForPlot[valuepoint].datetime;
 
@@ -2062,7 +2075,9 @@ namespace TORMENEX
                                                                 (int)wellvalue1_pre);
                                                         }
 
+                                                        newpen2.Dispose();
                                                     }
+                                                    newpen.Dispose();
                                                     break;
                                                 }
                                             }
@@ -2080,6 +2095,10 @@ namespace TORMENEX
                 printstep = 4;
                 ystart = pageystep + 1;
             }
+            normalfont9.Dispose();
+            pen1.Dispose();
+            pen2.Dispose();
+            f.Dispose();
             return ystart;
         }
 
@@ -2139,6 +2158,8 @@ namespace TORMENEX
             ystart += 75;
             printstep = 5;
 
+            normalfont9.Dispose();
+            f.Dispose();
             panelUserPlotArea.Size = new Size(panelUserPlotArea.Size.Width, ystart);
             return ystart;
         }
