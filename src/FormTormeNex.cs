@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
@@ -116,9 +117,8 @@ namespace TORMENEX
                 {
                     //xml has no yaxis setting yet.
                 }
-                // Nothing guards this lookup. A plot with fewer than six children throws here,
-                // outside the try block.
-                XmlNode tracknode = node.ChildNodes[5];
+                // A plot with fewer than six children has no Tracks node, so it gets no tracks.
+                XmlNode tracknode = node.ChildNodes.Count > 5 ? node.ChildNodes[5] : xml.CreateElement("Tracks");
                 foreach (XmlNode tracks in tracknode.ChildNodes)
                 {
                     TrackInfo track = new TrackInfo(tracks.ChildNodes[0].InnerText);
@@ -133,6 +133,7 @@ namespace TORMENEX
                     }
                     // An empty CurveTags string would split into a single empty tag, so it is
                     // skipped. That gives the track no curves.
+                    List<int> kept = new List<int>();
                     if (tracks.ChildNodes[4].InnerText.Length > 0)
                     {
                         string[] curvetags = tracks.ChildNodes[4].InnerText.Split(',');
@@ -140,8 +141,8 @@ namespace TORMENEX
                         {
                             // Tags that are not in the current project's tag list are dropped
                             // silently. Because of this, CurveTagList can be shorter than the
-                            // stored list, and the per-curve columns read below line up by
-                            // position with the curves that survived, not with the stored tags.
+                            // stored list, so the stored position of each surviving curve is kept
+                            // for the per-curve columns read below.
                             int idx = GetTagIdx(curvetags[i]);
                             if (idx >= 0)
                             {
@@ -157,6 +158,7 @@ namespace TORMENEX
                                 tag.InDepthTrack = projectTags[idx].InDepthTrack;
                                 tag.Unit = projectTags[idx].Unit;
                                 track.CurveTagList.Add(tag);
+                                kept.Add(i);
                             }
                         }
                     }
@@ -166,14 +168,14 @@ namespace TORMENEX
                     // fill.
                     if (tracks.ChildNodes.Count == 22)
                     {
-                        string[] minvals = tracks.ChildNodes[5].InnerText.Split(',');
-                        // Per-curve lists are bounded by the number of curves actually loaded, so
-                        // a stored value for a dropped tag can land on the next curve.
+                        string[] minvals = KeepStored(tracks.ChildNodes[5].InnerText.Split(','), kept);
+                        // Per-curve lists are reduced to the stored positions of the curves
+                        // actually loaded, so values for dropped tags are skipped.
                         for (int i = 0; i < minvals.Length && i < track.CurveTagList.Count; i++)
                         {
                             track.CurveTagList[i].MinVal = double.Parse(minvals[i]);
                         }
-                        string[] maxvals = tracks.ChildNodes[6].InnerText.Split(',');
+                        string[] maxvals = KeepStored(tracks.ChildNodes[6].InnerText.Split(','), kept);
                         for (int i = 0; i < maxvals.Length && i < track.CurveTagList.Count; i++)
                         {
                             track.CurveTagList[i].MaxVal = Double.Parse(maxvals[i]);
@@ -199,42 +201,42 @@ namespace TORMENEX
                         {
                             track.DataDensityList[i] = bool.Parse(bools[i]);
                         }
-                        bools = tracks.ChildNodes[14].InnerText.Split(',');
+                        bools = KeepStored(tracks.ChildNodes[14].InnerText.Split(','), kept);
                         for (int i = 0; i < bools.Length && i < track.CurveTagList.Count; i++)
                         {
                             track.CurveTagList[i].Smoothing = bool.Parse(bools[i]);
                         }
-                        string[] doubles = tracks.ChildNodes[15].InnerText.Split(',');
+                        string[] doubles = KeepStored(tracks.ChildNodes[15].InnerText.Split(','), kept);
                         for (int i = 0; i < doubles.Length && i < track.CurveTagList.Count; i++)
                         {
                             track.CurveTagList[i].SmoothSpan = double.Parse(doubles[i]);
                         }
-                        bools = tracks.ChildNodes[16].InnerText.Split(',');
+                        bools = KeepStored(tracks.ChildNodes[16].InnerText.Split(','), kept);
                         for (int i = 0; i < bools.Length && i < track.CurveTagList.Count; i++)
                         {
                             track.FillingList[i] = bool.Parse(bools[i]);
                         }
-                        doubles = tracks.ChildNodes[17].InnerText.Split(',');
+                        doubles = KeepStored(tracks.ChildNodes[17].InnerText.Split(','), kept);
                         for (int i = 0; i < doubles.Length && i < track.CurveTagList.Count; i++)
                         {
                             track.FillingLThredhList[i] = Double.Parse(doubles[i]);
                         }
-                        doubles = tracks.ChildNodes[18].InnerText.Split(',');
+                        doubles = KeepStored(tracks.ChildNodes[18].InnerText.Split(','), kept);
                         for (int i = 0; i < doubles.Length && i < track.CurveTagList.Count; i++)
                         {
                             track.FillingRThredhList[i] = Double.Parse(doubles[i]);
                         }
-                        string[] colors1 = tracks.ChildNodes[19].InnerText.Split(',');
+                        string[] colors1 = KeepStored(tracks.ChildNodes[19].InnerText.Split(','), kept);
                         for (int i = 0; i < colors1.Length && i < track.CurveTagList.Count; i++)
                         {
                             track.FillingLColorList[i] = ColorTranslator.FromHtml(colors1[i]);
                         }                        
-                        colors1 = tracks.ChildNodes[20].InnerText.Split(',');
+                        colors1 = KeepStored(tracks.ChildNodes[20].InnerText.Split(','), kept);
                         for (int i = 0; i < colors1.Length && i < track.CurveTagList.Count; i++)
                         {
                             track.FillingRColorList[i] = ColorTranslator.FromHtml(colors1[i]);
                         }
-                        bools = tracks.ChildNodes[21].InnerText.Split(',');
+                        bools = KeepStored(tracks.ChildNodes[21].InnerText.Split(','), kept);
                         for (int i = 0; i < bools.Length && i < track.CurveTagList.Count; i++)
                         {
                             track.CurveTagList[i].InDepthTrack = bool.Parse(bools[i]);
@@ -580,6 +582,11 @@ namespace TORMENEX
                 }
             }
             return idx;
+        }
+
+        private static string[] KeepStored(string[] values, List<int> kept)
+        {
+            return kept.Where(k => k < values.Length).Select(k => values[k]).ToArray();
         }
 
         /// <summary>
