@@ -8,6 +8,7 @@ using NationalInstruments.UI.WindowsForms;
 using System.IO;
 using System.Diagnostics.Eventing.Reader;
 using System.Linq;
+using System.Globalization;
 
 namespace TORMENEX
 {
@@ -117,6 +118,7 @@ namespace TORMENEX
             bool fileheader = true;
             int zone = 0;
             int recordnumber = 0;
+            bool readok = true;
 
             // Any exception while reading, such as a curve line without the expected '.', space or
             // ':', ends the read here. The grid columns and rows are then not rebuilt, and the
@@ -188,8 +190,9 @@ namespace TORMENEX
                         // read more lines after C1 zone
                         if (zone == 2 && line.StartsWith("~") && !line.StartsWith("~A"))
                         {
-                            // Later section markers are not parsed as curves, and zone stays 2.
+                            // Later section markers are not parsed as curves, and zone leaves 2.
                             // They were already echoed to the header above.
+                            zone = 0;
                             continue;
                         }
 
@@ -298,21 +301,21 @@ namespace TORMENEX
                         // CurveInfo
                         if (zone == 2)
                         {
-                            int beginplace = line.IndexOf(' ');
+                            int beginplace = line.IndexOf(' ', line.IndexOf('.'));
                             int endplace = line.LastIndexOf(':');
                             // The name is the text before the first '.', and the unit is taken
-                            // from after it up to the first space. "DEPT.M   : 1 Depth" gives name
-                            // DEPT and unit M: Substring(5, 6 - 4 + 1) is "M  ", trimmed to "M".
+                            // from after it up to the next space. "DEPT.M   : 1 Depth" gives name
+                            // DEPT and unit M: Substring(5, 6 - 4 - 1) is "M".
                             CurveTag curvetag = new CurveTag(line.Substring(0, line.IndexOf('.')).Trim());
-                            curvetag.Unit = line.Substring(line.IndexOf('.') + 1, beginplace - line.IndexOf('.') + 1).Trim();
+                            curvetag.Unit = line.Substring(line.IndexOf('.') + 1, beginplace - line.IndexOf('.') - 1).Trim();
 
                             if (endplace + 1 < line.Length)
                             {
                                 // The text after the last ':' loses its first word, so ": 1 Depth"
-                                // gives "Depth". A one-word description has no space and makes
-                                // Substring throw, which ends the read.
+                                // gives "Depth". A one-word description has no space and is
+                                // kept whole.
                                 string desp = line.Substring(endplace + 1, line.Length - (endplace + 1)).Trim();
-                                curvetag.Description = desp.Substring(desp.IndexOf(' '), desp.Length - desp.IndexOf(' ')).Trim();
+                                curvetag.Description = desp.Substring(desp.IndexOf(' ') + 1).Trim();
                             }
 
                             // add curve tag
@@ -333,7 +336,7 @@ namespace TORMENEX
                                 {
                                     DataRecord datarecord = new DataRecord();
                                     // Depth
-                                    datarecord.depth = double.Parse(data[0]);
+                                    datarecord.depth = double.Parse(data[0], CultureInfo.InvariantCulture);
                                     // No separate vertical depth is read; both depth fields take
                                     // field 0.
                                     datarecord.tvdepth = datarecord.depth;
@@ -346,7 +349,7 @@ namespace TORMENEX
                                     // is depth and valuelist[k] belongs to datatags[k].
                                     for (int tt = 0; tt < data.Length; tt++)
                                     {
-                                        Double val = double.Parse(data[tt]);
+                                        Double val = double.Parse(data[tt], CultureInfo.InvariantCulture);
                                         datarecord.valuelist.Add(val);
                                     }
 
@@ -390,6 +393,7 @@ namespace TORMENEX
             }
             catch (Exception)
             {
+                readok = false;
             }
 
 
@@ -563,12 +567,12 @@ namespace TORMENEX
             }
             catch (Exception)
             {
-                // Only a failure in the plot step returns false. Errors while reading are caught
-                // above, so a file that cannot be read can still return true with an empty grid.
+                // A failure in the plot step returns false. Errors while reading are caught
+                // above and also make the method return false.
                 return false;
             }
 
-            return true;
+            return readok;
         }
 
         private void splitContainer1_Panel2_Paint(object sender, PaintEventArgs e)

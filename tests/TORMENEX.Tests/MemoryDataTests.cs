@@ -64,7 +64,7 @@ namespace TORMENEX.Tests
         }
 
         /// <summary>Runs action, answering each message box it shows with OK; returns how many it showed.</summary>
-        private static int DismissingMessageBoxes(Action action)
+        internal static int DismissingMessageBoxes(Action action)
         {
             int shown = 0;
             Timer timer = new Timer { Interval = 100 };

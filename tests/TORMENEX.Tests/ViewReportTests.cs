@@ -124,9 +124,13 @@ namespace TORMENEX.Tests
         [Fact]
         public void CurveLineWithoutUnitEndsTheReadAndLeavesTheGridEmpty()
         {
-            using (FormViewReport form = Load(Header.Replace("GR.API   ", "GR API   ") +
-                "  1000.000  999.000  45.500  12.000\n"))
+            FormViewReport loaded = null;
+            int shown = MemoryDataTests.DismissingMessageBoxes(() => loaded = Load(Header.Replace("GR.API   ", "GR API   ") +
+                "  1000.000  999.000  45.500  12.000\n"));
+            using (FormViewReport form = loaded)
             {
+                // The failed read is reported as a failed load.
+                Assert.Equal(1, shown);
                 Assert.Equal(new[] { "DEPTH", "TVD" }, form.datatags.Select(t => t.DataTag));
                 Assert.Empty(form.DataRecordArrayLAS);
                 Assert.Equal(0, Grid(form).ColumnCount);
