@@ -109,7 +109,7 @@ namespace TORMENEX
             MwdScatterGraph.XAxes.Clear();
             MwdScatterGraph.YAxes[0].MajorDivisions.GridVisible = trackInfo.GridVisible;
             MwdScatterGraph.YAxes[0].MinorDivisions.GridVisible = trackInfo.GridVisible;
-            for (int i = 0; i < numberOfCurves; i++)
+            for (int i = 0; i < numberOfCurves && i < 24; i++)
             {
 
                 // Legend rows are found by designer name with N = i + 1. A renamed control makes
