@@ -258,6 +258,7 @@ namespace TORMENEX
                     {
                         record.drillingmode = 1;
                     }
+                    predrillingmode = record.drillingmode;
                      
                     record.sourceid = 8;
                     record.valuelist = new List<double>();

@@ -123,15 +123,17 @@ namespace TORMENEX.Tests
             lines.Add("0 1000.0 30");
             lines.Add("60 1000.5 0");
             lines.Add("120 999.0 -60");
+            // A stop keeps the mode of the line before it.
+            lines.Add("180 998.5 0");
             string file = Path.Combine(folder, "depth.dtr");
             File.WriteAllLines(file, lines);
 
             Assert.True((bool)Call(control, "LoadDataFromVELLABEX36DepthFile", file, 1.0, true));
 
             List<DataRecord> depth = control.DataRecordArrayDepth;
-            Assert.Equal(new[] { Start, Start.AddMinutes(1), Start.AddMinutes(2) }, depth.Select(r => r.datetime));
-            Assert.Equal(new[] { 2, 2, 1 }, depth.Select(r => r.drillingmode));
-            Assert.Equal(new[] { 0.5, 0.0, -1.0 }, depth.Select(r => r.rop));
+            Assert.Equal(new[] { Start, Start.AddMinutes(1), Start.AddMinutes(2), Start.AddMinutes(3) }, depth.Select(r => r.datetime));
+            Assert.Equal(new[] { 2, 2, 1, 1 }, depth.Select(r => r.drillingmode));
+            Assert.Equal(new[] { 0.5, 0.0, -1.0, 0.0 }, depth.Select(r => r.rop));
             Assert.Equal("m", control.depthunitsfromfile[0]);
         }
 
