@@ -614,9 +614,9 @@ namespace TORMENEX
             switch (e.ColumnIndex)
             {
                 case 0:
-                    // This compares record numbers with the selected row indexes, so a box shows
-                    // as checked only where a record number equals a selected row index.
-                    if (record.recordnumber == depth1idxjob || record.recordnumber == depth2idxjob)
+                    // This compares the row index with the selected row indexes, so a box shows
+                    // as checked only on a selected row.
+                    if (e.RowIndex == depth1idxjob || e.RowIndex == depth2idxjob)
                     {
                         e.Value = true;
                     }
