@@ -550,11 +550,12 @@ namespace TORMENEX {
                 dialog.UpdateLabel("Merging data done.");
                 // The saved sync offset is applied once after merging, replacing syncseconds
                 // instead of adding to it. An offset of 0 is skipped. A value that is not numeric
-                // throws an exception here on the worker thread.
-                if (dataparameter.Length > 0) {
-                    if (double.Parse(dataparameter) != 0) {
+                // is skipped as well.
+                double savedsync;
+                if (dataparameter.Length > 0 && double.TryParse(dataparameter, out savedsync)) {
+                    if (savedsync != 0) {
                         dialog.UpdateLabel("Synchronizing data...");
-                        syncseconds = double.Parse(dataparameter);
+                        syncseconds = savedsync;
                         SyncData(syncseconds);
                         dialog.UpdateProgress(40);
                     }
