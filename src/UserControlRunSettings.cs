@@ -156,11 +156,11 @@ namespace TORMENEX
                     runinfo.NStiein = float.Parse(textBoxNS.Text);
                     runinfo.EWtiein = float.Parse(textBoxEW.Text);
 
-                    runinfo.collarsize = float.Parse(comboBoxCollarSize.Text);
-                    runinfo.holesize = float.Parse(textBoxHoleSize.Text);
-                    runinfo.pressurebarrel = float.Parse(textBoxPressureBarrel.Text);
-                    runinfo.collarID = float.Parse(textBoxCollarID.Text);
-                    runinfo.collarOD = float.Parse(textBoxCollarOD.Text);
+                    runinfo.collarsize = double.Parse(comboBoxCollarSize.Text);
+                    runinfo.holesize = double.Parse(textBoxHoleSize.Text);
+                    runinfo.pressurebarrel = double.Parse(textBoxPressureBarrel.Text);
+                    runinfo.collarID = double.Parse(textBoxCollarID.Text);
+                    runinfo.collarOD = double.Parse(textBoxCollarOD.Text);
 
                     // Called after the five sizes are stored, so it receives the values just
                     // entered. The loops below recompute the factor for every zone, not only the
