@@ -98,11 +98,11 @@ namespace TORMENEX
                                     int mudzoneidx = -1;
                                     int kciidx = -1;
                                     // Walks from the newest zone back and takes the last zone
-                                    // whose start time is at or after this record's time; -1 means
+                                    // whose start time is at or before this record's time; -1 means
                                     // no zone matched.
                                     for (int k = ProjectBitRunList[runid].MudDensityZoneList.Count - 1; k >= 0; k--)
                                     {
-                                        if (ProjectBitRunList[runid].MudDensityZoneList[k].datetime >= dr.datetime)
+                                        if (ProjectBitRunList[runid].MudDensityZoneList[k].datetime <= dr.datetime)
                                         {
                                             mudzoneidx = k;
                                             break;
@@ -111,7 +111,7 @@ namespace TORMENEX
 
                                     for (int k = ProjectBitRunList[runid].KCIZoneList.Count - 1; k >= 0; k--)
                                     {
-                                        if (ProjectBitRunList[runid].KCIZoneList[k].datetime >= dr.datetime)
+                                        if (ProjectBitRunList[runid].KCIZoneList[k].datetime <= dr.datetime)
                                         {
                                             kciidx = k;
                                             break;

@@ -656,11 +656,11 @@ namespace TORMENEX
                                     int findKcl = -1;
 
                                     // Both zone lists are searched from the end. The match is the
-                                    // highest index whose zone time is at or after the sample
+                                    // highest index whose zone time is at or before the sample
                                     // time.
                                     for (int find = ProjectBitRunList[runidx].MudDensityZoneList.Count - 1; find >= 0; find--)
                                     {
-                                        if (ProjectBitRunList[runidx].MudDensityZoneList[find].datetime >= dr.datetime)
+                                        if (ProjectBitRunList[runidx].MudDensityZoneList[find].datetime <= dr.datetime)
                                         {
                                             findmudw = find;
                                             break;
@@ -669,7 +669,7 @@ namespace TORMENEX
 
                                     for (int findk = ProjectBitRunList[runidx].KCIZoneList.Count - 1; findk >= 0; findk--)
                                     {
-                                        if (ProjectBitRunList[runidx].KCIZoneList[findk].datetime >= dr.datetime)
+                                        if (ProjectBitRunList[runidx].KCIZoneList[findk].datetime <= dr.datetime)
                                         {
                                             findKcl = findk;
                                             break;

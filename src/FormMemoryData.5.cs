@@ -82,11 +82,11 @@ namespace TORMENEX
                             Filter.visible = true;
                             int mudzoneidx = -1,mudzoneidx2 = -1;
                             // This scans the zones from last to first and takes the highest index
-                            // whose zone time is at or after the record time. When no zone
+                            // whose zone time is at or before the record time. When no zone
                             // qualifies, the index stays -1.
                             for (int k = ProjectBitRunList[runidx].MudDensityZoneList.Count - 1; k >= 0; k--)
                             {
-                                if (ProjectBitRunList[runidx].MudDensityZoneList[k].datetime >= Filter.datetime)
+                                if (ProjectBitRunList[runidx].MudDensityZoneList[k].datetime <= Filter.datetime)
                                 {
                                     mudzoneidx= k;
                                     break;
@@ -94,7 +94,7 @@ namespace TORMENEX
                             }
                             for (int k = ProjectBitRunList[runidx].KCIZoneList.Count - 1; k >= 0; k--)
                             {
-                                if (ProjectBitRunList[runidx].KCIZoneList[k].datetime >= Filter.datetime)
+                                if (ProjectBitRunList[runidx].KCIZoneList[k].datetime <= Filter.datetime)
                                 {
                                     mudzoneidx2 = k;
                                     break;

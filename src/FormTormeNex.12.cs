@@ -81,11 +81,11 @@ namespace TORMENEX
 							{
 								int mudindex = -1;
 								// The search scans from the end of the list and takes the last
-								// zone whose time is at or after the sample time. If no zone
+								// zone whose time is at or before the sample time. If no zone
 								// qualifies, the index stays -1.
 								for (int i = CurrentRunInfoRealtime.MudDensityZoneList.Count - 1; i >= 0; i--)
 								{
-									if (CurrentRunInfoRealtime.MudDensityZoneList[i].datetime >= DRS.datetime)
+									if (CurrentRunInfoRealtime.MudDensityZoneList[i].datetime <= DRS.datetime)
 									{
 										mudindex = i;
 										break;
@@ -95,7 +95,7 @@ namespace TORMENEX
 								int kciindex = -1;
 								for (int i = CurrentRunInfoRealtime.KCIZoneList.Count - 1; i >= 0; i--)
 								{
-									if (CurrentRunInfoRealtime.KCIZoneList[i].datetime >= DRS.datetime)
+									if (CurrentRunInfoRealtime.KCIZoneList[i].datetime <= DRS.datetime)
 									{
 										kciindex = i;
 										break;

@@ -117,7 +117,7 @@ namespace TORMENEX
                         if (sdr.tagidx == TAG_INDEX.TI_GR)
                         {
                             // Each gamma correction zone is chosen by walking back from the end of
-                            // its list and stopping at the first zone dated at or after the
+                            // its list and stopping at the first zone dated at or before the
                             // reading. Both the KCI and mud-density zones must match for the full
                             // formula. Otherwise only coefficient and collar corrections are
                             // applied.
@@ -126,7 +126,7 @@ namespace TORMENEX
 
                             for (int i = CurrentRunInfoRealtime.MudDensityZoneList.Count - 1; i >= 0; i--)
                             {
-                                if (CurrentRunInfoRealtime.MudDensityZoneList[i].datetime >= sdr.datetime)
+                                if (CurrentRunInfoRealtime.MudDensityZoneList[i].datetime <= sdr.datetime)
                                 {
                                     mudDensityCorrectionIndex = i;
                                     break;
@@ -135,7 +135,7 @@ namespace TORMENEX
 
                             for (int i = CurrentRunInfoRealtime.KCIZoneList.Count - 1; i >= 0; i--)
                             {
-                                if (CurrentRunInfoRealtime.KCIZoneList[i].datetime >= sdr.datetime)
+                                if (CurrentRunInfoRealtime.KCIZoneList[i].datetime <= sdr.datetime)
                                 {
                                     KCICorrectionIndex = i;
                                     break;
@@ -366,7 +366,7 @@ namespace TORMENEX
 
                                 for (int i = CurrentRunInfoRealtime.MudDensityZoneList.Count - 1; i >= 0; i--)
                                 {
-                                    if (CurrentRunInfoRealtime.MudDensityZoneList[i].datetime >= sdr.datetime)
+                                    if (CurrentRunInfoRealtime.MudDensityZoneList[i].datetime <= sdr.datetime)
                                     {
                                         mudDensityCorrectionIndex = i;
                                         break;
@@ -375,7 +375,7 @@ namespace TORMENEX
 
                                 for (int i = CurrentRunInfoRealtime.KCIZoneList.Count - 1; i >= 0; i--)
                                 {
-                                    if (CurrentRunInfoRealtime.KCIZoneList[i].datetime >= sdr.datetime)
+                                    if (CurrentRunInfoRealtime.KCIZoneList[i].datetime <= sdr.datetime)
                                     {
                                         KCICorrectionIndex = i;
                                         break;

@@ -136,6 +136,22 @@ namespace TORMENEX.Tests
         }
 
         [Fact]
+        public void StoredGammaIsCorrectedWithTheZonesInEffectWhenItWasRead()
+        {
+            // A zone is in effect from its time on: the second mud zone from the second reading.
+            DateTime t0 = new DateTime(2026, 3, 1, 8, 0, 0, DateTimeKind.Utc).ToLocalTime();
+            runs[0].MudDensityZoneList = new List<MudDensityZone> {
+                new MudDensityZone { datetime = t0, mudcorrection = 1 },
+                new MudDensityZone { datetime = t0.AddMinutes(2), mudcorrection = 2 } };
+            runs[0].KCIZoneList = new List<KCIZone> { new KCIZone { datetime = t0, KCIcorrection = 1 } };
+            FormDatabase form = OpenAndLoadThreeGammaReadings();
+            Click(form, "buttonSave");
+            // (raw - KCl) / coefficient * collar * mud, for the raw readings 51, 52 and 53.
+            Assert.Equal(new[] { 50f, 102f, 104f }, form.DataRecordArrayDBFinal.Where(d => d.tagidx == (int)DataTag.GAMMA).Select(d => d.value));
+            form.Close();
+        }
+
+        [Fact]
         public void HideAllAndShowAllDecideWhatOKHandsOn()
         {
             FormDatabase form = OpenAndLoadThreeGammaReadings();

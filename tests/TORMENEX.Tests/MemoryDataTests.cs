@@ -144,9 +144,11 @@ namespace TORMENEX.Tests
             string file = Write("gamma.csv", "header", "header",
                 "a,b,c,d,e",
                 "1,1,03/15/2023 10:00:00,x," + samples);
-            // The run's zones (made now, so in effect at the samples' time by the reader's test).
+            // The run's zones, in effect from before the samples.
             run.KCIZoneList[0].KCIcorrection = 3;
+            run.KCIZoneList[0].datetime = new DateTime(2023, 3, 15, 9, 0, 0);
             run.MudDensityZoneList[0].mudcorrection = 1.5;
+            run.MudDensityZoneList[0].datetime = new DateTime(2023, 3, 15, 9, 0, 0);
 
             Assert.True((bool)Call("LoadDataFromGammaFile", file, true));
 
