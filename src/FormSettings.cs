@@ -705,8 +705,8 @@ namespace TORMENEX
                                             {
                                                 KCIZone zone = new KCIZone();
                                                 zone.datetime = DateTime.Parse(lines[0]);
-                                                zone.KCIconcentration = double.Parse(lines[1]);
-                                                zone.KCIcorrection = double.Parse(lines[2]);
+                                                zone.KCIconcentration = double.Parse(lines[1], CultureInfo.InvariantCulture);
+                                                zone.KCIcorrection = double.Parse(lines[2], CultureInfo.InvariantCulture);
                                                 KCIlist.Add(zone);
                                             }
                                             catch (Exception)
@@ -867,7 +867,7 @@ namespace TORMENEX
                     {
                         // Same per-zone layout as the mud density line, so the loader can share
                         // its parsing rules.
-                        KCIstr = KCIstr + zone.datetime.ToString("yyyy-MM-dd HH:mm:ss") + "," + zone.KCIconcentration.ToString("F3") + "," + zone.KCIcorrection.ToString("F3") + "|"
+                        KCIstr = KCIstr + zone.datetime.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "," + zone.KCIconcentration.ToString("F3", CultureInfo.InvariantCulture) + "," + zone.KCIcorrection.ToString("F3", CultureInfo.InvariantCulture) + "|"
                             ;
                     }
                     writer.WriteLine("KCIzonelist=" + KCIstr + ";");

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.IO;
+using System.Globalization;
 using System.Xml;
 using System.Windows.Forms;
 
@@ -409,11 +410,11 @@ namespace TORMENEX
                                             {
                                                 MudDensityZone mdz = new MudDensityZone();
                                                 mdz.datetime = DateTime.Parse(muddensityzonenstring[0]);
-                                                mdz.muddensity = double.Parse(muddensityzonenstring[1]);
+                                                mdz.muddensity = double.Parse(muddensityzonenstring[1], CultureInfo.InvariantCulture);
                                                 // The stored correction is read but is recomputed
                                                 // below from the run geometry, so the file value
                                                 // does not survive this method.
-                                                mdz.mudcorrection = double.Parse(muddensityzonenstring[2]);
+                                                mdz.mudcorrection = double.Parse(muddensityzonenstring[2], CultureInfo.InvariantCulture);
 
                                                 zonelist.Add(mdz);
                                             }
@@ -452,10 +453,10 @@ namespace TORMENEX
                                             {
                                                 KCIZone mdz = new KCIZone();
                                                 mdz.datetime = DateTime.Parse(kcizonenstring[0]);
-                                                mdz.KCIconcentration = double.Parse(kcizonenstring[1]);
+                                                mdz.KCIconcentration = double.Parse(kcizonenstring[1], CultureInfo.InvariantCulture);
                                                 // As with mud zones, the stored KCI correction is
                                                 // recomputed after parsing.
-                                                mdz.KCIcorrection = double.Parse(kcizonenstring[2]);
+                                                mdz.KCIcorrection = double.Parse(kcizonenstring[2], CultureInfo.InvariantCulture);
 
                                                 zonelist.Add(mdz);
                                             }
