@@ -1092,7 +1092,7 @@ namespace TORMENEX
                                     // Polls every 2 s while the progress check returns 0. The bar
                                     // cycles in steps of 3 because the real progress is not
                                     // reported.
-                                    while (CheckEraseMemoryProgress() == 0)
+                                    while (ToolConnectOK && CheckEraseMemoryProgress() == 0)
                                     {
                                         do
                                         {

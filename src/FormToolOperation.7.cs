@@ -282,9 +282,10 @@ namespace TORMENEX
                                 RetrieveJobDataCancelled = false;
                                 int progress = 0;
                                 // The tool is polled until CheckEraseMemoryProgress returns
-                                // nonzero. Progress rises by 3 per pass and wraps at 100, so it
-                                // only shows activity, not real completion.
-                                while (CheckEraseMemoryProgress() == 0)
+                                // nonzero or the tool is disconnected. Progress rises by 3 per
+                                // pass and wraps at 100, so it only shows activity, not real
+                                // completion.
+                                while (ToolConnectOK && CheckEraseMemoryProgress() == 0)
                                 {
                                     // time1 is the captured start of the erase command and is
                                     // never reset. After the first 3 s this inner wait exits at
