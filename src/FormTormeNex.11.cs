@@ -109,9 +109,13 @@ namespace TORMENEX
                                 {
                                     dataGridViewRealtime.RowCount = RealtimeDataRecordArray.Count;
                                     dataGridViewDepthData.RowCount = RealtimeDataRecordDepthArray.Count;
+                                    int c = userControlSamples.Count;
                                     for (int ii = RealtimeDataRecordSamples.Count - 1; ii >= 0; ii--)
                                     {
                                         DataRecordShort dr = RealtimeDataRecordSamples[ii];
+                                        if (dr.tagidx >= projectTags.Count)
+                                            continue;
+                                        c--;
                                         string vv = "---";
                                         string tt = "---";
                                         // -999.25 marks a sample with no value, so its value and
@@ -121,7 +125,7 @@ namespace TORMENEX
                                             vv = dr.value.ToString("F4");
                                             tt = dr.datetime.ToString("HH:mm:ss");
                                         }
-                                        userControlSamples[ii].UpdateValue(vv, tt);
+                                        userControlSamples[c].UpdateValue(vv, tt);
                                     }
                                     DrawUpdateRealtimePlot(CurrentPlotInfo, oldcount, oldcountDepth);
                                 }
@@ -131,9 +135,13 @@ namespace TORMENEX
                             {
                                 dataGridViewRealtime.RowCount = RealtimeDataRecordArray.Count;
                                 dataGridViewDepthData.RowCount = RealtimeDataRecordDepthArray.Count;
+                                int c = userControlSamples.Count;
                                 for (int ii = RealtimeDataRecordSamples.Count - 1; ii >= 0; ii--)
                                 {
                                     DataRecordShort dr = RealtimeDataRecordSamples[ii];
+                                    if (dr.tagidx >= projectTags.Count)
+                                        continue;
+                                    c--;
                                     string vv = "---";
                                     string tt = "---";
                                     if (dr.value != -999.25)
@@ -141,7 +149,7 @@ namespace TORMENEX
                                         vv = dr.value.ToString("F4");
                                         tt = dr.datetime.ToString("HH:mm:ss");
                                     }
-                                    userControlSamples[ii].UpdateValue(vv, tt);
+                                    userControlSamples[c].UpdateValue(vv, tt);
                                     // On this path the plot is redrawn once per sample inside the
                                     // loop, while the marshalled path draws once after all samples
                                     // are updated.
