@@ -554,7 +554,7 @@ namespace TORMENEX
             switch (e.ColumnIndex)
             {
                 case 0:
-                    if ((r.recordnumber == depth1idxjob) || (r.recordnumber == depth2idxjob))
+                    if ((e.RowIndex == depth1idxjob) || (e.RowIndex == depth2idxjob))
                     {
                         e.Value = true;
                     }
