@@ -539,6 +539,7 @@ namespace TORMENEX
             {
                 if (myDBTh != null)
                     myDBTh.CloseDB();
+                MessageBox.Show("Gamma data could not be saved: " + ex.Message);
                 return;
             }
             // After saving, the data is reloaded so the grid shows depths and values with offsets
