@@ -746,7 +746,7 @@ namespace TORMENEX
                     // Only rows whose number cell is drawn in black are made visible again.
                     if (dataGridViewDataDB.Rows[i].Cells[1].Style.ForeColor == Color.Black)
                     {
-                        dataGridViewDataDB.Rows[i].Cells[2].Value = true;
+                        dataGridViewDataDB.Rows[i].Cells[5].Value = true;
                     }
                 }
             }
