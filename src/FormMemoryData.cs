@@ -432,8 +432,8 @@ namespace TORMENEX
                 {
                     DateTime t = DateTime.ParseExact(subs[1] + " " + subs[2], "yyyy-MM-dd HH:mm:ss",
                         CultureInfo.InvariantCulture);
-                    double d = float.Parse(subs[3]);
-                    double r = float.Parse(subs[4]);
+                    double d = float.Parse(subs[3], CultureInfo.InvariantCulture);
+                    double r = float.Parse(subs[4], CultureInfo.InvariantCulture);
                     var dm = int.Parse(subs[5]);
                     dataRecord.datetime = t;
                     dataRecord.depth = d;
