@@ -618,14 +618,14 @@ namespace TORMENEX
                         try
                         {
                             // The library is initialised again for every mode-0 line. A failure
-                            // here shows a message for each such line and the calculation calls
-                            // still run.
+                            // here shows a message and stops the load.
                             WPR_Init(@"E:\WPR\lib\", @"E:\WPR\Hardware\");
                             
                         }
                         catch (Exception) // Try to fix it
                         {
                             MessageBox.Show("Please make sure WPRC library files under E:\\WPR are not corrupted");
+                            return false;
                         }
 
                         /*

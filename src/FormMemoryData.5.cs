@@ -436,13 +436,14 @@ namespace TORMENEX
                                             {
                                                 // The native library is initialised for every parsed
                                                 // resistivity value, with fixed library and hardware
-                                                // folders. An initialisation failure only shows a
-                                                // message, and the calculation call still follows.
+                                                // folders. An initialisation failure shows a
+                                                // message and stops the load.
                                                 WPR_Init(@"E:\WPR\lib\",@"E:\WPR\Hardware\");
                                             }
                                             catch(Exception ex)
                                             {
                                                 MessageBox.Show("Please make sure WPRC library files under E:\\WPR are not corrupted");
+                                                return false;
                                             }
                                             // The mud resistivity is scaled by (surface temp +
                                             // 21.5) / (column 31 value + 21.5). Example: surface
