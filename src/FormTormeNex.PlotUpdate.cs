@@ -384,16 +384,16 @@ namespace TORMENEX
                             {
                                 // The range starts from the previous YRange and only grows.
                                 // Already plotted data never shrinks the axis.
-                                double minddddd = YRange.Minimum;
-                                double maxxxxx = YRange.Maximum;
+                                double ymin = YRange.Minimum;
+                                double ymax = YRange.Maximum;
                                 if (plotinfo.YAxisType == 0)
                                 {
                                     for (int f = oldcount; f < ActiveDataRecordArray.Count; f++)
                                     {
-                                        if (ActiveDataRecordArray[f].depth < minddddd)
-                                            minddddd = ActiveDataRecordArray[f].depth;
-                                        if (ActiveDataRecordArray[f].depth > maxxxxx)
-                                            maxxxxx = ActiveDataRecordArray[f].depth;
+                                        if (ActiveDataRecordArray[f].depth < ymin)
+                                            ymin = ActiveDataRecordArray[f].depth;
+                                        if (ActiveDataRecordArray[f].depth > ymax)
+                                            ymax = ActiveDataRecordArray[f].depth;
 
                                     }
                                 }
@@ -401,10 +401,10 @@ namespace TORMENEX
                                 {
                                     for (int f = oldcount; f < ActiveDataRecordArray.Count; f++)
                                     {
-                                        if (ActiveDataRecordArray[f].tvdepth < minddddd)
-                                            minddddd = ActiveDataRecordArray[f].tvdepth;
-                                        if (ActiveDataRecordArray[f].tvdepth > maxxxxx)
-                                            maxxxxx = ActiveDataRecordArray[f].tvdepth;
+                                        if (ActiveDataRecordArray[f].tvdepth < ymin)
+                                            ymin = ActiveDataRecordArray[f].tvdepth;
+                                        if (ActiveDataRecordArray[f].tvdepth > ymax)
+                                            ymax = ActiveDataRecordArray[f].tvdepth;
                                     }
                                 }
                                 else
@@ -414,13 +414,13 @@ namespace TORMENEX
                                         // On the time axis, Y values are the double form of the
                                         // record's DateTime from DataConverter. Min and max are
                                         // compared in that same form.
-                                        if ((double)DataConverter.Convert(ActiveDataRecordArray[f].datetime, typeof(double)) < minddddd)
-                                            minddddd = (double)DataConverter.Convert(ActiveDataRecordArray[f].datetime, typeof(double));
-                                        if ((double)DataConverter.Convert(ActiveDataRecordArray[f].datetime, typeof(double)) > maxxxxx)
-                                            maxxxxx = (double)DataConverter.Convert(ActiveDataRecordArray[f].datetime, typeof(double));
+                                        if ((double)DataConverter.Convert(ActiveDataRecordArray[f].datetime, typeof(double)) < ymin)
+                                            ymin = (double)DataConverter.Convert(ActiveDataRecordArray[f].datetime, typeof(double));
+                                        if ((double)DataConverter.Convert(ActiveDataRecordArray[f].datetime, typeof(double)) > ymax)
+                                            ymax = (double)DataConverter.Convert(ActiveDataRecordArray[f].datetime, typeof(double));
                                     }
                                 }
-                                YRange = new Range(minddddd, maxxxxx);
+                                YRange = new Range(ymin, ymax);
                                 if (plotinfo.YAxisType >= 2)
                                 {
                                     if (YRange.Maximum > YRange.Minimum)
