@@ -570,18 +570,18 @@ namespace TORMENEX
                                         if (starttime_bytes[16 + 8 * i] == 0xFF) continue;
 
                                         CycleConfiguration cc = new CycleConfiguration();
-                                        int ttt = starttime_bytes[16 + 8 * i];
+                                        int firstbyte = starttime_bytes[16 + 8 * i];
                                         // Bit 7 of the first byte is the speed flag, and the low 7
                                         // bits are the direction. For example, 0x82 means
                                         // Alternating at high speed.
-                                        if (ttt >= 128)
+                                        if (firstbyte >= 128)
                                         {
-                                            cc.direction = ttt - 128;
+                                            cc.direction = firstbyte - 128;
                                             cc.speed = 1;
                                         }
                                         else
                                         {
-                                            cc.direction = ttt;
+                                            cc.direction = firstbyte;
                                             cc.speed = 0;
                                         }
                                         // Duration is 24-bit big-endian seconds. The interval and

@@ -56,7 +56,7 @@ namespace TORMENEX
             }
             buttonDisconnect.Enabled = true;
             bReceivingData = true;
-            Thread aa = new Thread((ThreadStart)(() =>
+            Thread pollThread = new Thread((ThreadStart)(() =>
             {
                 if (this.dataGridViewSurveyData.InvokeRequired)
                 {
@@ -268,7 +268,7 @@ namespace TORMENEX
                     this.buttonDisconnect.Enabled = false;
                 }
             }));
-            aa.Start();
+            pollThread.Start();
             buttonDisconnect.Enabled = true;
              
         }
