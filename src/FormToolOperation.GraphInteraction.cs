@@ -250,7 +250,7 @@ namespace TORMENEX
                     pform.UpdateLabel("Synchronizing data...");
                     // syncseconds is kept in the field so later code sees the same offset that was
                     // applied here.
-                    syncseconds = double.Parse(dataparameter);
+                    syncseconds = parsedsyncseconds;
                     SyncData(syncseconds);
                     pform.UpdateProgress(40);
                 }

@@ -306,7 +306,7 @@ namespace TORMENEX
                     if (double.TryParse(dataparameter, out syncvalue) && syncvalue != 0)
                     {
                         progress.UpdateLabel("Synchronizing data...");
-                        syncseconds = double.Parse(dataparameter);
+                        syncseconds = syncvalue;
                         if (DataRecordArrayToolDataFile.Count > 0)
                         {
                             for (int i = 0; i < DataRecordArrayToolDataFile.Count; i++)

@@ -718,7 +718,7 @@ namespace TORMENEX
             Bitmap legendbitmap = BitmapPlotLegend(CurrentProjectInfo, activeDataRecordArray, projectTags);
             Image oldlegendimage = pictureBoxLegend.Image;
             pictureBoxLegend.Image = legendbitmap;
-            if (oldlegendimage != null && !ReferenceEquals(oldlegendimage, legendbitmap))
+            if (oldlegendimage != null)
                 oldlegendimage.Dispose();
             pictureBoxLegend.Height = legendbitmap.Height;
         }
