@@ -109,6 +109,8 @@ namespace TORMENEX
                 }
             }
             LoadExtraDBSurveyData();
+            // The extra surveys merged in before (run id 255) give way to the ones just saved.
+            SurveyDataRecordArray.RemoveAll(v => v.runid == 255);
             if (SurveyDataRecordExtraArray.Count > 0)
             {
                 SurveyDataRecordArray = (from v in SurveyDataRecordArray.Concat(SurveyDataRecordExtraArray)

@@ -256,5 +256,24 @@ namespace TORMENEX.Tests
             Assert.Equal("1187.97", survey.Rows[2].Cells[3].Value);
             form.Close();
         }
+
+        [Fact]
+        public void ManualSurveysSavedAgainAreListedOnce()
+        {
+            FormDatabase writer = new FormDatabase();
+            DateTime t0 = new DateTime(2026, 3, 1, 8, 0, 0, DateTimeKind.Utc);
+            Put("Project_Extra_SurveyData_Local.db", 0, writer.GetBufferFromPPSSURVEYDATA(new PPSSURVEYDATA { recordid = 0, timestamp = Unix(t0), depth = 1108.5f, valueINC = 10, valid = 1 }));
+            writer.Dispose();
+
+            FormDatabase form = OpenAndLoad();
+            DataGridView survey = Find<DataGridView>(form, "dataGridViewSurveyData");
+            Assert.Equal(2, survey.RowCount);
+            Find<TabControl>(form, "tabControlData").SelectedIndex = 4;
+            Click(form, "buttonSaveSurvey");
+            Click(form, "buttonSaveSurvey");
+            Assert.Equal(2, survey.RowCount);
+            Assert.Equal("1089.49", survey.Rows[1].Cells[3].Value);
+            form.Close();
+        }
     }
 }
