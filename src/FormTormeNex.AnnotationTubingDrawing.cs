@@ -132,11 +132,12 @@ namespace TORMENEX
                     // repeat step is added to depth.
                     if (CurrentPlotInfo.YAxisType != 2)
                     {
-                        if (ard.repeat)
+                        // A repeat interval of zero or less has no next depth, so no repeat is
+                        // drawn.
+                        if (ard.repeat && ard.rptinterval > 0)
                         {
                             // The first repeat falls one rptinterval below the original, and
-                            // repeats continue while the depth is less than depth2. If rptinterval
-                            // is zero or negative, this loop never ends.
+                            // repeats continue while the depth is less than depth2.
                             float tempdepth = ard.depth + (float)ard.rptinterval;
                             while (tempdepth < depth2)
                             {
@@ -207,10 +208,8 @@ namespace TORMENEX
                 }
                 else
                 {
-                    // The final-output mapping uses a fixed 10.0 where annotations use
-                    // numberofstepsinblock, so the two agree only when that value is 10.
-                    tempposy = (int)((TubingRecordList[k].depth - startdepthonplot) / scaleinterval * Math.Ceiling(ystep * 10.0) + ystartinpage - plotpagepoint * pagemax);
-                    tempposy2 = (int)((TubingRecordList[k].depthend - startdepthonplot) / scaleinterval * Math.Ceiling(ystep * 10.0) + ystartinpage - plotpagepoint * pagemax);
+                    tempposy = (int)((TubingRecordList[k].depth - startdepthonplot) / scaleinterval * Math.Ceiling(ystep * numberofstepsinblock) + ystartinpage - plotpagepoint * pagemax);
+                    tempposy2 = (int)((TubingRecordList[k].depthend - startdepthonplot) / scaleinterval * Math.Ceiling(ystep * numberofstepsinblock) + ystartinpage - plotpagepoint * pagemax);
                 }
 
                 // The X positions are fixed pixel offsets. The JPEG branches double middlex, and

@@ -231,6 +231,41 @@ namespace TORMENEX.Tests
                     Assert.True(DarkPixels(bmp, Y(1060)) > 10);
                     Assert.Equal(0, DarkPixels(bmp, Y(1041)));
                 }
+
+                // Repeating with no interval draws the comment once; a drawing still busy after
+                // 5 s is ended by giving the repeat an interval.
+                ar.repeat = true;
+                ar.rptinterval = 0;
+                bool stuck = false;
+                using (new System.Threading.Timer(state => { stuck = true; ar.rptinterval = 1000; }, null, 5000, System.Threading.Timeout.Infinite))
+                using (Bitmap bmp = Preview(form))
+                {
+                    Assert.False(stuck);
+                    Assert.True(DarkPixels(bmp, Y(1060)) > 10);
+                }
+            }
+        }
+
+        [Fact]
+        public void TubingOnTheFinalPrintSitsAtTheDepthsTheCurvesUse()
+        {
+            using (FormTormeNex form = Open())
+            using (Bitmap page = new Bitmap(400, 1100))
+            using (Graphics g = Graphics.FromImage(page))
+            {
+                // A feet scale of 25 steps of 12 px a block, 20 ft a block, from 1000 ft: 1040 to
+                // 1060 ft is y 600 to 900.
+                foreach (KeyValuePair<string, object> f in new Dictionary<string, object> { { "numberofstepsinblock", 25 }, { "ystep", 12.0 },
+                    { "startdepthonplot", 1000 }, { "scaleinterval", 20 }, { "ystartinpage", 0 }, { "plotpagepoint", 0 }, { "pagemax", 1100 } })
+                {
+                    typeof(FormTormeNex).GetField(f.Key, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, f.Value);
+                }
+                ((List<TubingRecord>)Field(form, "TubingRecordList")).Add(new TubingRecord { depth = 1040, depthend = 1060 });
+
+                Call(form, "DrawTubings", g, 1, Plot(form), false);
+
+                Assert.Equal(Color.Red.ToArgb(), page.GetPixel(271, 750).ToArgb());
+                Assert.NotEqual(Color.Red.ToArgb(), page.GetPixel(271, 300).ToArgb());
             }
         }
 
