@@ -593,8 +593,8 @@ namespace TORMENEX
                 catch (Exception)
                 {
                     // Bytes still in the buffer stay there, so a bad frame that was already cut
-                    // out is lost, not retried.
-                    isDownloadingJobData = false;
+                    // out is lost, not retried. A job-data download goes on, and its 0xff frame
+                    // still ends it.
                 }
             }
         }

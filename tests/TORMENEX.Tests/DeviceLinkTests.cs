@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -159,6 +160,14 @@ namespace TORMENEX.Tests
             Assert.All(events.GetRange(2, 7), e => Assert.StartsWith("RetrieveJobData 00 ", e));
             Assert.Equal("EndRetrieveJobData FF :SCNFFFFFFFFFFFFFFFF;", events[9]);
             Assert.Equal("RetrieveJob 10 :SCN1090010000;", events[10]);
+
+            // A garbled frame inside the stream is lost; the lines after it are still job data.
+            lock (events)
+                events.Clear();
+            Send(":SCNAAAAAAAAAAAAAAAA;:SCNZZ;:SCN100305140709000A;:SCNFFFFFFFFFFFFFFFF;:SCN1090010000;");
+            WaitForEvents(4);
+            Assert.Equal(new[] { "RetrieveJobData 10 :SCN100305140709000A;", "EndRetrieveJobData FF :SCNFFFFFFFFFFFFFFFF;", "RetrieveJob 10 :SCN1090010000;" },
+                Events().Skip(1));
         }
 
         [Fact]
