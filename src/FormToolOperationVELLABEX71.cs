@@ -23,9 +23,7 @@ namespace TORMENEX
                     List<double> xdata = new List<double>();
                     List<double> ydata = new List<double>();
                     // The range starts from the int extremes so that any first value replaces
-                    // them. Because of the else-if, a value that sets max is never tested against
-                    // min. When min stays unset, the min < max test fails, and the axis range is
-                    // left unchanged.
+                    // both.
                     double min = Int32.MaxValue;
                     double max = Int32.MinValue;
                     for (int j = 0; j < channelData[i].Length; j++)
@@ -38,7 +36,7 @@ namespace TORMENEX
                             ydata.Add(channelData[i][j]);
                             if (channelData[i][j] > max)
                                 max = channelData[i][j] + 1;
-                            else if (channelData[i][j] < min)
+                            if (channelData[i][j] < min)
                                 min = channelData[i][j];
                         }
                     }

@@ -219,6 +219,20 @@ namespace TORMENEX.Tests
         }
 
         [Fact]
+        public void SelectedPlotOfTheToolDataDialogRangesARisingChannelFromItsFirstSample()
+        {
+            using (FormToolOperationVELLABEX71 dialog = new FormToolOperationVELLABEX71(null))
+            {
+                double[][] channels = Enumerable.Range(0, 7).Select(c => new[] { 1000.0, 1010, 1020 }).ToArray();
+                typeof(FormToolOperationVELLABEX71).GetMethod("PlotDataSelected", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(dialog, new object[] { new[] { 0.0, 10, 20 }, channels });
+
+                Assert.Equal(1000.0, dialog.scatterGraphSelectedData.YAxes[0].Range.Minimum);
+                Assert.Equal(1021.0, dialog.scatterGraphSelectedData.YAxes[0].Range.Maximum);
+            }
+        }
+
+        [Fact]
         public void RunDetectionSplitsWhereTheDepthMovesMoreThanTheThreshold()
         {
             UserControlLoadToolData control = NewControl("VELLABEX71");
