@@ -348,12 +348,13 @@ namespace TORMENEX
                             {
                                 if (YAxisType == 1)
                                 {
-                                    // The grid is built by adding the step repeatedly in floating
-                                    // point, so the last point may fall just past endDepth and be
-                                    // dropped. Small steps over long ranges make many rows, and
-                                    // each row does a linear scan of every record.
-                                    for (double pos = baseDepth; pos <= endDepth; pos = pos + step)
+                                    // Each grid point is baseDepth plus a whole number of steps,
+                                    // so no rounding builds up and the last point is kept. Small
+                                    // steps over long ranges make many rows, and each row does a
+                                    // linear scan of every record.
+                                    for (int n = 0; n <= Math.Round((endDepth - baseDepth) / step, 6); n++)
                                     {
+                                        double pos = baseDepth + n * step;
                                         SingleRecordString = pos.ToString("F3") + ",";
                                         for (int i = 0; i < curvetaglist.Count; i++)
                                         {
@@ -430,8 +431,9 @@ namespace TORMENEX
                                     // This branch is measured-depth mode. When requested, TVD is
                                     // interpolated from depth with the same bracket search used
                                     // for the curves.
-                                    for (double pos = baseDepth; pos <= endDepth; pos = pos + step)
+                                    for (int n = 0; n <= Math.Round((endDepth - baseDepth) / step, 6); n++)
                                     {
+                                        double pos = baseDepth + n * step;
 
                                         SingleRecordString = pos.ToString("F3");
                                         // Grid points before the first record write the axis value
@@ -568,8 +570,9 @@ namespace TORMENEX
                                 {
                                     // Time mode reuses baseDepth and endDepth as a range in
                                     // seconds since MinDT.
-                                    for (double time = baseDepth; time <= endDepth; time = time + step)
+                                    for (int n = 0; n <= Math.Round((endDepth - baseDepth) / step, 6); n++)
                                     {
+                                        double time = baseDepth + n * step;
                                         SingleRecordString = time.ToString("F3");
                                         if (time < (tempArrays[0].datetime - MinDT).TotalSeconds)
                                         {

@@ -19,9 +19,10 @@ namespace TORMENEX
         /// <summary>
         /// Writes the visible records to a LAS 2.0 file on a worker thread while a modal progress
         /// dialog blocks the caller. It returns the written file name followed by a newline, or an
-        /// empty string when no visible record exists. YAxisType selects the index column: 0 is
-        /// measured depth, 1 is true vertical depth, and any other value is elapsed seconds. A step
-        /// of 0 writes the rows as recorded, and a positive step resamples them onto a fixed grid.
+        /// empty string when no visible record exists or the write failed. YAxisType selects the
+        /// index column: 0 is measured depth, 1 is true vertical depth, and any other value is
+        /// elapsed seconds. A step of 0 writes the rows as recorded, and a positive step resamples
+        /// them onto a fixed grid.
         /// </summary>
         private string SaveReportAsLAS(string filename, System.Collections.Generic.List<CurveTag> curvetaglist, DataFilter df, double step, int YAxisType, bool includeTVD)
         {
@@ -175,8 +176,7 @@ namespace TORMENEX
                         {
                             progressDialog.UpdateProgress(40);
                             // The name is recorded before the file is opened. If opening or
-                            // writing throws, the exception is swallowed below, but the name is
-                            // still returned.
+                            // writing throws, the catch below clears it again.
                             files += Path.GetFileName(filename) + Environment.NewLine;
                             using (StreamWriter writer = new StreamWriter(filename))
                             {
@@ -575,21 +575,21 @@ namespace TORMENEX
                                 else
                                 {
                                     // The resampled path. Each grid row holds [index, optional
-                                    // TVD, one column per curve], all starting at -999.25. A grid
-                                    // cell with no bracketing sample writes -999.25 literally, not
-                                    // FNULL.
+                                    // TVD, one column per curve], all starting at FNULL, which a
+                                    // grid cell with no bracketing sample keeps.
                                     if (YAxisType == 1)
                                     {
                                         List<List<float>> listdefine = new List<List<float>>();
-                                        // The grid is built in float. For example, mind 1000, maxd
-                                        // 1010 and step 2.5 give 1000, 1002.5, ..., 1010, which is
-                                        // 5 rows. With a fractional step, float accumulation can
-                                        // drop or add the last point.
-                                        for (float dep = (float)mind; dep <= maxd; dep += (float)step)
+                                        // Each grid point is mind plus a whole number of steps, so
+                                        // no rounding builds up along the grid. For example, mind
+                                        // 1000, maxd 1010 and step 2.5 give 1000, 1002.5, ..., 1010,
+                                        // which is 5 rows.
+                                        for (int n = 0; n <= Math.Round((maxd - mind) / step, 6); n++)
                                         {
+                                            float dep = (float)(mind + n * step);
                                             List<float> t = new List<float>();
                                             t.Add(dep);
-                                            t.AddRange(Enumerable.Repeat(-999.25F, curvetaglist.Count));
+                                            t.AddRange(Enumerable.Repeat(FNULL, curvetaglist.Count));
                                             listdefine.Add(t);
                                         }
                                         // strt is the first curve column after the index: 1 here,
@@ -660,13 +660,14 @@ namespace TORMENEX
                                     else if (YAxisType == 0)
                                     {
                                         List<List<float>> listdefine = new List<List<float>>();
-                                        for (float dep = (float)mind; dep <= maxd; dep += (float)step)
+                                        for (int n = 0; n <= Math.Round((maxd - mind) / step, 6); n++)
                                         {
+                                            float dep = (float)(mind + n * step);
                                             List<float> t = new List<float>();
                                             t.Add(dep);
                                             if (includeTVD)
-                                                t.Add(-999.25F);
-                                            t.AddRange(Enumerable.Repeat(-999.25F, curvetaglist.Count));
+                                                t.Add(FNULL);
+                                            t.AddRange(Enumerable.Repeat(FNULL, curvetaglist.Count));
                                             listdefine.Add(t);
                                         }
                                         int strt = 1;
@@ -762,13 +763,14 @@ namespace TORMENEX
                                         // 0. Unlike the depth modes, mind and maxd are never
                                         // snapped to the step.
                                         List<List<float>> listdefine = new List<List<float>>();
-                                        for (float dep = (float)mind; dep <= maxd; dep += (float)step)
+                                        for (int n = 0; n <= Math.Round((maxd - mind) / step, 6); n++)
                                         {
+                                            float dep = (float)(mind + n * step);
                                             List<float> t = new List<float>();
                                             t.Add(dep);
                                             if (includeTVD)
-                                                t.Add(-999.25F);
-                                            t.AddRange(Enumerable.Repeat(-999.25F, curvetaglist.Count));
+                                                t.Add(FNULL);
+                                            t.AddRange(Enumerable.Repeat(FNULL, curvetaglist.Count));
                                             listdefine.Add(t);
                                         }
                                         int strt = 1;
@@ -859,7 +861,7 @@ namespace TORMENEX
                     }
                     catch (Exception)
                     {
-
+                        files = "";
                     }
                     // The dialog is closed only through BeginInvoke, and only when InvokeRequired
                     // is true. If the handle does not exist yet, InvokeRequired is false, the

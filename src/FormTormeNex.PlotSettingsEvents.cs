@@ -154,10 +154,9 @@ namespace TORMENEX
                             // order of datatagsTotal.
                             drs.tagidx = (short)ii;
                             drs.value = (float)dr.valuelist[ii];
-                            // The short record copies the source visibility, not the
-                            // drilling-mode-filtered value given to the full record. The two
-                            // arrays can therefore disagree on which points are visible.
-                            drs.visible = dr.visible;
+                            // The short record takes the full record's drilling-mode-filtered
+                            // visibility.
+                            drs.visible = d.visible;
                             Plots[currentplotindex].DataRecordShortArray.Add(drs);
                         }
                     }

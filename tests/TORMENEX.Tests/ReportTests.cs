@@ -84,7 +84,7 @@ namespace TORMENEX.Tests
         /// <summary>
         /// The main window's "Load LAS File" with the file listed in the dialog and OK pressed.
         /// </summary>
-        private FormTormeNex OpenAndLoadLAS()
+        private FormTormeNex OpenAndLoadLAS(int drillingmode = 0)
         {
             FormTormeNex form = Open("WELL_L");
             TreeView tree = (TreeView)Field(form, "treeViewPlotOption");
@@ -92,6 +92,7 @@ namespace TORMENEX.Tests
             Call(form, "treeViewPlotOption_AfterSelect", tree, new TreeViewEventArgs(tree.SelectedNode));
             FormLASData dialog = ((FormLASData[])Field(form, "formLASData"))[0];
             dialog.AddFile(folder + "in.las");
+            ((ComboBox)dialog.Controls.Find("comboBoxDrillingMode", true)[0]).SelectedIndex = drillingmode;
             dialog.Shown += (s, e) => dialog.AcceptButton.PerformClick();
             Call(form, "buttonLoadReport_Click", form, EventArgs.Empty);
             return form;
@@ -141,6 +142,36 @@ namespace TORMENEX.Tests
                 Assert.Equal(new[] { 1000, 1000.5, 1001, 1001.5, 1002, 1002.5, 1003, 1003.5 }, rows.Select(r => r[0]));
                 Assert.Equal(new[] { 10, 15, 20, 25, 30, 33.333, 36.667, 40 }, rows.Select(r => r[1]));
                 Assert.Equal(new[] { 2, 2.5, 3, 3.5, 4, 4.333, 4.667, 5 }, rows.Select(r => r[2]));
+
+                // A fractional step: each index is a whole number of steps on, the last one kept.
+                Call(form, "SaveReportAsLAS", folder + "fine.las", tags, df, 0.1, 0, false);
+                rows = ReadBack(folder + "fine.las", out readtags);
+                Assert.Equal(Enumerable.Range(0, 36).Select(i => Math.Round(1000 + i * 0.1, 3)), rows.Select(r => r[0]));
+
+                // With 0 as NULL, grid points past the last reading hold that NULL value.
+                df.optionForNULL = 1;
+                df.CheckEndDepth = true;
+                df.EndDepth = 1004.5;
+                Call(form, "SaveReportAsLAS", folder + "past.las", tags, df, 0.5, 0, false);
+                string[] lines = File.ReadAllLines(folder + "past.las");
+                Assert.Contains(" NULL.        0.000                               : NULL VALUE", lines);
+                Assert.Equal("1004.500   0.000   0.000", lines.Last());
+
+                // A file that can't be written is not reported as saved.
+                Assert.Equal("", Call(form, "SaveReportAsLAS", folder + "missing/x.las", tags, df, 0.0, 0, false));
+            }
+        }
+
+        [Fact]
+        public void ADrillingModeChosenOnLoadHidesTheOtherModesReadingsToo()
+        {
+            // The file's records are of mode 0, Drilling; Ream Out is chosen.
+            using (FormTormeNex form = OpenAndLoadLAS(2))
+            {
+                PlotInfo plot = ((List<PlotInfo>)Field(form, "Plots"))[0];
+                Assert.Equal(4, plot.DataRecordArray.Count);
+                Assert.DoesNotContain(plot.DataRecordArray, r => r.visible);
+                Assert.DoesNotContain(plot.DataRecordShortArray, r => r.visible);
             }
         }
 
@@ -201,6 +232,9 @@ namespace TORMENEX.Tests
                     "1001.000,20.000,3.000",
                     "1002.000,30.000,4.000",
                     "1003.000,36.667,4.667" }, File.ReadAllLines(folder + "step.csv"));
+                // A fractional step keeps the grid's last point.
+                Call(form, "SaveReportAsCSV", folder + "fine.csv", tags, df, 0.1, 0, false);
+                Assert.Equal("1003.500,40.000,5.000", File.ReadAllLines(folder + "fine.csv").Last());
             }
         }
 
