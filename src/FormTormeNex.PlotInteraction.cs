@@ -101,12 +101,12 @@ namespace TORMENEX
 
                         reader.Close();
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
-                        // Any read or parse failure falls back to the default header for this
-                        // project type. That default is then written below, so a bad file replaces
-                        // the current settings with defaults.
-                        this.headerInfo = new HeaderInfo(this.CurrentProjectInfo.ProjectType);
+                        // A file that can't be read or parsed leaves the current settings as they
+                        // are.
+                        MessageBox.Show("Failed to import header settings from local file: " + ex.Message);
+                        return;
                     }
                     this.propertyGridHeader.SelectedObject = headerInfo;
                     WriteHeaderInfoXML();
