@@ -465,6 +465,11 @@ namespace TORMENEX
                 if (ProjectBitRunList[i].selected)
                 {
                     RealtimeDataRecordArray.Clear();
+                    // Each run's decimation starts from empty snapshots (-999.25).
+                    for (short j = 0; j < RealtimeDataRecordSnapshot.Length; j++)
+                    {
+                        RealtimeDataRecordSnapshot[j] = new DataRecordShort(j, -999.25f);
+                    }
                     SurveyDataRecordArray.Clear();
                     // Order matters. Data and surveys must be loaded before TVD is computed, and
                     // survey TVD must exist before data records are interpolated from it.
@@ -793,8 +798,8 @@ namespace TORMENEX
                         if (DrsTemp.tagidx == 24 || DrsTemp.tagidx == 43 || DrsTemp.tagidx == 45 || DrsTemp.tagidx == 46 || DrsTemp.tagidx == 47 || DrsTemp.tagidx == 48 || DrsTemp.tagidx == 49 || DrsTemp.tagidx == 50)
                         {
                             // Decimation: a sample is kept only if its value differs from the last
-                            // kept one of the same tag, or more than 60 s has passed. The snapshot
-                            // persists across calls and is not reset here.
+                            // kept one of the same tag, or more than 60 s has passed. LoadDBData
+                            // resets the snapshot before each run.
                             if (RealtimeDataRecordSnapshot[Ppsdata.datatype - 1].value != Ppsdata.value || (DrsTemp.datetime - RealtimeDataRecordSnapshot[Ppsdata.datatype - 1].datetime).TotalSeconds > 60)
                             {
                                 // This first write puts DrsTemp.value, which is still unset here,

@@ -277,6 +277,9 @@ namespace TORMENEX.Tests
             {
                 PPSDATA rop = new PPSDATA { recordid = i + 1, datatype = (int)DataTag.ROP + 1, timestamp = (uint)(1678874400 + 10 * i), depth = 1001 + 5 * i, value = 25 + 5 * i, valid = 1, visible = 1 };
                 db.MyDB.Put(new DatabaseEntry(Encoding.ASCII.GetBytes(rop.recordid.ToString("D8"))), new DatabaseEntry(GlobalClass.GetBufferFromPPSDATA(rop)));
+                // A steady hook load beside it, of which only the first reading is kept.
+                PPSDATA hkld = new PPSDATA { recordid = i + 3, datatype = (int)DataTag.HKLD + 1, timestamp = rop.timestamp, depth = rop.depth, value = 120, valid = 1, visible = 1 };
+                db.MyDB.Put(new DatabaseEntry(Encoding.ASCII.GetBytes(hkld.recordid.ToString("D8"))), new DatabaseEntry(GlobalClass.GetBufferFromPPSDATA(hkld)));
             }
             db.CloseDB();
             ((TextBox)form.Controls.Find("textBoxROPAStep", true)[0]).Text = "20";
@@ -284,6 +287,12 @@ namespace TORMENEX.Tests
             Call("ReqProjectDataFromDB", "WELL_A\\RUN_1", 0, 20f);
 
             Assert.Equal(new[] { 25f, 27.5f }, form.RealtimeDataRecordArray.Where(r => r.tagidx == (int)DataTag.ROPA).Select(r => r.value));
+
+            // Load Data again, twice: each load keeps both ROP readings and the first hook load.
+            Call("buttonOpenDataFile_Click", null, EventArgs.Empty);
+            Call("buttonOpenDataFile_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { 25f, 30f }, form.DataRecordArrayDB.Where(r => r.tagidx == (int)DataTag.ROP).Select(r => r.value));
+            Assert.Single(form.DataRecordArrayDB, r => r.tagidx == (int)DataTag.HKLD);
         }
 
         [Fact]
