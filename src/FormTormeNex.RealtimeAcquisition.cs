@@ -160,14 +160,14 @@ namespace TORMENEX
 
 							// This makes depth strictly increasing per tag against that tag's
 							// snapshot. A sample at an equal or shallower corrected depth is kept
-							// but hidden.
+							// but hidden. The global last depth is never lowered here.
 							if (DRS.depth <= this.RealtimeDataRecordSnapshot[ppsdata.datatype - 1].depth)	//Ignore sensor data whose depth < lastDepth so the data is ignored
 							{
 								DRS.visible = false;
 							}
 							else
 							{
-								this.lastDepthRealtime = ppsdata.depth;
+								this.lastDepthRealtime = Math.Max(this.lastDepthRealtime, ppsdata.depth);
 							}
 
 							//skip the sample tag if it has the same value , and the time difference is with 1 minutes

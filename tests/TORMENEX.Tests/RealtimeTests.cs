@@ -175,6 +175,20 @@ namespace TORMENEX.Tests
         }
 
         [Fact]
+        public void AfterAPullUpReadingsStayHiddenUntilTheDeepestDepthIsPassed()
+        {
+            // One tag at 1000 and 1005 m, pulled up to 1002, then down again to 1003 and 1004.
+            float[] depths = { 1000, 1005, 1002, 1003, 1004 };
+            Serve(depths.Select((d, i) => "V;" + (i + 1) + "|3|" + (1700000000 + i * 10) + "|" + d + "|7|1|1|1|0").ToArray());
+            Poll("ReqProjectDataFromServer");
+            FormTormeNex.RealtimeDataRecordArray.Clear();
+
+            Call("ReqUpdateDataFromDB", Run, 1);
+
+            Assert.Equal(new[] { true, true, false, false, false }, FormTormeNex.RealtimeDataRecordArray.Select(r => r.visible));
+        }
+
+        [Fact]
         public void TieInOfTheFilterTabRecomputesTheRealtimeSurveysTVD()
         {
             List<SurveyDataRecord> saved = FormTormeNex.SurveyDataRecordArray;
